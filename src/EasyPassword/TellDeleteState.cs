@@ -1,0 +1,14 @@
+using System;
+
+namespace EasyPassword
+{
+    [Flags]
+    public enum TellDeleteState
+    {
+        /// <summary>
+        /// Zero is success. Test IDError bitwise, because HasFlag(OK) is always true.
+        /// </summary>
+        OK = 0,
+        IDError = 0x01,
+    }
+}

@@ -1,0 +1,9 @@
+namespace ValdaLor.Classes
+{
+    /// <summary>
+    /// Holds no members.
+    /// </summary>
+    public class Language
+    {
+    }
+}
