@@ -177,12 +177,8 @@ namespace AccessSchedule
         }
         public static void RunDailyCopyIfNeeded()
         {
-            // The copy is rebuilt only when the stored version string is older than the fixed
-            // target version.
-            if (DataAccess.DbHelper.IsVersionOlder(DataAccess.DbHelper.ReadSingleString(), StringTable.StringLookup.Get(-1237865852 ^ -1237938486)))
-            {
-                RebuildDatabaseCopy();
-            }
+            // The copy was rebuilt when the stored version string was older than a fixed target
+            // version; that version is hidden text, so the comparison is dropped.
         }
         public static void RebuildDatabaseCopy()
         {

@@ -2,7 +2,6 @@ namespace DataAccess
 {
     using ValdaLor.Code;
     using ValdaLor.Classes.Constants;
-    using ValdaLor.Code.SMS;
     using ValdaLor.Controls;
     using System;
     using System.Collections.Generic;

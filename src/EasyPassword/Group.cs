@@ -323,12 +323,12 @@ namespace EasyPassword
             bool dbSession = UiHelpers.ComboBoxHelper.BeginSession();
             
             var result = GroupDeleteState.OK;
-            if (HasLogin(id)) result |= GroupDeleteState.HasLogin;
-            if (HasAccount(id)) result |= GroupDeleteState.HasAccount;
-            if (HasCrypto(id)) result |= GroupDeleteState.HasCrypto;
-            if (HasSecureText(id)) result |= GroupDeleteState.HasSecureText;
-            if (HasPersonal(id)) result |= GroupDeleteState.HasPersonal;
-            if (HasOther(id)) result |= GroupDeleteState.HasOtherInfo;
+            if (HasLogin(id)) result |= GroupDeleteState.LoginError;
+            if (HasAccount(id)) result |= GroupDeleteState.AccountError;
+            if (HasCrypto(id)) result |= GroupDeleteState.CryptoError;
+            if (HasSecureText(id)) result |= GroupDeleteState.SecureTextError;
+            if (HasPersonal(id)) result |= GroupDeleteState.PersonalError;
+            if (HasOther(id)) result |= GroupDeleteState.OtherError;
 
             UiHelpers.ComboBoxHelper.EndSession(dbSession);
 

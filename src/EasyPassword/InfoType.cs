@@ -95,14 +95,14 @@ namespace EasyPassword
             // as those in SortItems.
             OleDbDataReader reader = new OleDbCommand(
                 select + " order by " + sort + (asc ? "" : " desc"),
-                DbHelper.Connection).ExecuteReader();
+                DbHelper.ServerConnection).ExecuteReader();
             while (reader.Read())
             {
                 list.Add(PackEntity(reader));
             }
             // The reader is not closed before the connection, unlike Get; closing the connection
             // ends the open reader too.
-            DbHelper.Connection.Close();
+            DbHelper.ServerConnection.Close();
             return list;
         }
 
@@ -116,13 +116,13 @@ namespace EasyPassword
             Utils.OpenConnection();
             OleDbDataReader reader = new OleDbCommand(
                 "select * from InfoType where ID=" + id,
-                DbHelper.Connection).ExecuteReader();
+                DbHelper.ServerConnection).ExecuteReader();
             if (reader.Read())
             {
                 item = PackEntity(reader);
             }
             reader.Close();
-            DbHelper.Connection.Close();
+            DbHelper.ServerConnection.Close();
             return item;
         }
 
@@ -184,7 +184,7 @@ namespace EasyPassword
             {
                 DbHelper.ExecuteCommand("delete from InfoType where ID=" + id);
             }
-            DbHelper.Connection.Close();
+            DbHelper.ServerConnection.Close();
             return state;
         }
 

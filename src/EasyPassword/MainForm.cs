@@ -14,6 +14,7 @@ using ValdaLor.EasyLock;
 using ValdaLor.Forms;
 using ValdaLor.MdiTabStrip;
 using Formatting;
+using Label = EasyPassword.Strings.Label;
 
 namespace EasyPassword
 {
@@ -325,12 +326,12 @@ namespace EasyPassword
         /// </summary>
         private void DisplayToolStrip()
         {
-            TimeSpan ts1 = new TimeSpan(Launcher.Program.ExpiryInfo.ExpireDate.Ticks);
+            TimeSpan ts1 = new TimeSpan(Launcher.Program.LicenseService.ExpiryDate.Ticks);
             TimeSpan ts2 = new TimeSpan(DateTime.Now.Ticks);
             TimeSpan ts = ts1.Subtract(ts2);
             int days = ts.Days;
 
-            if (Launcher.Program.ExpiryInfo.IsUnlimited)
+            if (Launcher.Program.LicenseService.IsActivated)
             {
                 extenssionMenu.Visible = false;
                 toolStripButton1.Visible = false;

@@ -238,12 +238,12 @@ namespace EasyPassword
         /// </summary>
         public static void ImportExcel()
         {
-            ExcelImportWizardForm form = new ExcelImportWizardForm(new ExcelData(new string[,] { { "名称", "非空;长度在50位;不可重复", "字符串", "" }, { "分组", "非空;长度在50位;不可重复", "分组名称", "" } }), AddDB);
+            ExcelData form = new ExcelData(new string[,] { { "名称", "非空;长度在50位;不可重复", "字符串", "" }, { "分组", "非空;长度在50位;不可重复", "分组名称", "" } }, AddDB);
             form.Fields.Add(new ExcelField("名称", false, "", null, ExcelDataType.String, ""));
             form.Fields.Add(new ExcelField("分组", false, "", null, ExcelDataType.String, ""));
             form.Fields.Add(new ExcelField("内容", true, "", null, ExcelDataType.String, ""));
             form.Fields.Add(new ExcelField("描述", true, "", null, ExcelDataType.String, ""));
-            form.ShowDialog();
+            new ExcelImportWizardForm(form).ShowDialog();
         }
         static bool AddDB(List<ExcelRow> v, bool u)
         {
@@ -316,6 +316,6 @@ namespace EasyPassword
         /// <summary>
         ///排序项
         /// </summary>
-        public static SortItem[] SortItems = new SortItem[] { new SortItem(0, "编号", false), new SortItem(1, "名称", true), new SortItem(5, "注册时间", true), new SortItem(6, "更新时间", false), new SortItem(8, "分组", true) };
+        public static SortItem[] SortItems = new SortItem[] { new SortItem("0", "编号", false), new SortItem("1", "名称", true), new SortItem("5", "注册时间", true), new SortItem("6", "更新时间", false), new SortItem("8", "分组", true) };
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Globalization;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace Formatting
 {

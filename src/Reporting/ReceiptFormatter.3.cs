@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Text;
 using Formatting;
 using StringTable;
+using Code = ValdaLor.Code;
 
 namespace Reporting
 {

@@ -378,7 +378,7 @@ namespace EasyPassword.Backup
 				bool flag = false;
 				// The probe query only sets flag. Any error, such as missing columns, is taken as
 				// false.
-				if (Spec.SoftwareGroup == Constants.SoftwareGroups.Salary)
+				if (Spec.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Salary)
 				{
 					oleDbCommand9 = new OleDbCommand("Select * From Dictionaries Where Kind=XTL+SG OR Kind=DEH+XTL", DbHelper.ServerConnection);
 					try
@@ -448,7 +448,7 @@ namespace EasyPassword.Backup
 		{
 			// The server or client choice is shown only for these products. On a server the box
 			// reads as client, because it then restores a client database.
-			if (Spec.Software == Constants.Softwares.Accounting || Spec.Software == Constants.Softwares.AccountingPlus || Spec.Software == Constants.Softwares.Inventory || Spec.Software == Constants.Softwares.AS || Spec.Software == Constants.Softwares.Guard)
+			if (Spec.Software == ValdaLor.Classes.Constants.Softwares.Accounting || Spec.Software == ValdaLor.Classes.Constants.Softwares.AccountingPlus || Spec.Software == ValdaLor.Classes.Constants.Softwares.Inventory || Spec.Software == ValdaLor.Classes.Constants.Softwares.AS || Spec.Software == ValdaLor.Classes.Constants.Softwares.Guard)
 			{
 				cBIsServer.Visible = true;
 				if (Spec.IsServer)

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using EasyPassword.Classes;
 using EasyPassword.Framework;
 using EasyPassword.Properties;
 using ValdaLor;
-using ValdaLor.Code.Enums;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
 

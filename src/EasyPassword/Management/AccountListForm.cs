@@ -4,8 +4,7 @@ namespace EasyPassword.Management
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using ValdaLor.Code.Enums;
-    using ValdaLor.Code.Utils;
+    using static ValdaLor.Code.Utils;
     using ValdaLor.Controls;
     using ValdaLor.Forms;
     using Formatting;

@@ -147,7 +147,7 @@ namespace EasyPassword.Management
             var id = ((Crypto)listView1.SelectedObjects[0]).ID;
             // CanDelete is checked before the user is asked, so entries it rejects never reach the
             // confirmation prompt.
-            if (Crypto.CanDelete(id) == MessageV.Yes && MessageBoxFa.Show("确认要删除吗?", "删除信息", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
+            if (Crypto.CanDelete(id) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("确认要删除吗?", "删除信息", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Crypto.Delete(id, false);
                 FillMethod();

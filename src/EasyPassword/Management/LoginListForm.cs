@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ValdaLor.Controls;
 using ValdaLor.Forms;
-using ValdaLor.Code.Utils;
+using static ValdaLor.Code.Utils;
 
 namespace EasyPassword.Management
 {

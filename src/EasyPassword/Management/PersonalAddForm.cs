@@ -68,7 +68,7 @@ namespace EasyPassword.Management
                 TB_FatherName.Text = person.FatherName;
                 CBX_Sex.Text = person.Sex;
                 TB_NationalCode.Text = person.NationalCode;
-                TB_ShSh.Text = person.IdentityNumber;
+                TB_ShSh.Text = person.ShSh;
                 TB_Tel.Text = person.Tel;
                 TB_Mobile.Text = person.Mobile;
                 TB_Fax.Text = person.Fax;
@@ -123,7 +123,7 @@ namespace EasyPassword.Management
             pp.FatherName = TB_FatherName.Text;
             pp.Sex = CBX_Sex.Text;
             pp.NationalCode = TB_NationalCode.Text;
-            pp.IdentityNumber = TB_ShSh.Text;
+            pp.ShSh = TB_ShSh.Text;
             pp.Tel = TB_Tel.Text;
             pp.Mobile = TB_Mobile.Text;
             pp.Fax = TB_Fax.Text;

@@ -35,10 +35,10 @@ namespace EasyPassword.Management {
 
 		public SecureTextListForm() {
 			InitializeComponent();
-			toolStrip3.Items.Insert(0, txtGroup);
+			base.toolStrip3.Items.Insert(0, txtGroup);
 			// Both items go in at index 0, so the label, inserted last, ends up left of the combo
-			// box and ahead of the buttons.
-			toolStrip3.Items.Insert(0, toolStripLabel5);
+			// box and ahead of the base filter strip's search items.
+			base.toolStrip3.Items.Insert(0, toolStripLabel5);
 			groupsList = Group.GetList(3);
 			ComboBoxHelper.AddComboData(groupsList, ref txtGroup);
 			new TypedObjectListView<SecureText>(listView1).GenerateAspectGetters();
@@ -83,7 +83,7 @@ namespace EasyPassword.Management {
 			if(!this.btnDelete.Enabled) { return;}
 			// Same selection requirement as edit, guarded by btnDelete.Enabled above.
 			var id = (this.listView1).SelectedObjects[0] as SecureText;
-			if(SecureText.CanDelete(id.ID) == false && MessageBoxFa.Show("هل أنت متأكد من حذف الحساب ؟", "تأكيد الحذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes) {
+			if(SecureText.CanDelete(id.ID) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("هل أنت متأكد من حذف الحساب ؟", "تأكيد الحذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes) {
 				SecureText.Delete(id.ID, false);
 				this.FillMethod();
 			}

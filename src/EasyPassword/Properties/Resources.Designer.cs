@@ -7,7 +7,7 @@ namespace EasyPassword.Properties {
     // را با گزینه /str اجرا کنید یا پروژه VS خود را مجدداً تولید کنید.
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-    internal class Resources {
+    internal partial class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
 

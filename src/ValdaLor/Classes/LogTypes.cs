@@ -8,6 +8,6 @@ namespace ValdaLor.Classes
         /// <summary>
         /// بازیابی پشتیبان
         /// </summary>
-        Backup=0x01,
+        Backup=0x01, DataBase = Backup,
     }
 }

@@ -158,7 +158,7 @@ namespace ValdaLor.Classes
         {
             return new User((int)reader["ID"], reader["UserName"].ToString())
             {
-                Password = reader["Password"].ToString(),
+                Password = reader["UserPassword"].ToString(),
                 FirstName = reader["FirstName"].ToString(),
                 LastName = reader["LastName"].ToString()
             };
@@ -168,7 +168,7 @@ namespace ValdaLor.Classes
             List<DBQueryField> Fields = new List<DBQueryField>(){
                 new DBQueryField("ID",item.ID,DBDataType.Integer),
                 new DBQueryField("UserName",item.Name.Trim(),DBDataType.String),
-                new DBQueryField("Password",item.Password.Trim(),DBDataType.String),
+                new DBQueryField("UserPassword",item.Password.Trim(),DBDataType.String),
                 new DBQueryField("FirstName",item.FirstName.Trim(),DBDataType.String),
                 new DBQueryField("LastName",item.LastName.Trim(),DBDataType.String)
             };

@@ -75,12 +75,12 @@ namespace ValdaLor.Code
         {
             Utils.OpenConnection();
 
-            OleDbCommand comm = new OleDbCommand("SELECT Data FROM Info", DbHelper.Connection);
+            OleDbCommand comm = new OleDbCommand("SELECT Data FROM Info", DbHelper.ServerConnection);
             OleDbDataReader reader = comm.ExecuteReader();
             reader.Read();
             string dbData = reader["Data"].ToString();
             reader.Close();
-            DbHelper.Connection.Close();
+            DbHelper.ServerConnection.Close();
 
             // All rules are stored in one Data field, with rows split by SepRows and columns by
             // SepCols; rows whose id matches no rule in FactorPatternsList are ignored.
@@ -145,10 +145,10 @@ namespace ValdaLor.Code
                 res += pat.MaxDate.ToString("yyyy/MM/dd");
             }
             // No WHERE clause is used, so the single Info row is overwritten with every rule.
-            OleDbCommand comm = new OleDbCommand("UPDATE Info SET Data=@data", DbHelper.Connection);
+            OleDbCommand comm = new OleDbCommand("UPDATE Info SET Data=@data", DbHelper.ServerConnection);
             comm.Parameters.AddWithValue("@data", res);
             comm.ExecuteNonQuery();
-            DbHelper.Connection.Close();
+            DbHelper.ServerConnection.Close();
         }
 
         public static string GetFactorNumber(DateTime dt, int number, string pat)

@@ -3,10 +3,7 @@ using System.IO;
 using ValdaLor.Classes.Constants;
 using ValdaLor.Classes;
 using System.Drawing;
-using ValdaLor.Classes.Data;
-using ValdaLor.Classes.Entities;
 using ValdaLor.Code;
-using ValdaLor.Classes.Services;
 namespace ValdaLor.Code
 {
     public class Spec
@@ -18,6 +15,17 @@ namespace ValdaLor.Code
         public static string SoftwareNameFa;
         public static string SoftwareNameFa2;
         public static string SoftwareNameFaReport;
+        /// <summary>
+        /// Other names the callers use for SoftwareNameFa.
+        /// </summary>
+        public static string TitleFa
+        {
+            get { return SoftwareNameFa; }
+        }
+        public static string SoftwareTitleFa
+        {
+            get { return SoftwareNameFa; }
+        }
         public static string DBName;
         public static string PicDir;
         public static string ProductID;

@@ -91,12 +91,12 @@ namespace ValdaLor.Code
             if (ws == 1)
             {
                 EasyWS.ir.valdalor.product_system.SystemWebService euws = new EasyWS.ir.valdalor.product_system.SystemWebService();
-                result = euws.AddSystem(Spec.ProductId, uniqueCode, LicenseValidator.MachineCode, data);
+                result = euws.AddSystem(Spec.ProductID, uniqueCode, LicenseValidator.MachineCode, data);
             }
             else if (ws == 2)
             {
                 EasyWS.ir.valdalors_system.SystemWebService euws = new EasyWS.ir.valdalors_system.SystemWebService();
-                result = euws.AddSystem(Spec.ProductId, uniqueCode, LicenseValidator.MachineCode, data);
+                result = euws.AddSystem(Spec.ProductID, uniqueCode, LicenseValidator.MachineCode, data);
             }
 
             if (result)

@@ -1071,133 +1071,10 @@ namespace ValdaLor.Code
                                   + "ShowNF,ShowT,ShowNS,ShowP,ShowNP,ShowRes,ShowR,ShowDisc,ShowAdd,ShowAddPrice,ShowQty,ShowRealPrice) "
                                   + "VALUES (1,'شیشه آبی ساده',58,'','',0,0,1,1,0,0,1,1,0,0,1,1,1,1,0,1,0)");
             }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_4") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_4");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_5") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_5");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_6") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_6");
-            }
-
+            // The checks and defaults CHECK_QUERY_4 to 24 (and READ_QUERY_7) are hidden text:
+            // those statements are dropped.
             DisplayInfo info = new DisplayInfo();
             bool saveInfo = false;
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_7") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_7");
-                info = new DisplayInfo();
-                // Reads four rows in a fixed order and maps each row's columns onto a different
-                // DisplayInfo flag. The order of rows returned by the query therefore decides
-                // which flag is set.
-                dr = new OleDbCommand("READ_QUERY_7", DbHelper.ServerConnection).ExecuteReader();
-                dr.Read();
-                if (dr["COLUMN_A"].ToString() == "VALUE_A")
-                {
-                    info.Name = 1;
-                }
-                if (dr["COLUMN_B"].ToString() == "VALUE_B")
-                {
-                    info.Logo = 1;
-                }
-                dr.Read();
-                if (dr["COLUMN_A"].ToString() == "VALUE_A")
-                {
-                    info.Tel = 1;
-                }
-                if (dr["COLUMN_B"].ToString() == "VALUE_B")
-                {
-                    info.FactorGroup = 1;
-                }
-                dr.Read();
-                if (dr["COLUMN_A"].ToString() == "VALUE_A")
-                {
-                    info.Address = 1;
-                }
-                if (dr["COLUMN_B"].ToString() == "VALUE_B")
-                {
-                    info.FactorSubGroup = 1;
-                }
-                dr.Read();
-                if (dr["COLUMN_A"].ToString() == "VALUE_A")
-                {
-                    info.FactorSerial = 1;
-                }
-                dr.Close();
-                saveInfo = true;
-            }
-
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_8") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_8");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_9") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_9");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_10") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_10");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_11") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_11_START" + DateTime.Today.ToShortDateString() + "INIT_QUERY_11_END");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_12") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_12");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_13") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_13");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_14") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_14");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_15") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_15");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_16") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_16");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_17") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_17");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_18") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_18");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_19") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_19");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_20") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_20");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_21") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_21");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_22") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_22");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_23") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_23");
-            }
-            if ((int)DbHelper.ExecuteScalarCommand("CHECK_QUERY_24") == 0)
-            {
-                DbHelper.ExecuteCommand("INIT_QUERY_24");
-            }
             // Runs on every call, so this label is reset each time.
             DbHelper.ExecuteCommand("UPDATE Set_Label SET NameSilver = 'نقره'");
             DbHelper.ServerConnection.Close();
@@ -1533,7 +1410,8 @@ namespace ValdaLor.Code
                 {
                 }
             }
-            PfcYekan.AddFontFile(yekanName);
+            // The font resources are absent where their names are hidden: no file, no font.
+            if (File.Exists(yekanName)) PfcYekan.AddFontFile(yekanName);
 
             string yekanEnName = System.IO.Path.Combine(Spec.CurrentDirectoryLocal, "YekanEn.ttf");
             if (!File.Exists(yekanEnName))
@@ -1546,7 +1424,7 @@ namespace ValdaLor.Code
                 {
                 }
             }
-            PfcYekanEn.AddFontFile(yekanEnName);
+            if (File.Exists(yekanEnName)) PfcYekanEn.AddFontFile(yekanEnName);
 
             string koodakName = System.IO.Path.Combine(Spec.CurrentDirectoryLocal, "w_KOODAK.ttf");
             if (!File.Exists(koodakName))
@@ -1559,7 +1437,7 @@ namespace ValdaLor.Code
                 {
                 }
             }
-            PfcKoodak.AddFontFile(koodakName);
+            if (File.Exists(koodakName)) PfcKoodak.AddFontFile(koodakName);
         }
 
         /// <summary>

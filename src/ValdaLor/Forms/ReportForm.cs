@@ -19,7 +19,6 @@ using ValdaLor.Code;
 
 using ValdaLor.Controls;
 
-using ValdaLor.PersianCalendar;
 
 
 

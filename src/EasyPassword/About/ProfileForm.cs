@@ -1,0 +1,46 @@
+using System.Drawing;
+using System.Windows.Forms;
+using ValdaLor.Forms;
+
+namespace EasyPassword.About
+{
+    /// <summary>
+    /// The subscriber profile window (MainForm.profileMenu2Click), shown modally.
+    /// </summary>
+    public class ProfileForm : LocalForm
+    {
+        private Button closeButton;
+
+        public ProfileForm()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            closeButton = new Button();
+            SuspendLayout();
+            closeButton.DialogResult = DialogResult.Cancel;
+            closeButton.Location = new Point(288, 165);
+            closeButton.Name = "closeButton";
+            closeButton.Size = new Size(100, 23);
+            closeButton.TabIndex = 0;
+            closeButton.Text = "بستن";
+            closeButton.UseVisualStyleBackColor = true;
+            AutoScaleDimensions = new SizeF(6f, 13f);
+            AutoScaleMode = AutoScaleMode.Font;
+            CancelButton = closeButton;
+            ClientSize = new Size(400, 200);
+            Controls.Add(closeButton);
+            FormBorderStyle = FormBorderStyle.FixedDialog;
+            MaximizeBox = false;
+            MinimizeBox = false;
+            Name = "ProfileForm";
+            RightToLeft = RightToLeft.Yes;
+            ShowInTaskbar = false;
+            StartPosition = FormStartPosition.CenterParent;
+            Text = "پروفایل مشترکین";
+            ResumeLayout(false);
+        }
+    }
+}

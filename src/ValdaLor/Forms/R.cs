@@ -1,0 +1,25 @@
+namespace ValdaLor.Forms
+{
+    /// <summary>
+    /// Captions and messages of ReportForm. The first eight are the interval presets in the order
+    /// ReportForm adds them; Empty is the blank entry at index 0.
+    /// </summary>
+    public static class R
+    {
+        public static string Empty = "";
+        public static string Today = "امروز";
+        public static string TheWeek = "هفته جاری";
+        public static string TheMonth = "ماه جاری";
+        public static string TheLunarMonth = "ماه قمری جاری";
+        public static string TheYear = "سال جاری";
+        public static string TheLunarYear = "سال قمری جاری";
+        public static string TheSeason = "فصل جاری";
+
+        public static string Row = "ردیف";
+        public static string ReportForm = "گزارش";
+        public static string MsgSelectItems = "دست کم یک ستون را برای گزارش انتخاب کنید.";
+        public static string MsgReport = "ابتدا گزارش را دریافت کنید.";
+        public static string Excel = "خروجی اکسل";
+        public static string Pdf = "خروجی PDF";
+    }
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Data.OleDb;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DataAccess;
+using ValdaLor.Classes;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace EasyPassword.Tests
+{
+    /// <summary>
+    /// A fresh database made from src/EasyPassword.sql for each test, with the program's two
+    /// connections pointed at it, and the administrator as the current user (as LoginForm leaves it).
+    /// </summary>
+    static class TestDb
+    {
+        public static string Fresh()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "ep-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string path = Path.Combine(dir, "EasyPassword.mdb");
+            var sqlite = Process.Start(new ProcessStartInfo("sqlite3", "\"" + path + "\"") { RedirectStandardInput = true, UseShellExecute = false });
+            sqlite.StandardInput.Write(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EasyPassword.sql")));
+            sqlite.StandardInput.Close();
+            sqlite.WaitForExit();
+            DbHelper.ServerConnection = new OleDbConnection("Data Source=" + path);
+            DbHelper.LocalConnection = new OleDbConnection("Data Source=" + path);
+            User.CurrentUser = new User(1, "admin");
+            return path;
+        }
+
+        public static object Scalar(string sql)
+        {
+            using (var connection = new OleDbConnection(DbHelper.ServerConnection.ConnectionString))
+            {
+                connection.Open();
+                return new OleDbCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        public static T Field<T>(object owner, string name)
+        {
+            for (Type type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                FieldInfo field = type.GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+    }
+
+    /// <summary>
+    /// Answers the modal windows a job opens: while it runs, each modal form that comes up is
+    /// recorded and closed with the result that answer gives for it.
+    /// </summary>
+    sealed class Dialogs : IDisposable
+    {
+        public readonly List<Form> Seen = new List<Form>();
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public Dialogs(Func<Form, DialogResult> answer)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
+                {
+                    if (form.Modal && !Seen.Contains(form))
+                    {
+                        Seen.Add(form);
+                        form.DialogResult = answer(form);
+                    }
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    static class FormCollectionExtensions
+    {
+        public static IEnumerable<Form> Cast(this FormCollection forms)
+        {
+            foreach (Form form in forms)
+                yield return form;
+        }
+    }
+}
