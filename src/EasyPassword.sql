@@ -75,7 +75,7 @@ INSERT INTO Info (Id, Data, Description, Dir1, Dir2, Dir3, Dir4, Dir5, PicDir) V
 --   SELECT DInfAddress, NULL ... DInfFont ... SELECT DInfBackup, DInfLastBackup ... DInfRound, DInfCurrency,
 --   DInfConstDesc, DInfLine, DInfShow, DInfCoders, DInfSigns, DInfBackground, DInfLastCheckUpdate,
 --   DInfSoftwareFont, DInfSearchCount, DInfTax, DInfExtraFont (in this order, each ", NULL FROM DisplayInfo").
--- The seed values are the defaults of ValdaLor.Code.DisplayInfo.
+-- The seed values are the defaults of ValdaLor.Code.DisplayInfo, with a receipt width of 80 (the settings preview parses it).
 CREATE TABLE DisplayInfo (
     DInfName TEXT COLLATE NOCASE,
     DInfTel TEXT COLLATE NOCASE,
@@ -99,13 +99,13 @@ CREATE TABLE DisplayInfo (
 );
 INSERT INTO DisplayInfo VALUES (
     '', '', '',
-    'Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#268#145##',
+    'Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#Tahoma; 10pt#268#145##80',
     'False#1#C:\Backup', '',
     '1000#1000',
     'تومان',
     '',
     '0 0 0',
-    '2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2#2',
+    '2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2|2',
     '|*#|*#|*#',
     '2|*#|*#|*#|*#|*#|*#|*#|*#',
     '0#192#255#224#0',

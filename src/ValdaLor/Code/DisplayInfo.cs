@@ -166,8 +166,8 @@ namespace ValdaLor.Code
             // The switch indexes below are fixed positions from 0 to 90. Save writes the same
             // fields in the same order, so any new switch must be appended at the end of both
             // lists, never inserted in the middle. A stored field with fewer than 91 parts makes
-            // int.Parse or the index throw.
-            ShowValues = vals.Split(sep);
+            // int.Parse or the index throw. Save and SaveValues join the parts with '|'.
+            ShowValues = vals.Split('|');
             //---Factor---
             Logo = int.Parse(ShowValues[0]);
             Name = int.Parse(ShowValues[1]);
@@ -331,6 +331,21 @@ namespace ValdaLor.Code
                 vals += "|";
             }
             DbHelper.ExecuteCommand("UPDATE DisplayInfo SET DInfShow = '" + vals + "'");
+            // The texts, fonts, colours and background of the settings window, each in the form Read parses.
+            var cmd = new OleDbCommand("UPDATE DisplayInfo SET DInfName = ?, DInfTel = ?, DInfAddress = ?, DInfFont = ?, DInfCurrency = ?, DInfConstDesc = ?,"
+                + " DInfLine = ?, DInfCoders = ?, DInfSigns = ?, DInfBackground = ?, DInfSoftwareFont = ?", DbHelper.ServerConnection);
+            FontConverter fc = new FontConverter();
+            foreach (object value in new object[] { NameText, TelText, AddressText,
+                string.Join("#", Array.ConvertAll(Fonts, f => fc.ConvertToInvariantString(f))) + "#" + LogoSizeA4 + "#" + LogoSizeA5 + "#" + LogoSizeFish + "#" + FishWidth,
+                Currency, ConstDesc, Line.Replace('|', ' ') + " " + BackColorTitle + " " + BackColorHeader + " " + BackColorOdd + " " + BackColorEven,
+                string.Join(Utils.SepRows[0], PostalCodeText, NationalCodeText, ShShText, EconomicalCodeText, SellerText),
+                SignCount + Utils.SepRows[0] + string.Join(Utils.SepRows[0], SignList),
+                BackgroundIndex + "#" + BackgroundColor.R + "#" + BackgroundColor.G + "#" + BackgroundColor.B + "#" + BackgroundLayoutIndex,
+                SoftwareFontIndex.ToString() })
+            {
+                cmd.Parameters.AddWithValue("?", value);
+            }
+            cmd.ExecuteNonQuery();
             DbHelper.ServerConnection.Close();
         }
         /// <summary>

@@ -99,10 +99,11 @@ namespace ValdaLor.Code
 
         public static void InitSettings(TabControl tab)
         {
-            // This removes the tab at index 7, so it needs at least eight pages and throws
-            // otherwise. Tabs after it shift down by one, so any code that reaches tabs by index
-            // must run before this call or allow for the shift.
-            tab.TabPages.RemoveAt(7);
+            // This removes the tab at index 7 (SMS) when there is one: with a shared database the
+            // settings window has removed all its tabs. Tabs after it shift down by one, so any code
+            // that reaches tabs by index must run before this call or allow for the shift.
+            if (tab.TabPages.Count > 7)
+                tab.TabPages.RemoveAt(7);
         }
 
         /// <summary>

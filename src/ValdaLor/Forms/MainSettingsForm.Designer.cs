@@ -87,7 +87,7 @@ namespace ValdaLor.Forms
       this.tabPage1.Padding = new System.Windows.Forms.Padding(3);
       this.tabPage1.Size = new System.Drawing.Size(936, 495);
       this.tabPage1.TabIndex = 0;
-      this.tabPage1.Text = "";
+      this.tabPage1.Text = "پروفایل";
       this.tabPage1.UseVisualStyleBackColor = true;
       // 
       // profileSettings1
@@ -108,7 +108,7 @@ namespace ValdaLor.Forms
       this.tabPage2.Padding = new System.Windows.Forms.Padding(3);
       this.tabPage2.Size = new System.Drawing.Size(936, 495);
       this.tabPage2.TabIndex = 1;
-      this.tabPage2.Text = "";
+      this.tabPage2.Text = "نمایش";
       this.tabPage2.UseVisualStyleBackColor = true;
       // 
       // displaySettings1
@@ -128,7 +128,7 @@ namespace ValdaLor.Forms
       this.tabPage6.Name = "tabPage6";
       this.tabPage6.Size = new System.Drawing.Size(936, 495);
       this.tabPage6.TabIndex = 5;
-      this.tabPage6.Text = "";
+      this.tabPage6.Text = "ظاهر";
       this.tabPage6.UseVisualStyleBackColor = true;
       // 
       // themeSettings1
@@ -148,7 +148,7 @@ namespace ValdaLor.Forms
       this.tabPage3.Name = "tabPage3";
       this.tabPage3.Size = new System.Drawing.Size(936, 495);
       this.tabPage3.TabIndex = 2;
-      this.tabPage3.Text = "";
+      this.tabPage3.Text = "فاکتور A4";
       this.tabPage3.UseVisualStyleBackColor = true;
       // 
       // a4Settings1
@@ -168,7 +168,7 @@ namespace ValdaLor.Forms
       this.tabPage4.Name = "tabPage4";
       this.tabPage4.Size = new System.Drawing.Size(936, 495);
       this.tabPage4.TabIndex = 3;
-      this.tabPage4.Text = "";
+      this.tabPage4.Text = "فاکتور A5";
       this.tabPage4.UseVisualStyleBackColor = true;
       // 
       // a5Settings1
@@ -188,7 +188,7 @@ namespace ValdaLor.Forms
       this.tabPage5.Name = "tabPage5";
       this.tabPage5.Size = new System.Drawing.Size(936, 495);
       this.tabPage5.TabIndex = 4;
-      this.tabPage5.Text = "";
+      this.tabPage5.Text = "فیش حرارتی";
       this.tabPage5.UseVisualStyleBackColor = true;
       // 
       // thermalSettings1
@@ -208,7 +208,7 @@ namespace ValdaLor.Forms
       this.tabPage7.Name = "tabPage7";
       this.tabPage7.Size = new System.Drawing.Size(936, 495);
       this.tabPage7.TabIndex = 6;
-      this.tabPage7.Text = "";
+      this.tabPage7.Text = "چاپ";
       this.tabPage7.UseVisualStyleBackColor = true;
       // 
       // printSettings1
@@ -228,7 +228,7 @@ namespace ValdaLor.Forms
       this.tabPage8.Name = "tabPage8";
       this.tabPage8.Size = new System.Drawing.Size(936, 495);
       this.tabPage8.TabIndex = 7;
-      this.tabPage8.Text = "";
+      this.tabPage8.Text = "پیامک";
       this.tabPage8.UseVisualStyleBackColor = true;
       // 
       // sMSSettings1
@@ -249,7 +249,7 @@ namespace ValdaLor.Forms
       this.Controls.Add(this.tabControl1);
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Name = "MainSettingsForm";
-      this.Text = "";
+      this.Text = "تنظیمات نرم افزار";
       this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.readIds_FormClosed);
       this.Load += new System.EventHandler(this.Form1_Load);
       this.tabControl1.ResumeLayout(false);

@@ -527,12 +527,15 @@ namespace ValdaLor.Forms
 
 
     /// <summary>
-    /// This is the FormClosed handler wired in the designer. The main window's background is
-    /// refreshed so it reflects any changed theme.
+    /// This is the FormClosed handler wired in the designer. The saved settings are read anew and
+    /// the main window's background, toolbar icons and font are refreshed to reflect them.
     /// </summary>
     private void readIds_FormClosed(object sender, FormClosedEventArgs e)
     {
+      ValdaLor.Code.Utils.ReadDisplayInfo();
       Launcher.Program.MainWindow.SetBackground();
+      Launcher.Program.MainWindow.SetToolbarImageSize();
+      Launcher.Program.MainWindow.SetSoftwareFont();
     }
   }
 }

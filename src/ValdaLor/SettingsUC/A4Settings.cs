@@ -3,7 +3,7 @@ using ValdaLor.Forms;
 namespace ValdaLor.SettingsUC
 {
     /// <summary>
-    /// The A4 printout: logo width and the fonts 0 to 4 of DisplayInfo.Fonts.
+    /// The A4 printout: logo width and the fonts 0 to 4 of DisplayInfo.Fonts, with its preview.
     /// </summary>
     public class A4Settings : SettingsControl
     {
@@ -18,6 +18,7 @@ namespace ValdaLor.SettingsUC
                 int index = i;
                 AddFont(FontCaptions[i], Info.Fonts[index], f => Info.Fonts[index] = f);
             }
+            AddPreview(() => form.PrintMethod(0));
         }
     }
 }

@@ -3,7 +3,7 @@ using ValdaLor.Forms;
 namespace ValdaLor.SettingsUC
 {
     /// <summary>
-    /// The A5 printout: logo width and the fonts 5 to 9 of DisplayInfo.Fonts.
+    /// The A5 printout: logo width and the fonts 5 to 9 of DisplayInfo.Fonts, with its preview.
     /// </summary>
     public class A5Settings : SettingsControl
     {
@@ -18,6 +18,7 @@ namespace ValdaLor.SettingsUC
                 int index = 5 + i;
                 AddFont(FontCaptions[i], Info.Fonts[index], f => Info.Fonts[index] = f);
             }
+            AddPreview(() => form.PrintMethod(1));
         }
     }
 }

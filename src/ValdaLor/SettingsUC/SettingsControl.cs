@@ -7,12 +7,13 @@ namespace ValdaLor.SettingsUC
 {
     /// <summary>
     /// Base of the settings tabs: a column of captioned rows, each showing one DisplayInfo value
-    /// and writing every change straight back into Info. Captions sit on the right, as in the
-    /// other forms.
+    /// and writing every change straight back into Info, and a save button under them that
+    /// stores Info (DisplayInfo.Save). Captions sit on the right, as in the other forms.
     /// </summary>
     public class SettingsControl : UserControl
     {
         protected DisplayInfo Info;
+        private Action preview;
 
         public SettingsControl()
         {
@@ -25,7 +26,34 @@ namespace ValdaLor.SettingsUC
         protected void Begin(DisplayInfo info)
         {
             Info = info;
+            preview = null;
             Controls.Clear();
+            if (info == null)
+                return;
+            Button save = new Button { Name = "saveButton", Text = "ذخیره", Width = 100, Dock = DockStyle.Right };
+            save.Click += (s, e) => Info.Save();
+            Panel bar = new Panel { Dock = DockStyle.Bottom, Height = 32, Padding = new Padding(4) };
+            bar.Controls.Add(save);
+            Controls.Add(bar);
+        }
+
+        /// <summary>
+        /// A preview of a printout built by build (MainSettingsForm.PrintMethod), built anew on each
+        /// change and whenever the tab is shown.
+        /// </summary>
+        protected void AddPreview(Func<string> build)
+        {
+            WebBrowser browser = new WebBrowser { Width = 600, Height = 300 };
+            preview = () => browser.DocumentText = build();
+            AddRow(null, browser);
+            VisibleChanged += (s, e) => Changed();
+            Changed();
+        }
+
+        private void Changed()
+        {
+            if (preview != null)
+                preview();
         }
 
         /// <summary>
@@ -46,14 +74,14 @@ namespace ValdaLor.SettingsUC
         protected void AddText(string caption, string value, Action<string> save)
         {
             TextBox box = new TextBox { Width = 300, Text = value };
-            box.TextChanged += (s, e) => save(box.Text);
+            box.TextChanged += (s, e) => { save(box.Text); Changed(); };
             AddRow(caption, box);
         }
 
         protected void AddCheck(string caption, bool value, Action<bool> save)
         {
             CheckBox box = new CheckBox { Width = 500, Text = caption, Checked = value };
-            box.CheckedChanged += (s, e) => save(box.Checked);
+            box.CheckedChanged += (s, e) => { save(box.Checked); Changed(); };
             AddRow(null, box);
         }
 
@@ -78,7 +106,7 @@ namespace ValdaLor.SettingsUC
             ComboBox box = new ComboBox { Width = 300, DropDownStyle = ComboBoxStyle.DropDownList };
             box.Items.AddRange(items);
             box.SelectedIndex = index >= 0 && index < items.Length ? index : -1;
-            box.SelectedIndexChanged += (s, e) => save(box.SelectedIndex);
+            box.SelectedIndexChanged += (s, e) => { save(box.SelectedIndex); Changed(); };
             AddRow(caption, box);
         }
 
@@ -94,6 +122,7 @@ namespace ValdaLor.SettingsUC
                     button.Tag = dialog.Font;
                     button.Text = FontText(dialog.Font);
                     save(dialog.Font);
+                    Changed();
                 }
             };
             AddRow(caption, button);
@@ -110,9 +139,17 @@ namespace ValdaLor.SettingsUC
                         return;
                     button.BackColor = dialog.Color;
                     save(dialog.Color);
+                    Changed();
                 }
             };
             AddRow(caption, button);
+        }
+
+        protected void AddNumber(string caption, int value, Action<int> save)
+        {
+            NumericUpDown box = new NumericUpDown { Width = 300, Maximum = 10000, Value = value, RightToLeft = RightToLeft.No };
+            box.ValueChanged += (s, e) => { save((int)box.Value); Changed(); };
+            AddRow(caption, box);
         }
 
         protected void AddNote(string text)

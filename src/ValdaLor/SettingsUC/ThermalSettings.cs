@@ -3,7 +3,7 @@ using ValdaLor.Forms;
 namespace ValdaLor.SettingsUC
 {
     /// <summary>
-    /// The thermal receipt: its width, logo width and the fonts 10 to 14 of DisplayInfo.Fonts.
+    /// The thermal receipt: its width, logo width and the fonts 10 to 14 of DisplayInfo.Fonts, with its preview.
     /// </summary>
     public class ThermalSettings : SettingsControl
     {
@@ -12,13 +12,14 @@ namespace ValdaLor.SettingsUC
         public void Init(MainSettingsForm form)
         {
             Begin(form.Info);
-            AddText("عرض فیش", Info.FishWidth, v => Info.FishWidth = v);
+            AddNumber("عرض فیش", int.Parse(Info.FishWidth), v => Info.FishWidth = v.ToString());
             AddText("عرض لوگو", Info.LogoSizeFish, v => Info.LogoSizeFish = v);
             for (int i = 0; i < FontCaptions.Length; i++)
             {
                 int index = 10 + i;
                 AddFont(FontCaptions[i], Info.Fonts[index], f => Info.Fonts[index] = f);
             }
+            AddPreview(() => form.PrintMethod(2));
         }
     }
 }
