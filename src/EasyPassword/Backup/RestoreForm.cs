@@ -340,14 +340,10 @@ namespace EasyPassword.Backup
 				OleDbDataReader oleDbDataReader2 = oleDbCommand9.ExecuteReader();
 				oleDbDataReader2.Read();
 				string text9 = oleDbDataReader2["Dir1"].ToString();
-				oleDbDataReader2.Read();
 				string text10 = oleDbDataReader2["Dir2"].ToString();
-				oleDbDataReader2.Read();
 				string text11 = oleDbDataReader2["Dir3"].ToString();
-				oleDbDataReader2.Read();
 				string text12 = oleDbDataReader2["Dir4"].ToString();
 				string text13 = oleDbDataReader2["Dir5"].ToString();
-				oleDbDataReader2.Read();
 				string text14 = oleDbDataReader2["PicDir"].ToString();
 				oleDbDataReader2.Close();
 				DbHelper.ServerConnection.Close();

@@ -334,6 +334,19 @@ namespace ValdaLor.Code
             DbHelper.ServerConnection.Close();
         }
         /// <summary>
+        /// ذخیره تنظیمات پشتیبان گیری خودکار: the row that Read splits into BackupAuto, BackupDays
+        /// and BackupPath, with LastBackup in the text form Read parses.
+        /// </summary>
+        public void SaveBackup()
+        {
+            Utils.OpenConnection();
+            var cmd = new OleDbCommand("UPDATE DisplayInfo SET DInfBackup = ?, DInfLastBackup = ?", DbHelper.ServerConnection);
+            cmd.Parameters.AddWithValue("?", BackupAuto + "#" + BackupDays + "#" + BackupPath);
+            cmd.Parameters.AddWithValue("?", PersianCalendarHelper.FormatMonthDayYear(LastBackup));
+            cmd.ExecuteNonQuery();
+            DbHelper.ServerConnection.Close();
+        }
+        /// <summary>
         /// تصاویر پس زمینه
         /// </summary>
         public static Bitmap[] Backgrounds = new Bitmap[] {

@@ -141,12 +141,11 @@ namespace ValdaLor.Code
             if ((DisplayData.BackupDays == 0) ||
                     ((TimeNow.Subtract(TimeBase).TotalDays) >= (DisplayData.BackupDays)))
             {
-                // The connection is opened only to log the event and is closed again before the
-                // copy thread starts, so the file copy does not run against an open connection
-                // from this method.
-                Utils.OpenConnection();
-                DbHelper.ExecuteCommand("بررسی خودکار پشتیبان گیری" + PersianCalendarHelper.FormatMonthDayYear(DateTime.Today));
-                DbHelper.ServerConnection.Close();
+                // The check is logged and LastBackup is stamped and saved before the copy thread
+                // starts, so the next check counts the days from today.
+                Classes.Log.Insert(new Log() { Name = "بررسی خودکار پشتیبان گیری", Type = (int)LogTypes.Backup, Desc = PersianCalendarHelper.FormatMonthDayYear(DateTime.Today) });
+                Utils.DisplayData.LastBackup = DateTime.Today;
+                Utils.DisplayData.SaveBackup();
                 new Thread(() =>
                     {
                         // A failed automatic backup is ignored silently, so startup is never
