@@ -316,6 +316,6 @@ namespace EasyPassword
         /// <summary>
         ///排序项
         /// </summary>
-        public static SortItem[] SortItems = new SortItem[] { new SortItem("0", "编号", false), new SortItem("1", "名称", true), new SortItem("5", "注册时间", true), new SortItem("6", "更新时间", false), new SortItem("8", "分组", true) };
+        public static SortItem[] SortItems = new SortItem[] { new SortItem("DESC_Text.ID", "编号", false), new SortItem("DESC_Text.Name", "名称", true), new SortItem("DESC_Text.RegTime", "注册时间", true), new SortItem("DESC_Text.EditTime", "更新时间", false), new SortItem("Name2", "分组", true) };
     }
 }

@@ -489,7 +489,7 @@ namespace EasyPassword
             new SortItem("RegTime", "登记时间", false), new SortItem("ID", "ID", false),
             new SortItem("Name", "联系人", true), new SortItem("Phone", "固定电话", true),
             new SortItem("Mobile", "移动电话", true), new SortItem("Fax", "传真", true),
-            new SortItem("Group", "组", true), new SortItem("Desc", "备注", true)
+            new SortItem("[Group]", "组", true), new SortItem("Desc", "备注", true)
         };
     }
 }

@@ -1,30 +1,168 @@
-using System.Drawing;
-using System.Windows.Forms;
+using Reporting;
 using ValdaLor.Forms;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using ComboBoxHelper = UiHelpers.ComboBoxHelper;
 
 namespace EasyPassword.Report
 {
     /// <summary>
-    /// The crypto record report (MainForm.cryptoReportMenuClick), an MDI child.
+    /// The crypto record report (MainForm.cryptoReportMenuClick), an MDI child: groups of kind 4,
+    /// columns from Crypto.SortItems.
     /// </summary>
-    public class CryptoReportForm : LocalForm
+    public class CryptoReportForm : ReportForm
     {
+        private List<EasyPassword.Group> groups;
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.ToolStripLabel label2;
+        private ValdaLor.Controls.EasyCompletionToolStripComboBox cbxGroup;
 
         public CryptoReportForm()
         {
-            InitializeComponent();
+            this.InitializeComponent();
+            // The combo is filled from this list, so SelectedIndex indexes it directly.
+            groups = Group.GetList(new int?(4));
+            ComboBoxHelper.FillComboBox<EasyPassword.Group>(this.groups, ref this.cbxGroup);
+            FillCheckedList(Crypto.SortItems);
+            Init(this);
+        }
+
+        private void CryptoReportForm_Load(object sender, System.EventArgs e)
+        {
+            this.CreateReport();
+        }
+
+        protected override void btnReport_Click(object sender, System.EventArgs e)
+        {
+            this.CreateReport();
+        }
+
+        private void CreateReport()
+        {
+            if (!BeginReport())
+                return;
+            int? groupID = null;
+            string groupName = "";
+            if (cbxGroup.SelectedIndex >= 0)
+            {
+                // No selection reports the records of every group.
+                groupName = " - گروه " + groups[this.cbxGroup.SelectedIndex].Name;
+                groupID = groups[this.cbxGroup.SelectedIndex].ID;
+            }
+            string title = "گزارش رمزهای رمزنگاری" + groupName;
+            int i = 0;
+
+            List<Crypto> data = Crypto.GetList(Crypto.SortItems[this.cmbSort.SelectedIndex].DBName, this.SortAscending, groupID);
+            foreach (Crypto item in data)
+            {
+                i++;
+                // The row number, then one cell per Crypto.SortItems entry in its order; the
+                // checklist index m selects dataErx[m].
+                var dataErx = new string[] { i.ToString(), item.ID.ToString(), item.Name, item.GroupInfo.Name, item.Username, item.Password, item.Email, item.Mobile, item.Site, item.TwoFA, item.Phrases, item.USDT, item.BTC, item.BNB, item.ETH, item.Tron, item.USDC, item.Dai, ComboBoxHelper.FormatDate(item.RegTime) };
+                int j = 0;
+                // Only the checked cells, packed to the front in checklist order.
+                string[] data2 = new string[this.HeadersExcel.Count];
+                for (int m = 0; m < this.chkListItems.Items.Count; m++)
+                {
+                    if (this.chkListItems.GetItemChecked(m))
+                    {
+                        data2[j] = dataErx[m];
+                        j++;
+                    }
+                }
+                this.DataExcel.Add(data2);
+            }
+            this.webBrowser1.DocumentText = ReceiptFormatter.FormatTable(title, this.HeadersExcel, this.DataExcel, null, this.UseA4Paper);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.components != null)
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
-            SuspendLayout();
-            AutoScaleDimensions = new SizeF(6f, 13f);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(800, 500);
-            Name = "CryptoReportForm";
-            RightToLeft = RightToLeft.Yes;
-            Text = "گزارش رمزهای رمزنگاری";
-            ResumeLayout(false);
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.label2 = new System.Windows.Forms.ToolStripLabel();
+            this.cbxGroup = new ValdaLor.Controls.EasyCompletionToolStripComboBox();
+            splitContainer1.Panel1.SuspendLayout();
+            splitContainer1.Panel2.SuspendLayout();
+            splitContainer1.SuspendLayout();
+            groupOperations.SuspendLayout();
+            panel1.SuspendLayout();
+            this.toolStrip1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // splitContainer1
+            // 
+            this.splitContainer1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.splitContainer1.Size = new System.Drawing.Size(896, 402);
+            this.splitContainer1.SplitterWidth = 6;
+            // 
+            // chkListItems
+            // 
+            this.chkListItems.Margin = new System.Windows.Forms.Padding(6, 8, 6, 8);
+            this.chkListItems.Size = new System.Drawing.Size(220, 164);
+            // 
+            // panel1
+            // 
+            panel1.Controls.Add(this.toolStrip1);
+            this.panel1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.panel1.Size = new System.Drawing.Size(670, 26);
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Font = new System.Drawing.Font("B Yekan", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.label2,
+            this.cbxGroup});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(670, 25);
+            this.toolStrip1.TabIndex = 0;
+            this.toolStrip1.Text = "toolStrip1";
+            // 
+            // label2
+            // 
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(58, 22);
+            this.label2.Text = "گروه :";
+            // 
+            // cbxGroup
+            // 
+            this.cbxGroup.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
+            this.cbxGroup.HighlightMatches = false;
+            this.cbxGroup.MatchingMethod = ValdaLor.Controls.StringMatchingMethod.UseRegexs;
+            this.cbxGroup.Name = "cbxGroup";
+            this.cbxGroup.Size = new System.Drawing.Size(170, 25);
+            // 
+            // CryptoReportForm
+            // 
+            this.ActivateEnable = true;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(896, 402);
+            this.DisplayDate = false;
+            this.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
+            this.Name = "CryptoReportForm";
+            this.Text = "گزارش رمزهای رمزنگاری";
+            this.Load += new System.EventHandler(this.CryptoReportForm_Load);
+            splitContainer1.Panel1.ResumeLayout(false);
+            splitContainer1.Panel1.PerformLayout();
+            splitContainer1.Panel2.ResumeLayout(false);
+            splitContainer1.Panel2.PerformLayout();
+            splitContainer1.ResumeLayout(false);
+            groupOperations.ResumeLayout(false);
+            panel1.ResumeLayout(false);
+            panel1.PerformLayout();
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            this.ResumeLayout(false);
         }
     }
 }

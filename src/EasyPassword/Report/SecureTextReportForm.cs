@@ -69,7 +69,7 @@ namespace EasyPassword.Report
                 i++;
                 // The order of this array must match SecureText.SortItems, because checklist index
                 // m picks dataErx[m]; adding a column means changing both together.
-                var dataErx = new string[] { i.ToString(), ComboBoxHelper.FormatDate(item.RegTime), item.Name,item.GroupInfo.Name, item.Content.Replace(StringLookup.Get(42976), StringLookup.Get(63860)),item.Desc };
+                var dataErx = new string[] { i.ToString(), item.ID.ToString(), item.Name, ComboBoxHelper.FormatDate(item.RegTime), ComboBoxHelper.FormatDate(item.EditTime), item.GroupInfo.Name };
                 System.Int32 j = 0;
                 // The array is sized from HeadersExcel, so the number of checked items must equal
                 // the header count or the copy overruns or leaves nulls.

@@ -58,13 +58,14 @@ namespace ValdaLor.Classes
 
         /// <summary>
         /// The sort name and userID are joined straight into the SQL, so sort must be a column name
-        /// such as those in SortItems. Null from, to or userID leaves that filter out.
+        /// such as those in SortItems. Null from, to or userID leaves that filter out; the date
+        /// range takes the place of GetDateCmd's " 1 = 1 " marker, outside the user filter.
         /// </summary>
         public static List<Log> GetList(string sort, bool asc, DateTime? from, DateTime? to, int? userID)
         {
             List<Log> list = new List<Log>();
             Utils.OpenConnection();
-            OleDbDataReader reader = Utils.GetDateCmd("Select * From Logs" + (userID == null ? "" : (" Where UserID=" + userID)) + " Order By " + sort + (asc ? "" : " desc"), "DateAndTime", from, to).ExecuteReader();
+            OleDbDataReader reader = Utils.GetDateCmd("Select * From (Select * From Logs" + (userID == null ? "" : (" Where UserID=" + userID)) + ") WHERE 1 = 1  Order By " + sort + (asc ? "" : " desc"), "DateAndTime", from, to).ExecuteReader();
             while (reader.Read())
             {
                 list.Add(GetItem(reader));

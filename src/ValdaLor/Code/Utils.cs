@@ -167,21 +167,27 @@ namespace ValdaLor.Code
 
         /// <summary>
         /// Returns the WMI printer object whose name matches case-insensitively, or null when none
-        /// matches.
+        /// matches or there is no WMI (Mono).
         /// </summary>
         public static ManagementObject ExistPrinter(string printer)
         {
             using (ManagementObjectSearcher oManagementObjectSearcher = new ManagementObjectSearcher(@"SELECT * FROM Win32_Printer"))
             {
-                using (ManagementObjectCollection oCollection = oManagementObjectSearcher.Get())
+                try
                 {
-                    foreach (ManagementObject oManagementObject in oCollection)
+                    using (ManagementObjectCollection oCollection = oManagementObjectSearcher.Get())
                     {
-                        if (String.Compare(oManagementObject["Name"].ToString(), printer, true) == 0)
+                        foreach (ManagementObject oManagementObject in oCollection)
                         {
-                            return oManagementObject;
+                            if (String.Compare(oManagementObject["Name"].ToString(), printer, true) == 0)
+                            {
+                                return oManagementObject;
+                            }
                         }
                     }
+                }
+                catch (NotImplementedException)
+                {
                 }
             }
             return null;
@@ -613,7 +619,8 @@ namespace ValdaLor.Code
                     package.Workbook.Properties.Comments = "";
                     package.Workbook.Properties.Company = "ValdaLor";
                     package.Save();
-                    Process.Start(package.File.FullName);
+                    // Where no program opens the file (no associated program), the export still stands.
+                    try { Process.Start(package.File.FullName); } catch (System.ComponentModel.Win32Exception) { }
                 }
             }
             catch

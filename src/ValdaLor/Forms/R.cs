@@ -2,7 +2,9 @@ namespace ValdaLor.Forms
 {
     /// <summary>
     /// Captions and messages of ReportForm. The first eight are the interval presets in the order
-    /// ReportForm adds them; Empty is the blank entry at index 0.
+    /// ReportForm adds them; Empty is the blank entry at index 0. Each caption says what
+    /// Utils.SetDates does for its index (DateIntervals): from index 4 on, this year, from a date
+    /// on, up to a date, and a range the user sets.
     /// </summary>
     public static class R
     {
@@ -10,10 +12,10 @@ namespace ValdaLor.Forms
         public static string Today = "امروز";
         public static string TheWeek = "هفته جاری";
         public static string TheMonth = "ماه جاری";
-        public static string TheLunarMonth = "ماه قمری جاری";
-        public static string TheYear = "سال جاری";
-        public static string TheLunarYear = "سال قمری جاری";
-        public static string TheSeason = "فصل جاری";
+        public static string TheLunarMonth = "سال جاری";
+        public static string TheYear = "از یک تاریخ به بعد";
+        public static string TheLunarYear = "تا یک تاریخ";
+        public static string TheSeason = "بازه دلخواه";
 
         public static string Row = "ردیف";
         public static string ReportForm = "گزارش";

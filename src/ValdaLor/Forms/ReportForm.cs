@@ -765,7 +765,7 @@ namespace ValdaLor.Forms
 
             this.btnReporting = new System.Windows.Forms.Button();
 
-            this.webBrowser1 = new System.Windows.Forms.WebBrowser();
+            this.webBrowser1 = new ValdaLor.Forms.ReportBrowser();
 
             this.toolStrip3 = new System.Windows.Forms.ToolStrip();
 
@@ -833,9 +833,9 @@ namespace ValdaLor.Forms
 
             // 
 
-            this.saveFileDialogExcel.FileName = "report.xls";
+            this.saveFileDialogExcel.FileName = "report.xlsx";
 
-            this.saveFileDialogExcel.Filter = "Excel files (*.xls)|*.xls";
+            this.saveFileDialogExcel.Filter = "Excel files (*.xlsx)|*.xlsx";
 
             // 
 
@@ -1370,7 +1370,7 @@ namespace ValdaLor.Forms
         protected GroupBox groupOperations;
         protected CheckedListBox chkListOperations;
         protected CheckedListBox chkListItems;
-        protected WebBrowser webBrowser1;
+        protected ReportBrowser webBrowser1;
         protected ToolStrip toolStrip3;
         protected Panel panel1;
         protected ToolStrip toolStrip1;
