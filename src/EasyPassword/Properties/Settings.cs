@@ -40,6 +40,17 @@ namespace EasyPassword.Properties
             }
         }
 
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8701/product/ProductWebService.asmx")]
+        public string EasyWS_ir_valdalor_product_ProductWebService
+        {
+            get
+            {
+                return ((string)(this["EasyWS_ir_valdalor_product_ProductWebService"]));
+            }
+        }
+
         /// <summary>
         /// The update server answers a GET on this address with the newest version, e.g. "1.2.0.0".
         /// </summary>

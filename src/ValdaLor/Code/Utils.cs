@@ -109,8 +109,9 @@ namespace ValdaLor.Code
             {
                 // The check is logged and LastCheckUpdate is stamped before the network thread
                 // starts. A slow or failing check therefore is not repeated on the next call that
-                // day.
-                DbHelper.ExecuteCommand("بررسی خودکار به روز رسانی" + PersianCalendarHelper.FormatMonthDayYear(DateTime.Today));
+                // day. Log.Insert opens the connection itself, so the caller's is closed first.
+                DbHelper.ServerConnection.Close();
+                Classes.Log.Insert(new Log() { Name = "بررسی خودکار به روز رسانی", Type = (int)LogTypes.DataBase, Desc = PersianCalendarHelper.FormatMonthDayYear(DateTime.Today) });
                 Utils.DisplayData.LastCheckUpdate = DateTime.Today;
                 // The version lookup runs off the calling thread so a slow network does not block
                 // startup.
