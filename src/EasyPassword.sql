@@ -169,16 +169,11 @@ CREATE TABLE Users (
 );
 INSERT INTO Users (ID, UserName, UserPassword, UserPassword2, FirstName, LastName) VALUES (1, 'admin', 'admin', '', 'مدیر', '');
 
+-- The menu items hidden from a user (User.AccessList; Site is "menu,item", MainForm.DisplayContextMenu).
 CREATE TABLE UserAccess (
     ID INT PRIMARY KEY,
     UserID INT,
     Site TEXT COLLATE NOCASE
-);
-
--- Menu items hidden from a user ("menu,item", MainForm.DisplayContextMenu).
-CREATE TABLE [View] (
-    UserID INT,
-    MenuName TEXT COLLATE NOCASE
 );
 
 CREATE TABLE Logs (
@@ -452,16 +447,8 @@ CREATE VIEW tb_Panel AS
     SELECT o.ID, o.Name, o.GroupID, g.name, 6, t.Name, o.Tag, o.[Desc], o.RegTime
     FROM Others o LEFT JOIN Groups g ON g.id = o.GroupID LEFT JOIN InfoType t ON t.ID = 6;
 
--- Group.CanDelete counts a group's entries as
--- "select count(*) from X where X.gdID = ? and X.Order_No = <group id>", binding the text 'id'.
-CREATE VIEW Logins AS SELECT 'id' AS gdID, GROUP_ID AS Order_No FROM DBLOGIN;
-CREATE VIEW Accounts AS SELECT 'id' AS gdID, group_id AS Order_No FROM account;
-CREATE VIEW Cryptos AS SELECT 'id' AS gdID, g_id AS Order_No FROM item;
-CREATE VIEW SecureTexts AS SELECT 'id' AS gdID, [Group] AS Order_No FROM DESC_Text;
-CREATE VIEW Personals AS SELECT 'id' AS gdID, Group_ID AS Order_No FROM People WHERE Deleted = 0;
-CREATE VIEW OtherInfos AS SELECT 'id' AS gdID, GroupID AS Order_No FROM Others;
-
--- Phone book (Tell.cs); TellGroups lists the group names in RowNum order.
+-- Phone book (Tell.cs); TellGroups lists the group names in RowNum order (Tell.GetGroups: the entry
+-- window offers them, the list filters by them). Nothing in the program writes it: its rows are seeded here.
 CREATE TABLE Tell (
     ID INT PRIMARY KEY,
     Name TEXT COLLATE NOCASE,
@@ -479,14 +466,19 @@ CREATE TABLE TellGroups (
     [Group] TEXT COLLATE NOCASE,
     RowNum INT
 );
+INSERT INTO TellGroups ([Group], RowNum) VALUES ('خانواده', 1);
+INSERT INTO TellGroups ([Group], RowNum) VALUES ('دوستان', 2);
+INSERT INTO TellGroups ([Group], RowNum) VALUES ('همکاران', 3);
+INSERT INTO TellGroups ([Group], RowNum) VALUES ('سایر', 4);
 
--- Reminders (Reminder.cs).
+-- Reminders (Reminder.cs). Reminder.Insert and Update write no value (NULL) to P_Show, which
+-- HasReminder and GetShownList ask for: a reminder is shown.
 CREATE TABLE Reminder (
     P_ID INT PRIMARY KEY,
     P_Name TEXT COLLATE NOCASE,
     P_Date DATETIME,
     P_Number INT,
-    P_Show BOOLEAN NOT NULL ON CONFLICT REPLACE DEFAULT 0,
+    P_Show BOOLEAN NOT NULL ON CONFLICT REPLACE DEFAULT 1,
     P_type TEXT COLLATE NOCASE,
     P_ref INT,
     P_Status BOOLEAN NOT NULL ON CONFLICT REPLACE DEFAULT 0,

@@ -261,13 +261,13 @@ namespace DataAccess
                 // added parameters still line up one to one.
                 if ((field.Value != DBNull.Value) && (field.DataType == DBDataType.DateTime))
                 {
-                    columns = columns + ", " + field.Name;
+                    columns = columns + ", [" + field.Name + "]";
                     // The literal uses month/day/year with a 12-hour clock and an AM/PM marker.
                     values = values + ", '" + ((DateTime) field.Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
                 }
                 else
                 {
-                    columns = columns + ", " + field.Name;
+                    columns = columns + ", [" + field.Name + "]";
                     values = values + ", @" + field.Name;
                 }
             }
@@ -288,11 +288,11 @@ namespace DataAccess
             {
                 if ((fields[i].Value != DBNull.Value) && (fields[i].DataType == DBDataType.DateTime))
                 {
-                    assignments = assignments + ", " + fields[i].Name + " = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
+                    assignments = assignments + ", [" + fields[i].Name + "] = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
                 }
                 else
                 {
-                    assignments = assignments + ", " + fields[i].Name + " = @" + fields[i].Name;
+                    assignments = assignments + ", [" + fields[i].Name + "] = @" + fields[i].Name;
                 }
             }
             string cmdText = "Update " + table + " set " + assignments.Substring(2) + " Where " + fields[0].Name + "=@" + fields[0].Name;
@@ -321,11 +321,11 @@ namespace DataAccess
             {
                 if ((fields[i].Value != DBNull.Value) && (fields[i].DataType == DBDataType.DateTime))
                 {
-                    assignments = assignments + ", " + fields[i].Name + " = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
+                    assignments = assignments + ", [" + fields[i].Name + "] = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
                 }
                 else
                 {
-                    assignments = assignments + ", " + fields[i].Name + " = @" + fields[i].Name;
+                    assignments = assignments + ", [" + fields[i].Name + "] = @" + fields[i].Name;
                 }
             }
             OleDbCommand command = new OleDbCommand(string.Concat(new object[] { "Update ", table, " set ", assignments.Substring(2), " Where ", fields[0].Name, "=@", fields[0].Name }), ServerConnection);

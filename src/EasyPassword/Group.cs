@@ -337,27 +337,40 @@ namespace EasyPassword
 
         public static bool HasLogin(int id)
         {
-            return DataAccess.DbHelper.InsertAndCheck("Logins", "id", id);
+            return HasRecord("DBLOGIN", "GROUP_ID", id);
         }
         public static bool HasAccount(int id)
         {
-            return DataAccess.DbHelper.InsertAndCheck("Accounts", "id", id);
+            return HasRecord("account", "group_id", id);
         }
         public static bool HasCrypto(int id)
         {
-            return DataAccess.DbHelper.InsertAndCheck("Cryptos", "id", id);
+            return HasRecord("item", "g_id", id);
         }
         public static bool HasSecureText(int id)
         {
-            return DataAccess.DbHelper.InsertAndCheck("SecureTexts", "id", id);
+            return HasRecord("DESC_Text", "[Group]", id);
         }
         public static bool HasPersonal(int id)
         {
-            return DataAccess.DbHelper.InsertAndCheck("Personals", "id", id);
+            return HasRecord("People", "Group_ID", id);
         }
         public static bool HasOther(int id)
         {
-            return DataAccess.DbHelper.InsertAndCheck("OtherInfos", "id", id);
+            return HasRecord("Others", "GroupID", id);
+        }
+        /// <summary>
+        /// Whether a row of the kind's table names the group in its group column. Leaves the
+        /// connection as it found it.
+        /// </summary>
+        private static bool HasRecord(string table, string groupColumn, int id)
+        {
+            bool state = UiHelpers.ComboBoxHelper.EnsureConnectionOpen();
+            OleDbCommand command = new OleDbCommand("select count(*) from " + table + " where " + groupColumn + " = ?", DataAccess.DbHelper.ServerConnection);
+            command.Parameters.AddWithValue("@id", id);
+            int count = (int)command.ExecuteScalar();
+            UiHelpers.ComboBoxHelper.RestoreConnection(state);
+            return count > 0;
         }
         #endregion 静态方法
 

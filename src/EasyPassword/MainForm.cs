@@ -347,7 +347,7 @@ namespace EasyPassword
         /// Only the first six top-level menus (file to database) take part. The last six items,
         /// help, info and the four right-aligned icons, are left out by the minus 6, so they are
         /// never hidden here. Each drop-down item gets a one-based tag such as "2,3" (menu, item),
-        /// which is the value stored in [View].MenuName. Toolbar buttons and context items carry
+        /// which is the value stored in UserAccess.Site. Toolbar buttons and context items carry
         /// designer tags in the same form. Every drop-down item must be a ToolStripMenuItem, or the
         /// casts throw.
         /// </summary>
@@ -368,14 +368,14 @@ namespace EasyPassword
             }
 
             // User ID 1 sees every menu. Every other user loses the profile and user menus, and
-            // then each [View] row for that user names an item to hide.
+            // then each UserAccess row for that user names an item to hide.
             if (User.CurrentUser.ID != 1)
             {
                 profileMenu2.Visible = profileMenu2.Enabled = false;
                 profileMenu.Visible = profileMenu.Enabled = false;
                 userMenu.Visible = userMenu.Enabled = false;
 
-                OleDbCommand cmd = new OleDbCommand("select [MenuName] from [View] where [UserID]=?", DbHelper.ServerConnection);
+                OleDbCommand cmd = new OleDbCommand("select [Site] as [MenuName] from [UserAccess] where [UserID]=?", DbHelper.ServerConnection);
                 cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())

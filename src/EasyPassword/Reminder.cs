@@ -134,13 +134,13 @@ namespace EasyPassword
             if (sort != null && !System.Text.RegularExpressions.Regex.IsMatch(sort, @"^[\w\s,\.\[\]]*$"))
                 sort = "P_date";
             Utils.OpenConnection();
-            string cmdText = "SELECT * FROM [Reminder] WHERE P_deleted=false";
+            string cmdText = "SELECT * FROM [Reminder] WHERE P_deleted=false AND 1 = 1 ";
             // The person filter also requires P_type='person', so reminders linked to other kinds
             // of item with the same ref number are left out.
             cmdText += personID.HasValue ? " AND P_ref=" + personID + " AND P_type='person'" : "";
-            // The date range is applied to P_date by Utils.GetDateCmd; the ORDER BY text must come
-            // last in the string handed to it. With asc false the order is descending, so
-            // GetList() returns the latest dates first.
+            // The date range is applied to P_date by Utils.GetDateCmd in place of the " 1 = 1 "
+            // marker; the ORDER BY text must come last in the string handed to it. With asc false
+            // the order is descending, so GetList() returns the latest dates first.
             OleDbDataReader reader = 
                 Utils.GetDateCmd(cmdText + " ORDER BY " + sort + (asc ? "" : " DESC"), "P_date", from, to).
                 ExecuteReader();

@@ -433,10 +433,8 @@ namespace EasyPassword
                             id = (int)sdr["ID"];
                         }
                         sdr.Close();
-                        // The object is built with the current newID before it is incremented, and
-                        // the ID given to InsertPartial is whatever DbHelper does with the ID
-                        // field; existing names replace this ID with the found one before
-                        // updating.
+                        // A new row takes newID once it is incremented; existing names replace
+                        // the ID with the found one before updating.
                         Tell update = new Tell(newID, (string)rows[i].Values[1])
                         {
                             Phone = (string)rows[i].Values[2],
@@ -452,6 +450,7 @@ namespace EasyPassword
                         if (id == 0)
                         {
                             newID++;
+                            update.ID = newID;
                             // The partial insert and update calls are used inside the loop so the
                             // connection opened above stays open across rows; it is closed once
                             // after the loop.

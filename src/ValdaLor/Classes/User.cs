@@ -97,7 +97,7 @@ namespace ValdaLor.Classes
         public static void InsertAccessList(List<string> items, int id)
         {
             Utils.OpenConnection();
-            OleDbCommand cmdCounter = new OleDbCommand("SELECT count(*) FROM UserAccess", DbHelper.ServerConnection);
+            OleDbCommand cmdCounter = new OleDbCommand("SELECT max(ID) FROM UserAccess", DbHelper.ServerConnection);
             int counter = 1;
             try
             {
@@ -151,7 +151,7 @@ namespace ValdaLor.Classes
         }
         public static bool CheckDuplicate(int id, string name)
         {
-            return DbHelper.ExistsRecord("UserName", "Users", name.Trim(), "ID<>", id);
+            return DbHelper.ExistsRecord("Users", "UserName", name.Trim(), "ID", id);
         }
 
         static User GetItem(OleDbDataReader reader)

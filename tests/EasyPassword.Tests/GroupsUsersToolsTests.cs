@@ -1,0 +1,400 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EasyPassword.Framework;
+using EasyPassword.Tools;
+using ValdaLor;
+using ValdaLor.Classes;
+using ValdaLor.Code;
+using ValdaLor.Controls;
+using ValdaLor.Forms;
+using OfficeOpenXml;
+using ExcelRow = ValdaLor.Forms.ExcelRow;
+using Xunit;
+
+namespace EasyPassword.Tests
+{
+    /// <summary>
+    /// Groups, users and password (File menu); phone book, reminders, calculator and games (Tools),
+    /// each opened from the main window behind the licence check.
+    /// </summary>
+    public class GroupsUsersToolsTests
+    {
+        /// <summary>
+        /// The main window as Program.Main opens it after the log-in (its warning answered OK).
+        /// </summary>
+        static MainForm OpenMain()
+        {
+            using (new Dialogs(f => DialogResult.OK))
+            {
+                Utils.InitValues();
+                var main = new MainForm();
+                main.Show();
+                Application.DoEvents();
+                return main;
+            }
+        }
+
+        static T Child<T>(MainForm main, string menu) where T : Form
+        {
+            TestDb.Field<ToolStripMenuItem>(main, menu).PerformClick();
+            return main.MdiChildren.OfType<T>().Last();
+        }
+
+        /// <summary>
+        /// Answers each modal window: a message box gets Yes; any other window has act run on it
+        /// once it is up, and is cancelled if act left it open. The messages are kept; a failure
+        /// in act is thrown again at the end.
+        /// </summary>
+        sealed class Answer : IDisposable
+        {
+            public readonly List<string> Messages = new List<string>();
+            readonly Dialogs dialogs;
+            Exception failure;
+
+            public Answer(Action<Form> act)
+            {
+                dialogs = new Dialogs(f =>
+                {
+                    if (f.GetType().Namespace == "ValdaLor.Controls")
+                    {
+                        Messages.Add(f.Controls[0].Text);
+                        return DialogResult.Yes;
+                    }
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try
+                        {
+                            act(f);
+                        }
+                        catch (Exception e)
+                        {
+                            failure = failure ?? e;
+                        }
+                        if (f.DialogResult == DialogResult.None)
+                            f.DialogResult = DialogResult.Cancel;
+                    }));
+                    return DialogResult.None;
+                });
+            }
+
+            public void Dispose()
+            {
+                dialogs.Dispose();
+                if (failure != null)
+                    throw new Exception("answering a window", failure);
+            }
+        }
+
+        static void Set(Form form, string name, string text)
+        {
+            TestDb.Field<Control>(form, name).Text = text;
+        }
+
+        static void Click(object form, string name)
+        {
+            object item = TestDb.Field<object>(form, name);
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                ((ToolStripItem)item).PerformClick();
+        }
+
+        /// <summary>
+        /// Selects the row of the list window's list whose model matches.
+        /// </summary>
+        static void Select<T>(ListForm list, string field, Func<T, bool> match)
+        {
+            var view = TestDb.Field<EasyListView>(list, "listView1");
+            view.SelectedIndices.Clear();
+            view.SelectedIndices.Add(TestDb.Field<List<T>>(list, field).FindIndex(new Predicate<T>(match)));
+            Application.DoEvents();
+        }
+
+        static int Count(string sql)
+        {
+            return Convert.ToInt32(TestDb.Scalar(sql));
+        }
+
+        [Fact]
+        public void GroupsOfAKindAreAddedRenamedAndOnlyTheEmptyOneDeleted()
+        {
+            TestDb.Fresh();
+            MainForm main = OpenMain();
+            var list = Child<GroupListForm>(main, "groupMenu");
+            var names = new Queue<string>(new[] { "کاری", "شخصی من", "بانکی" });
+            using (new Answer(f => { Set(f, "nameTextBox", names.Dequeue()); Click(f, "okButton"); }))
+            {
+                Click(list, "addButton");
+                Click(list, "addButton");
+                Assert.Equal("شخصی من", Group.GetList(1).Last().Name);
+                Select<Group>(list, "groups", g => g.Name == "کاری");
+                Click(list, "modifyButton");
+            }
+            List<Group> groups = Group.GetList(1);
+            Assert.Equal(new[] { "بانکی", "شخصی من" }, groups.Select(g => g.Name));
+            TestDb.Scalar("insert into DBLOGIN (ID, NAME, GROUP_ID, USER_ID) values (1, 'gmail', " + groups[0].ID + ", 1)");
+
+            using (var answer = new Answer(f => { }))
+            {
+                Select<Group>(list, "groups", g => g.Name == "بانکی");
+                Click(list, "deleteButton");
+                Select<Group>(list, "groups", g => g.Name == "شخصی من");
+                Click(list, "deleteButton");
+                Assert.Contains("ورود", answer.Messages[0]);
+            }
+            Assert.Equal(new[] { "بانکی" }, Group.GetList(1).Select(g => g.Name));
+            main.Close();
+        }
+
+        [Fact]
+        public void AGroupHoldingARecordOfAnyKindIsKeptAndNamesEachKind()
+        {
+            TestDb.Fresh();
+            int id = Group.Insert(new Group(0, "همه") { TypeInfo = new InfoType(1, ""), Desc = "" });
+            string[] inserts =
+            {
+                "insert into DBLOGIN (ID, GROUP_ID) values (1, {0})", "insert into account (id, group_id) values (1, {0})",
+                "insert into item (i_id, g_id) values (1, {0})", "insert into DESC_Text (ID, [Group]) values (1, {0})",
+                "insert into People (ID, Group_ID) values (1, {0})", "insert into Others (ID, GroupID) values (1, {0})"
+            };
+            foreach (string sql in inserts)
+                TestDb.Scalar(string.Format(sql, id));
+            Assert.Equal((GroupDeleteState)0x7E, Group.Delete(id));
+            Assert.Equal(1, Count("select count(*) from Groups where id=" + id));
+
+            foreach (string table in new[] { "DBLOGIN", "account", "item", "DESC_Text", "People" })
+                TestDb.Scalar("delete from " + table);
+            Assert.Equal(GroupDeleteState.OtherError, Group.Delete(id));
+            TestDb.Scalar("delete from Others");
+            Assert.Equal(GroupDeleteState.OK, Group.Delete(id));
+            Assert.Equal(0, Count("select count(*) from Groups where id=" + id));
+        }
+
+        [Fact]
+        public void ASecondUserWithAHiddenMenuItemLogsInWithoutItAndNoNameIsTakenTwice()
+        {
+            TestDb.Fresh();
+            MainForm main = OpenMain();
+            var list = Child<UserListForm>(main, "userMenu");
+            var names = new Queue<string>(new[] { "ali", "ALI" });
+            using (new Answer(f =>
+            {
+                Set(f, "userNameTextBox", names.Dequeue());
+                Set(f, "passwordTextBox", "1234");
+                var access = TestDb.Field<CheckedListBox>(f, "accessListBox");
+                access.SetItemChecked(access.Items.IndexOf(access.Items.Cast<string>().First(i => i.EndsWith("ماشین حساب"))), true);
+                Click(f, "okButton");
+            }))
+            {
+                Click(list, "addButton");
+                Click(list, "addButton");
+            }
+            Assert.Equal(2, Count("select count(*) from Users"));
+            main.Close();
+
+            var login = new LoginForm();
+            login.Show();
+            Set(login, "userNameTextBox", "ali");
+            Set(login, "passwordTextBox", "1234");
+            Click(login, "okButton");
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            login.Dispose();
+            main = OpenMain();
+            var calculator = TestDb.Field<ToolStripMenuItem>(main, "calculatorMenu");
+            Assert.False(calculator.Available || calculator.Enabled);
+            Assert.True(TestDb.Field<ToolStripMenuItem>(main, "gameMenu").Available);
+            Assert.False(TestDb.Field<ToolStripMenuItem>(main, "userMenu").Available);
+            main.Close();
+        }
+
+        [Fact]
+        public void TheAdministratorIsNeverDeletedAndAnotherUserGoesWithHisHiddenItems()
+        {
+            TestDb.Fresh();
+            int ali = User.Insert(new User(0, "ali") { Password = "1", FirstName = "", LastName = "", AccessList = new List<string> { "5,1", "5,2" } });
+            int reza = User.Insert(new User(0, "reza") { Password = "2", FirstName = "", LastName = "", AccessList = new List<string> { "5,3" } });
+            User.Update(User.Get(ali));
+            Assert.Equal(3, Count("select count(*) from UserAccess"));
+
+            MainForm main = OpenMain();
+            var list = Child<UserListForm>(main, "userMenu");
+            using (var answer = new Answer(f => { }))
+            {
+                Select<User>(list, "users", u => u.ID == 1);
+                Click(list, "deleteButton");
+                Assert.Single(answer.Messages);
+                Select<User>(list, "users", u => u.ID == reza);
+                Click(list, "deleteButton");
+            }
+            Assert.Equal(new[] { "admin", "ali" }, User.GetList().Select(u => u.UserName));
+            Assert.Equal(0, Count("select count(*) from UserAccess where UserID=" + reza));
+            main.Close();
+        }
+
+        [Fact]
+        public void PasswordIsChangedAndTheNewOneLogsIn()
+        {
+            TestDb.Fresh();
+            MainForm main = OpenMain();
+            using (new Answer(f =>
+            {
+                Set(f, "currentPasswordTextBox", "admin");
+                Set(f, "newPasswordTextBox", "n3w pass");
+                Set(f, "repeatPasswordTextBox", "n3w pass");
+                Click(f, "okButton");
+            }))
+                TestDb.Field<ToolStripMenuItem>(main, "passwordMenu").PerformClick();
+            main.Close();
+
+            var login = new LoginForm();
+            login.Show();
+            Set(login, "userNameTextBox", "admin");
+            Set(login, "passwordTextBox", "n3w pass");
+            Click(login, "okButton");
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            login.Dispose();
+        }
+
+        [Theory]
+        [InlineData("wrong", "n3w", "n3w", "فعلی")]
+        [InlineData("admin", "n3w", "n3W", "تکرار")]
+        public void AWrongCurrentPasswordOrTwoDifferentNewOnesAreRefused(string current, string password, string repeat, string message)
+        {
+            TestDb.Fresh();
+            var form = new UserPassForm(1);
+            using (var answer = new Answer(f => { }))
+            {
+                form.Show();
+                Set(form, "currentPasswordTextBox", current);
+                Set(form, "newPasswordTextBox", password);
+                Set(form, "repeatPasswordTextBox", repeat);
+                Click(form, "okButton");
+                Assert.Contains(message, answer.Messages.Single());
+            }
+            Assert.Equal("admin", TestDb.Scalar("select UserPassword from Users where ID=1"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void PhoneEntriesAreAddedModifiedFoundByGroupAndDeleted()
+        {
+            TestDb.Fresh();
+            MainForm main = OpenMain();
+            var list = Child<TellListForm>(main, "telephoneMenu");
+            var entries = new Queue<string[]>(new[] { new[] { "مریم", "خانواده", "021-1" }, new[] { "رضا", "دوستان", "021-2" }, new[] { "رضا", "دوستان", "021-3" } });
+            using (new Answer(f =>
+            {
+                string[] entry = entries.Dequeue();
+                Set(f, "nameTextBox", entry[0]);
+                Set(f, "groupComboBox", entry[1]);
+                Set(f, "phoneTextBox", entry[2]);
+                Click(f, "okButton");
+            }))
+            {
+                Click(list, "btnAdd");
+                Click(list, "btnAdd");
+                Select<Tell>(list, "tells", t => t.Name == "رضا");
+                Click(list, "btnEdit");
+            }
+            Assert.Equal("021-3", TestDb.Scalar("select Phone from Tell where Name='رضا'"));
+
+            var groups = TestDb.Field<EasyCompletionToolStripComboBox>(list, "cmbGroup");
+            groups.SelectedIndex = groups.Items.IndexOf("دوستان");
+            Click(list, "btnReload");
+            Assert.Equal(new[] { "رضا" }, TestDb.Field<List<Tell>>(list, "tells").Select(t => t.Name));
+
+            using (new Answer(f => { }))
+            {
+                Select<Tell>(list, "tells", t => t.Name == "رضا");
+                Click(list, "btnDelete");
+            }
+            Assert.Equal("مریم", TestDb.Scalar("select group_concat(Name) from Tell"));
+            main.Close();
+        }
+
+        [Fact]
+        public void PhoneEntriesAreImportedFromExcelAfterTheLastOne()
+        {
+            TestDb.Fresh();
+            Tell.Insert(new Tell(0, "مریم") { Phone = "", Mobile = "", Fax = "", Group = "", Desc = "" });
+            MainForm main = OpenMain();
+            var list = Child<TellListForm>(main, "telephoneMenu");
+            List<ExcelRow> rows = null;
+            using (new Answer(f =>
+            {
+                var data = TestDb.Field<ExcelData>(f, "data");
+                string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xlsx");
+                using (var package = new ExcelPackage(new FileInfo(path)))
+                {
+                    ExcelWorksheet sheet = package.Workbook.Worksheets.Add("1");
+                    string[,] cells = { { data.Sample[0, 0], data.Sample[0, 1], data.Sample[0, 2] }, { "دوستان", "رضا", "021" }, { "دوستان", "سارا", "022" }, { "خانواده", "مریم", "023" } };
+                    for (int r = 0; r < cells.GetLength(0); r++)
+                        for (int c = 0; c < cells.GetLength(1); c++)
+                            sheet.Cells[r + 1, c + 1].Value = cells[r, c];
+                    package.Save();
+                }
+                rows = data.ReadRows(path);
+                data.ImportAction(rows, false);
+            }))
+                Click(list, "btnExcel");
+            Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Ignored }, rows.Select(r => r.AddResult).ToArray());
+            Assert.Equal("1,2,3", TestDb.Scalar("select group_concat(ID) from (select ID from Tell order by ID)"));
+            Assert.Equal(3, TestDb.Field<List<Tell>>(list, "tells").Count);
+            main.Close();
+        }
+
+        [Fact]
+        public void RemindersAreAddedTheDueOneShownAtStartAndMarkedDone()
+        {
+            TestDb.Fresh();
+            MainForm main = OpenMain();
+            var list = Child<ReminderListForm>(main, "reminderMenu");
+            var reminders = new Queue<Tuple<string, DateTime>>(new[] { Tuple.Create("تمدید بیمه", DateTime.Today), Tuple.Create("تولد مریم", DateTime.Today.AddDays(40)) });
+            using (new Answer(f =>
+            {
+                var reminder = reminders.Dequeue();
+                Set(f, "nameTextBox", reminder.Item1);
+                TestDb.Field<EasyDateTime>(f, "dateBox").Value = reminder.Item2;
+                Click(f, "okButton");
+            }))
+            {
+                Click(list, "addButton");
+                Click(list, "addButton");
+            }
+            TestDb.Field<ToolStripEasyDateTime>(list, "faDateFrom").Value = DateTime.Today;
+            TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo").Value = DateTime.Today.AddDays(7);
+            Click(list, "btnReload");
+            Assert.Equal(new[] { "تمدید بیمه" }, TestDb.Field<List<Reminder>>(list, "reminders").Select(r => r.Name));
+            main.Close();
+
+            main = OpenMain();
+            var start = main.MdiChildren.OfType<ReminderListForm>().Single();
+            Assert.Contains(TestDb.Field<List<Reminder>>(start, "reminders"), r => r.Name == "تمدید بیمه");
+            Select<Reminder>(start, "reminders", r => r.Name == "تمدید بیمه");
+            Click(start, "doneButton");
+            Assert.Equal(true, TestDb.Scalar("select P_Status from Reminder where P_Name='تمدید بیمه'"));
+            Assert.DoesNotContain(TestDb.Field<List<Reminder>>(start, "reminders"), r => r.Name == "تمدید بیمه");
+            main.Close();
+        }
+
+        [Fact]
+        public void TheCalculatorStartsNothingWhereThereIsNoneAndAMissingGameSaysSo()
+        {
+            TestDb.Fresh();
+            MainForm main = OpenMain();
+            int forms = Application.OpenForms.Count;
+            TestDb.Field<ToolStripMenuItem>(main, "calculatorMenu").PerformClick();
+            Assert.Equal(forms, Application.OpenForms.Count);
+
+            using (var answer = new Answer(f => Click(f, "game2048Button")))
+            {
+                TestDb.Field<ToolStripMenuItem>(main, "gameMenu").PerformClick();
+                Assert.Contains("Easy2048.exe", answer.Messages.Single());
+            }
+            main.Close();
+        }
+    }
+}
