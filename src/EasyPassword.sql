@@ -471,14 +471,13 @@ INSERT INTO TellGroups ([Group], RowNum) VALUES ('دوستان', 2);
 INSERT INTO TellGroups ([Group], RowNum) VALUES ('همکاران', 3);
 INSERT INTO TellGroups ([Group], RowNum) VALUES ('سایر', 4);
 
--- Reminders (Reminder.cs). Reminder.Insert and Update write no value (NULL) to P_Show, which
--- HasReminder and GetShownList ask for: a reminder is shown.
+-- Reminders (Reminder.cs).
 CREATE TABLE Reminder (
     P_ID INT PRIMARY KEY,
     P_Name TEXT COLLATE NOCASE,
     P_Date DATETIME,
     P_Number INT,
-    P_Show BOOLEAN NOT NULL ON CONFLICT REPLACE DEFAULT 1,
+    P_Show BOOLEAN NOT NULL ON CONFLICT REPLACE DEFAULT 0,
     P_type TEXT COLLATE NOCASE,
     P_ref INT,
     P_Status BOOLEAN NOT NULL ON CONFLICT REPLACE DEFAULT 0,

@@ -290,7 +290,7 @@ namespace EasyPassword
                 new DBQueryField("P_Name", item.Name.Trim (), DBDataType.String),
                 new DBQueryField("P_Date", item.Date, DBDataType.Date),
                 new DBQueryField("P_Number", item.Number, DBDataType.Integer),
-                new DBQueryField("P_Show", DBNull.Value, DBDataType.Integer),
+                new DBQueryField("P_Show", true, DBDataType.Boolean),
                 new DBQueryField("P_type", item.Type.Trim (), DBDataType.String),
                 new DBQueryField("P_ref", item.RefID == 0 ? (object) DBNull.Value : item.RefID, DBDataType.Integer),
                 new DBQueryField("P_EditTime", DateTime.Now, DBDataType.DateTime),
