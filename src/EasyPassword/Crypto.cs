@@ -327,9 +327,8 @@ namespace EasyPassword
         {
             Crypto item = null;
             Utils.OpenConnection();
-            // Reads from item alone without the group join, so ReadMe must cope with this result
-            // set as well as the one from GetList.
-            OleDbDataReader dr = new OleDbCommand("Select * From item Where i_id=" + id, DbHelper.ServerConnection).ExecuteReader();
+            // The same group join as GetList, so ReadMe finds g_name here too.
+            OleDbDataReader dr = new OleDbCommand("Select * From item i Left Join group_tb g On g.g_id = i.g_id Where i.i_id=" + id, DbHelper.ServerConnection).ExecuteReader();
             // Only the first matching row is used; null is returned when no record has this ID.
             if (dr.Read())
             {
@@ -346,7 +345,7 @@ namespace EasyPassword
         public static int Insert(Crypto item)
         {
             // Inserts the record and returns the ID produced by the helper for the new row.
-            return DbHelper.NextIdForField(SetParameters(item, false), "Item_Insert");
+            return DbHelper.NextIdForField(SetParameters(item, false), "item");
         }
         /// <summary>
         /// 插入数据
@@ -354,7 +353,7 @@ namespace EasyPassword
         /// <param name="item">数据资料</param>
         public static void InsertPartial(Crypto item)
         {
-            DbHelper.InsertRecord(SetParameters(item, false), "Item_Insert");
+            DbHelper.InsertRecord(SetParameters(item, false), "item");
         }
         /// <summary>
         /// 修改数据
@@ -363,7 +362,7 @@ namespace EasyPassword
         public static int Update(Crypto item)
         {
             // Returns the value produced by the update helper.
-            return DbHelper.UpdateRecordFields(SetParameters(item, true), "Item_Update");
+            return DbHelper.UpdateRecordFields(SetParameters(item, true), "item");
         }
         /// <summary>
         /// 修改数据
@@ -373,7 +372,7 @@ namespace EasyPassword
         {
             // Uses the variant that leaves the connection open, so it can be called repeatedly
             // inside an import batch.
-            DbHelper.UpdateRecordFieldsNoClose(SetParameters(item, true), "Item_Update");
+            DbHelper.UpdateRecordFieldsNoClose(SetParameters(item, true), "item");
         }
         /// <summary>
         /// 删除数据
@@ -418,7 +417,7 @@ namespace EasyPassword
             // The name is trimmed before comparing, and the record's own ID is excluded, so saving
             // a record under its current name is not reported as a duplicate. Passing 0 as the ID
             // checks against every record.
-            return DbHelper.ExistsRecord("Select i_id From item Where i_name=@name And i_id<>@id", "name", name.Trim(), "id", id);
+            return DbHelper.ExistsRecord("item", "i_name", name.Trim(), "i_id", id);
         }
 
         /// <summary>
@@ -465,27 +464,27 @@ namespace EasyPassword
             // reg_time is always set to the current time and user_id to the current user, so an
             // update also overwrites both.
             return new List<DBQueryField>(){
-                    new DBQueryField("@i_id", c.ID, DBDataType.Integer),
-                    new DBQueryField("@i_name", c.Name, DBDataType.String),
-                    new DBQueryField("@g_id", c.GroupInfo.ID, DBDataType.Integer),
-                    new DBQueryField("@i_username", c.Username, DBDataType.String),
-                    new DBQueryField("@i_password", UiHelpers.ComboBoxHelper.Encrypt(c.Password, KEY), DBDataType.String),
-                    new DBQueryField("@i_email", c.Email, DBDataType.String),
-                    new DBQueryField("@i_mobile", c.Mobile, DBDataType.String),
-                    new DBQueryField("@i_site", c.Site, DBDataType.String),
-                    new DBQueryField("@i_twofa", UiHelpers.ComboBoxHelper.Encrypt(c.TwoFA, KEY), DBDataType.String),
-                    new DBQueryField("@i_phrases", UiHelpers.ComboBoxHelper.Encrypt(c.Phrases, KEY), DBDataType.String),
-                    new DBQueryField("@i_usdt", c.USDT, DBDataType.String),
-                    new DBQueryField("@i_btc", c.BTC, DBDataType.String),
-                    new DBQueryField("@i_bnb", c.BNB, DBDataType.String),
-                    new DBQueryField("@i_eth", c.ETH, DBDataType.String),
-                    new DBQueryField("@i_tron", c.Tron, DBDataType.String),
-                    new DBQueryField("@i_usdc", c.USDC, DBDataType.String),
-                    new DBQueryField("@i_dai", c.Dai, DBDataType.String),
-                    new DBQueryField("@i_tag", c.Tag, DBDataType.String),
-                    new DBQueryField("@i_desc", c.Desc, DBDataType.String),
-                    new DBQueryField("@reg_time", DateTime.Now, DBDataType.DateTime),
-                    new DBQueryField("@user_id", User.CurrentUser.ID, DBDataType.Integer)
+                    new DBQueryField("i_id", c.ID, DBDataType.Integer),
+                    new DBQueryField("i_name", c.Name, DBDataType.String),
+                    new DBQueryField("g_id", c.GroupInfo.ID, DBDataType.Integer),
+                    new DBQueryField("i_username", c.Username, DBDataType.String),
+                    new DBQueryField("i_password", UiHelpers.ComboBoxHelper.Encrypt(c.Password, KEY), DBDataType.String),
+                    new DBQueryField("i_email", c.Email, DBDataType.String),
+                    new DBQueryField("i_mobile", c.Mobile, DBDataType.String),
+                    new DBQueryField("i_site", c.Site, DBDataType.String),
+                    new DBQueryField("i_twofa", UiHelpers.ComboBoxHelper.Encrypt(c.TwoFA, KEY), DBDataType.String),
+                    new DBQueryField("i_phrases", UiHelpers.ComboBoxHelper.Encrypt(c.Phrases, KEY), DBDataType.String),
+                    new DBQueryField("i_usdt", c.USDT, DBDataType.String),
+                    new DBQueryField("i_btc", c.BTC, DBDataType.String),
+                    new DBQueryField("i_bnb", c.BNB, DBDataType.String),
+                    new DBQueryField("i_eth", c.ETH, DBDataType.String),
+                    new DBQueryField("i_tron", c.Tron, DBDataType.String),
+                    new DBQueryField("i_usdc", c.USDC, DBDataType.String),
+                    new DBQueryField("i_dai", c.Dai, DBDataType.String),
+                    new DBQueryField("i_tag", c.Tag, DBDataType.String),
+                    new DBQueryField("i_desc", c.Desc, DBDataType.String),
+                    new DBQueryField("reg_time", DateTime.Now, DBDataType.DateTime),
+                    new DBQueryField("user_id", User.CurrentUser.ID, DBDataType.Integer)
                 };
         }
 
@@ -562,7 +561,7 @@ namespace EasyPassword
             {
                 try
                 {
-                    string itemName = row.Values[0].ToString().Trim();
+                    string itemName = row.Values[1].ToString().Trim();
                     // An existing record is matched by exact name against the list loaded before
                     // the loop. Rows inserted earlier in the same import are added to that list,
                     // so a repeated name later in the file is treated as existing.
@@ -574,7 +573,7 @@ namespace EasyPassword
                         i = new Crypto(0, "");
                     }
 
-                    string groupName = row.Values[1].ToString().Trim();
+                    string groupName = row.Values[0].ToString().Trim();
                     var g2 = groupList.Find(g => g.Name == groupName);
                     if (g2 == null)
                     {
@@ -582,7 +581,7 @@ namespace EasyPassword
                         // the local list and reused by later rows with the same name.
                         g2 = new Group(groupID, groupName)
                         {
-                            TypeInfo = new InfoType(2, "")
+                            TypeInfo = new InfoType(4, "")
                         };
                         Group.InsertPartial(g2);
                         groupList.Add(g2);
@@ -592,9 +591,8 @@ namespace EasyPassword
                     {
                         row.AddResult = AddDBResult.Fail;
                         row.Desc = "分组的类型不同";
+                        continue;
                     }
-                    // The record is always saved with group type 4, whatever type the group was
-                    // found or created with.
                     var item = new Crypto(0, itemName)
                     {
                         GroupInfo = new Group(g2.ID, groupName)

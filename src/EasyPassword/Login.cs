@@ -248,7 +248,7 @@ namespace EasyPassword
 
         public static bool CheckDuplicate(int id, string name)
         {
-            return DbHelper.ExistsRecord("select count(*) from DBLOGIN", "NAME", name.Trim(), "ID", id);
+            return DbHelper.ExistsRecord("DBLOGIN", "NAME", name.Trim(), "ID", id);
         }
 
         private static Login Format(System.Data.OleDb.OleDbDataReader Reader)
@@ -321,7 +321,7 @@ namespace EasyPassword
                         Group group = groups.Find(g => g.Name == groupName);
                         if (group == null)
                         {
-                            group = new Group(id1, groupName) { TypeInfo = new InfoType(2, "") };
+                            group = new Group(id1, groupName) { TypeInfo = new InfoType(1, "") };
                             Group.InsertPartial(group);
                             groups.Add(group);
                             id1++;
@@ -330,6 +330,7 @@ namespace EasyPassword
                         {
                             row.AddResult = AddDBResult.Fail;
                             row.Desc = "分类类型不匹配";
+                            continue;
                         }
                         Login obj = new Login(0, name)
                         {

@@ -271,7 +271,7 @@ namespace EasyPassword.Management
 
                         // Runs only on a non-blank name. The duplicate lookup gets the trimmed
                         // text, matching the blank check above, together with _id.
-                        if (Personal.CheckDuplicate(_id, EName.Text.Trim()))
+                        if (Account.CheckDuplicate(_id, EName.Text.Trim()))
                         {
                             tabControl1.SelectedIndex = 0;
                             e.ErrorString = Resources.DuplicateAccNameErrorMsg;
@@ -397,7 +397,7 @@ namespace EasyPassword.Management
             okButton.Name = nameof(okButton);
             okButton.Size = new Size(75, 23);
             okButton.TabIndex = 1;
-            okButton.Text = "";
+            okButton.Text = "تایید";
             okButton.UseVisualStyleBackColor = true;
             okButton.Click += okButton_Click;
 
@@ -407,7 +407,7 @@ namespace EasyPassword.Management
             cancelButton.Name = nameof(cancelButton);
             cancelButton.Size = new Size(75, 23);
             cancelButton.TabIndex = 2;
-            cancelButton.Text = "";
+            cancelButton.Text = "انصراف";
             cancelButton.UseVisualStyleBackColor = true;
             cancelButton.Click += cancelButton_Click;
 
@@ -465,7 +465,7 @@ namespace EasyPassword.Management
             tabPage1.Padding = new Padding(2);
             tabPage1.Size = new Size(636, 295);
             tabPage1.TabIndex = 0;
-            tabPage1.Text = "";
+            tabPage1.Text = "مشخصات حساب";
             tabPage1.UseVisualStyleBackColor = true;
 
             groupBox1.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -501,7 +501,7 @@ namespace EasyPassword.Management
             mobileLabel.Name = nameof(mobileLabel);
             mobileLabel.Size = new Size(39, 13);
             mobileLabel.TabIndex = 17;
-            mobileLabel.Text = "";
+            mobileLabel.Text = "اینترنت موبایل";
 
             Mobile.Location = new Point(355, 164);
             Mobile.MaxLength = 255;
@@ -515,7 +515,7 @@ namespace EasyPassword.Management
             emailLabel.Name = nameof(emailLabel);
             emailLabel.Size = new Size(36, 13);
             emailLabel.TabIndex = 15;
-            emailLabel.Text = "";
+            emailLabel.Text = "ایمیل";
 
             Email.Location = new Point(70, 137);
             Email.MaxLength = 255;
@@ -536,7 +536,7 @@ namespace EasyPassword.Management
             bankShabaLabel.Name = nameof(bankShabaLabel);
             bankShabaLabel.Size = new Size(43, 13);
             bankShabaLabel.TabIndex = 13;
-            bankShabaLabel.Text = "";
+            bankShabaLabel.Text = "شماره شبا";
 
             BankCard.Location = new Point(70, 83);
             BankCard.MaxLength = 255;
@@ -550,7 +550,7 @@ namespace EasyPassword.Management
             bankCardLabel.Name = nameof(bankCardLabel);
             bankCardLabel.Size = new Size(65, 13);
             bankCardLabel.TabIndex = 11;
-            bankCardLabel.Text = "";
+            bankCardLabel.Text = "شماره کارت";
 
             BankNumber.Location = new Point(355, 83);
             BankNumber.MaxLength = 255;
@@ -564,7 +564,7 @@ namespace EasyPassword.Management
             bankNumberLabel.Name = nameof(bankNumberLabel);
             bankNumberLabel.Size = new Size(75, 13);
             bankNumberLabel.TabIndex = 9;
-            bankNumberLabel.Text = "";
+            bankNumberLabel.Text = "شماره حساب";
 
             BankName.Location = new Point(70, 57);
             BankName.MaxLength = 255;
@@ -577,7 +577,7 @@ namespace EasyPassword.Management
             bankNameLabel.Name = nameof(bankNameLabel);
             bankNameLabel.Size = new Size(47, 13);
             bankNameLabel.TabIndex = 7;
-            bankNameLabel.Text = "";
+            bankNameLabel.Text = "بانک صادر کننده";
 
             Desc.AcceptsReturn = true;
             Desc.Location = new Point(70, 191);
@@ -591,14 +591,14 @@ namespace EasyPassword.Management
             descLabel.Name = nameof(descLabel);
             descLabel.Size = new Size(51, 13);
             descLabel.TabIndex = 19;
-            descLabel.Text = "";
+            descLabel.Text = "توضیحات";
 
             nameLabel.AutoSize = true;
             nameLabel.Location = new Point(510, 33);
             nameLabel.Name = nameof(nameLabel);
             nameLabel.Size = new Size(37, 13);
             nameLabel.TabIndex = 0;
-            nameLabel.Text = "";
+            nameLabel.Text = "نام";
 
             addGroupButton.Image = Resources.Add_13;
             addGroupButton.Location = new Point(43, 30);
@@ -613,14 +613,14 @@ namespace EasyPassword.Management
             groupLabel.Name = nameof(groupLabel);
             groupLabel.Size = new Size(31, 13);
             groupLabel.TabIndex = 2;
-            groupLabel.Text = "";
+            groupLabel.Text = "گروه";
 
             ownerLabel.AutoSize = true;
             ownerLabel.Location = new Point(510, 60);
             ownerLabel.Name = nameof(ownerLabel);
             ownerLabel.Size = new Size(90, 13);
             ownerLabel.TabIndex = 5;
-            ownerLabel.Text = "";
+            ownerLabel.Text = "صاحب حساب";
 
             tabPage2.Controls.Add(mobileGroupBox);
             tabPage2.Controls.Add(siteGroupBox);
@@ -631,7 +631,7 @@ namespace EasyPassword.Management
             tabPage2.Padding = new Padding(2);
             tabPage2.Size = new Size(636, 295);
             tabPage2.TabIndex = 1;
-            tabPage2.Text = "";
+            tabPage2.Text = "رمزها";
             tabPage2.UseVisualStyleBackColor = true;
 
             mobileGroupBox.Controls.Add(showMobileCodeButton);
@@ -647,7 +647,7 @@ namespace EasyPassword.Management
             mobileGroupBox.Size = new Size(620, 91);
             mobileGroupBox.TabIndex = 2;
             mobileGroupBox.TabStop = false;
-            mobileGroupBox.Text = "";
+            mobileGroupBox.Text = "اینترنت موبایل";
 
             showMobileCodeButton.Image = Resources.Pass_13;
             showMobileCodeButton.Location = new Point(40, 25);
@@ -678,7 +678,7 @@ namespace EasyPassword.Management
             mobilePassLabel.Name = nameof(mobilePassLabel);
             mobilePassLabel.Size = new Size(56, 13);
             mobilePassLabel.TabIndex = 5;
-            mobilePassLabel.Text = "";
+            mobilePassLabel.Text = "رمز عبور";
 
             MobileCode.Location = new Point(68, 25);
             MobileCode.MaxLength = 255;
@@ -700,14 +700,14 @@ namespace EasyPassword.Management
             mobileCodeLabel.Name = nameof(mobileCodeLabel);
             mobileCodeLabel.Size = new Size(71, 13);
             mobileCodeLabel.TabIndex = 0;
-            mobileCodeLabel.Text = "";
+            mobileCodeLabel.Text = "کد کنترل";
 
             mobileUserLabel.AutoSize = true;
             mobileUserLabel.Location = new Point(509, 55);
             mobileUserLabel.Name = nameof(mobileUserLabel);
             mobileUserLabel.Size = new Size(57, 13);
             mobileUserLabel.TabIndex = 3;
-            mobileUserLabel.Text = "";
+            mobileUserLabel.Text = "نام کاربری";
 
             siteGroupBox.Controls.Add(showSitePassButton);
             siteGroupBox.Controls.Add(SitePass);
@@ -721,7 +721,7 @@ namespace EasyPassword.Management
             siteGroupBox.Size = new Size(620, 91);
             siteGroupBox.TabIndex = 1;
             siteGroupBox.TabStop = false;
-            siteGroupBox.Text = "";
+            siteGroupBox.Text = "سایت بانک";
 
             showSitePassButton.Image = Resources.Pass_13;
             showSitePassButton.Location = new Point(40, 53);
@@ -744,7 +744,7 @@ namespace EasyPassword.Management
             sitePassLabel.Name = nameof(sitePassLabel);
             sitePassLabel.Size = new Size(56, 13);
             sitePassLabel.TabIndex = 4;
-            sitePassLabel.Text = "";
+            sitePassLabel.Text = "رمز عبور";
 
             SiteLink.Location = new Point(67, 25);
             SiteLink.MaxLength = 255;
@@ -765,14 +765,14 @@ namespace EasyPassword.Management
             siteLinkLabel.Name = nameof(siteLinkLabel);
             siteLinkLabel.Size = new Size(63, 13);
             siteLinkLabel.TabIndex = 0;
-            siteLinkLabel.Text = "";
+            siteLinkLabel.Text = "آدرس سایت";
 
             siteUserLabel.AutoSize = true;
             siteUserLabel.Location = new Point(509, 55);
             siteUserLabel.Name = nameof(siteUserLabel);
             siteUserLabel.Size = new Size(57, 13);
             siteUserLabel.TabIndex = 2;
-            siteUserLabel.Text = "";
+            siteUserLabel.Text = "نام کاربری";
 
             cardGroupBox.Controls.Add(showCardCvv2Button);
             cardGroupBox.Controls.Add(showCardPass2Button);
@@ -790,7 +790,7 @@ namespace EasyPassword.Management
             cardGroupBox.Size = new Size(620, 91);
             cardGroupBox.TabIndex = 0;
             cardGroupBox.TabStop = false;
-            cardGroupBox.Text = "";
+            cardGroupBox.Text = "کارت";
 
             showCardCvv2Button.Image = Resources.Pass_13;
             showCardCvv2Button.Location = new Point(328, 57);
@@ -837,21 +837,21 @@ namespace EasyPassword.Management
             cardPass1Label.Name = nameof(cardPass1Label);
             cardPass1Label.Size = new Size(44, 13);
             cardPass1Label.TabIndex = 0;
-            cardPass1Label.Text = "";
+            cardPass1Label.Text = "رمز کارت 1";
 
             cardCvv2Label.AutoSize = true;
             cardCvv2Label.Location = new Point(511, 60);
             cardCvv2Label.Name = nameof(cardCvv2Label);
             cardCvv2Label.Size = new Size(36, 13);
             cardCvv2Label.TabIndex = 6;
-            cardCvv2Label.Text = "";
+            cardCvv2Label.Text = "cvv2";
 
             cardPass2Label.AutoSize = true;
             cardPass2Label.Location = new Point(224, 33);
             cardPass2Label.Name = nameof(cardPass2Label);
             cardPass2Label.Size = new Size(46, 13);
             cardPass2Label.TabIndex = 3;
-            cardPass2Label.Text = "";
+            cardPass2Label.Text = "رمز کارت 2";
 
             CardPass2.Location = new Point(68, 30);
             CardPass2.MaxLength = 255;
@@ -866,7 +866,7 @@ namespace EasyPassword.Management
             validateLabel.Name = nameof(validateLabel);
             validateLabel.Size = new Size(60, 13);
             validateLabel.TabIndex = 9;
-            validateLabel.Text = "";
+            validateLabel.Text = "تاریخ انقضا";
 
             AcceptButton = okButton;
             AutoScaleDimensions = new SizeF(6f, 13f);
@@ -882,7 +882,7 @@ namespace EasyPassword.Management
             MinimizeBox = false;
             MinimumSize = new Size(660, 400);
             Name = nameof(AccountAddForm);
-            Text = "";
+            Text = "حساب بانکی";
             Load += AccountAddForm_Load;
             tabControl1.ResumeLayout(false);
             tabPage1.ResumeLayout(false);

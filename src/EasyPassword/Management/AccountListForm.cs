@@ -167,11 +167,8 @@ namespace EasyPassword.Management
             CheckKeyDown(e);
             // Every shortcut handled below requires Ctrl; CheckKeyDown runs first for all keys.
             if (!e.Control) return;
-            if (e.KeyCode == Keys.X && btn_ExportExcel.Enabled)
-            {
-                btnExcel_Click(this, e);
-            }
-            else if (e.KeyCode == Keys.S && btn_Display_Pass.Enabled)
+            // Ctrl+X already ran the import in CheckKeyDown.
+            if (e.KeyCode == Keys.S && btn_Display_Pass.Enabled)
             {
                 btn_Display_Pass_Click(this, e);
             }

@@ -223,7 +223,7 @@ namespace EasyPassword.Management
 
                     // Compares the trimmed name. The current ID is passed so an edited record does
                     // not match itself.
-                    if (Personal.CheckDuplicate(id, nameTextBox.Text.Trim()))
+                    if (Crypto.CheckDuplicate(id, nameTextBox.Text.Trim()))
                     {
                         tabControl.SelectedIndex = 0;
                         e.ErrorString = Resources.Name + Resources.AlreadyExists;
@@ -331,7 +331,7 @@ namespace EasyPassword.Management
             okButton.Name = "okButton";
             okButton.Size = new Size(75, 23);
             okButton.TabIndex = 1;
-            okButton.Text = "";
+            okButton.Text = "تایید";
             okButton.UseVisualStyleBackColor = true;
             okButton.Click += okButton_Click;
             // cancelButton
@@ -341,7 +341,7 @@ namespace EasyPassword.Management
             cancelButton.Name = "cancelButton";
             cancelButton.Size = new Size(75, 23);
             cancelButton.TabIndex = 2;
-            cancelButton.Text = "";
+            cancelButton.Text = "انصراف";
             cancelButton.UseVisualStyleBackColor = true;
             cancelButton.Click += cancelButton_Click;
             // validator
@@ -397,7 +397,7 @@ namespace EasyPassword.Management
             basicTabPage.Padding = new Padding(2);
             basicTabPage.Size = new Size(636, 295);
             basicTabPage.TabIndex = 0;
-            basicTabPage.Text = "";
+            basicTabPage.Text = "مشخصات";
             basicTabPage.UseVisualStyleBackColor = true;
             // basicGroupBox
             basicGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -436,7 +436,7 @@ namespace EasyPassword.Management
             siteLabel.Name = "siteLabel";
             siteLabel.Size = new Size(38, 13);
             siteLabel.TabIndex = 14;
-            siteLabel.Text = "";
+            siteLabel.Text = "سایت";
             // siteTextBox
             siteTextBox.Location = new Point(70, 112);
             siteTextBox.MaxLength = 255;
@@ -483,14 +483,14 @@ namespace EasyPassword.Management
             phrasesLabel.Name = "phrasesLabel";
             phrasesLabel.Size = new Size(74, 13);
             phrasesLabel.TabIndex = 19;
-            phrasesLabel.Text = "";
+            phrasesLabel.Text = "عبارات بازیابی";
             // mobileLabel
             mobileLabel.AutoSize = true;
             mobileLabel.Location = new Point(226, 88);
             mobileLabel.Name = "mobileLabel";
             mobileLabel.Size = new Size(39, 13);
             mobileLabel.TabIndex = 12;
-            mobileLabel.Text = "";
+            mobileLabel.Text = "موبایل";
             // mobileTextBox
             mobileTextBox.Location = new Point(70, 85);
             mobileTextBox.MaxLength = 255;
@@ -504,7 +504,7 @@ namespace EasyPassword.Management
             emailLabel.Name = "emailLabel";
             emailLabel.Size = new Size(36, 13);
             emailLabel.TabIndex = 10;
-            emailLabel.Text = "";
+            emailLabel.Text = "ایمیل";
             // emailTextBox
             emailTextBox.Location = new Point(355, 85);
             emailTextBox.MaxLength = 255;
@@ -525,7 +525,7 @@ namespace EasyPassword.Management
             twoFALabel.Name = "twoFALabel";
             twoFALabel.Size = new Size(82, 30);
             twoFALabel.TabIndex = 16;
-            twoFALabel.Text = "";
+            twoFALabel.Text = "کد 2FA";
             twoFALabel.TextAlign = ContentAlignment.MiddleRight;
             // passwordTextBox
             passwordTextBox.Location = new Point(70, 58);
@@ -541,7 +541,7 @@ namespace EasyPassword.Management
             passwordLabel.Name = "passwordLabel";
             passwordLabel.Size = new Size(56, 13);
             passwordLabel.TabIndex = 7;
-            passwordLabel.Text = "";
+            passwordLabel.Text = "رمز عبور";
             // descTextBox
             descTextBox.AcceptsReturn = true;
             descTextBox.Location = new Point(70, 222);
@@ -555,14 +555,14 @@ namespace EasyPassword.Management
             descLabel.Name = "descLabel";
             descLabel.Size = new Size(51, 13);
             descLabel.TabIndex = 22;
-            descLabel.Text = "";
+            descLabel.Text = "توضیحات";
             // nameLabel
             nameLabel.AutoSize = true;
             nameLabel.Location = new Point(510, 34);
             nameLabel.Name = "nameLabel";
             nameLabel.Size = new Size(37, 13);
             nameLabel.TabIndex = 0;
-            nameLabel.Text = "";
+            nameLabel.Text = "نام";
             // addGroupButton
             addGroupButton.Image = Resources.Add_13;
             addGroupButton.Location = new Point(43, 31);
@@ -577,14 +577,14 @@ namespace EasyPassword.Management
             groupLabel.Name = "groupLabel";
             groupLabel.Size = new Size(31, 13);
             groupLabel.TabIndex = 2;
-            groupLabel.Text = "";
+            groupLabel.Text = "گروه";
             // usernameLabel
             usernameLabel.AutoSize = true;
             usernameLabel.Location = new Point(510, 61);
             usernameLabel.Name = "usernameLabel";
             usernameLabel.Size = new Size(57, 13);
             usernameLabel.TabIndex = 5;
-            usernameLabel.Text = "";
+            usernameLabel.Text = "نام کاربری";
             // walletTabPage
             walletTabPage.Controls.Add(walletGroupBox);
             walletTabPage.Location = new Point(4, 22);
@@ -593,7 +593,7 @@ namespace EasyPassword.Management
             walletTabPage.Padding = new Padding(2);
             walletTabPage.Size = new Size(636, 295);
             walletTabPage.TabIndex = 1;
-            walletTabPage.Text = "";
+            walletTabPage.Text = "کیف پول";
             walletTabPage.UseVisualStyleBackColor = true;
             // walletGroupBox
             walletGroupBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -624,7 +624,7 @@ namespace EasyPassword.Management
             btcLabel.Name = "btcLabel";
             btcLabel.Size = new Size(58, 13);
             btcLabel.TabIndex = 2;
-            btcLabel.Text = "";
+            btcLabel.Text = "BTC";
             // daiTextBox
             daiTextBox.Location = new Point(70, 193);
             daiTextBox.MaxLength = 255;
@@ -638,7 +638,7 @@ namespace EasyPassword.Management
             daiLabel.Name = "daiLabel";
             daiLabel.Size = new Size(54, 13);
             daiLabel.TabIndex = 12;
-            daiLabel.Text = "";
+            daiLabel.Text = "DAI";
             // usdcTextBox
             usdcTextBox.Location = new Point(70, 166);
             usdcTextBox.MaxLength = 255;
@@ -652,7 +652,7 @@ namespace EasyPassword.Management
             usdcLabel.Name = "usdcLabel";
             usdcLabel.Size = new Size(66, 13);
             usdcLabel.TabIndex = 10;
-            usdcLabel.Text = "";
+            usdcLabel.Text = "USDC";
             // tronTextBox
             tronTextBox.Location = new Point(70, 139);
             tronTextBox.MaxLength = 255;
@@ -666,7 +666,7 @@ namespace EasyPassword.Management
             tronLabel.Name = "tronLabel";
             tronLabel.Size = new Size(61, 13);
             tronLabel.TabIndex = 8;
-            tronLabel.Text = "";
+            tronLabel.Text = "TRON";
             // ethTextBox
             ethTextBox.Location = new Point(70, 112);
             ethTextBox.MaxLength = 255;
@@ -680,7 +680,7 @@ namespace EasyPassword.Management
             ethLabel.Name = "ethLabel";
             ethLabel.Size = new Size(58, 13);
             ethLabel.TabIndex = 6;
-            ethLabel.Text = "";
+            ethLabel.Text = "ETH";
             // bnbTextBox
             bnbTextBox.Location = new Point(70, 85);
             bnbTextBox.MaxLength = 255;
@@ -694,7 +694,7 @@ namespace EasyPassword.Management
             bnbLabel.Name = "bnbLabel";
             bnbLabel.Size = new Size(58, 13);
             bnbLabel.TabIndex = 4;
-            bnbLabel.Text = "";
+            bnbLabel.Text = "BNB";
             // btcTextBox
             btcTextBox.Location = new Point(70, 58);
             btcTextBox.MaxLength = 255;
@@ -708,7 +708,7 @@ namespace EasyPassword.Management
             usdtLabel.Name = "usdtLabel";
             usdtLabel.Size = new Size(65, 13);
             usdtLabel.TabIndex = 0;
-            usdtLabel.Text = "";
+            usdtLabel.Text = "USDT";
             // CryptoAddForm
             AcceptButton = okButton;
             AutoScaleDimensions = new SizeF(6f, 13f);
@@ -724,7 +724,7 @@ namespace EasyPassword.Management
             MinimizeBox = false;
             MinimumSize = new Size(660, 400);
             Name = "CryptoAddForm";
-            Text = "";
+            Text = "رمز ارز";
             Load += CryptoAddForm_Load;
             tabControl.ResumeLayout(false);
             basicTabPage.ResumeLayout(false);

@@ -177,11 +177,8 @@ namespace EasyPassword.Management
             CheckKeyDown(e);
             // Shortcuts below need Ctrl; CheckKeyDown already saw every key first.
             if (!e.Control) return;
-            if (e.KeyCode == Keys.X)
-            {
-                if (btnExcel.Enabled) btnExcel_Click(this, e);
-            }
-            else if (e.KeyCode == Keys.S)
+            // Ctrl+X already ran the import in CheckKeyDown.
+            if (e.KeyCode == Keys.S)
             {
                 if (statusLink.Enabled) statusLink_Click(this, e);
             }
@@ -386,107 +383,107 @@ namespace EasyPassword.Management
             // 
             // olvColumn1
             // 
-            this.olvColumn1.AspectName = "CryptoType";
-            this.olvColumn1.Text = "类别";
+            this.olvColumn1.AspectName = "Name";
+            this.olvColumn1.Text = "نام";
             this.olvColumn1.Width = 100;
             // 
             // olvColumn2
             // 
-            this.olvColumn2.AspectName = "AlgorithmName";
-            this.olvColumn2.Text = "名称";
+            this.olvColumn2.AspectName = "GroupInfo";
+            this.olvColumn2.Text = "گروه";
             this.olvColumn2.Width = 100;
             // 
             // olvColumn8
             // 
-            this.olvColumn8.AspectName = "StandardID";
-            this.olvColumn8.Text = "标准";
+            this.olvColumn8.AspectName = "Username";
+            this.olvColumn8.Text = "نام کاربری";
             this.olvColumn8.Width = 140;
             // 
             // olvColumn5
             // 
-            this.olvColumn5.AspectName = "KeyLength";
-            this.olvColumn5.Tag = "10";
-            this.olvColumn5.Text = "秘钥长度(BIT)";
+            this.olvColumn5.AspectName = "Password";
+            this.olvColumn5.Tag = "Password";
+            this.olvColumn5.Text = "رمز عبور";
             this.olvColumn5.Width = 140;
             // 
             // olvColumn3
             // 
-            this.olvColumn3.AspectName = "Kind";
-            this.olvColumn3.Tag = "10";
-            this.olvColumn3.Text = "秘钥格式";
+            this.olvColumn3.AspectName = "TwoFA";
+            this.olvColumn3.Tag = "Password";
+            this.olvColumn3.Text = "کد 2FA";
             this.olvColumn3.Width = 120;
             // 
             // olvColumn4
             // 
-            this.olvColumn4.AspectName = "IVUse";
-            this.olvColumn4.Text = "IV向量使用";
+            this.olvColumn4.AspectName = "Mobile";
+            this.olvColumn4.Text = "موبایل";
             this.olvColumn4.Width = 120;
             // 
             // olvColumn7
             // 
-            this.olvColumn7.AspectName = "CipherMethod";
-            this.olvColumn7.Text = "加密算法";
+            this.olvColumn7.AspectName = "USDT";
+            this.olvColumn7.Text = "USDT";
             this.olvColumn7.Width = 150;
             // 
             // olvColumn9
             // 
-            this.olvColumn9.AspectName = "PaddingMethod";
-            this.olvColumn9.Text = "填充方式";
+            this.olvColumn9.AspectName = "Email";
+            this.olvColumn9.Text = "ایمیل";
             this.olvColumn9.Width = 120;
             // 
             // olvColumn12
             // 
-            this.olvColumn12.AspectName = "InputEncode";
-            this.olvColumn12.Tag = "";
-            this.olvColumn12.Text = "输入编码";
+            this.olvColumn12.AspectName = "Phrases";
+            this.olvColumn12.Tag = "Password";
+            this.olvColumn12.Text = "عبارات بازیابی";
             this.olvColumn12.Width = 100;
             // 
             // olvColumn11
             // 
-            this.olvColumn11.AspectName = "OutputEncode";
-            this.olvColumn11.Text = "输出编码";
+            this.olvColumn11.AspectName = "BTC";
+            this.olvColumn11.Text = "BTC";
             this.olvColumn11.Width = 100;
             // 
             // olvColumn10
             // 
-            this.olvColumn10.AspectName = "PBESlatBit";
-            this.olvColumn10.Text = "PBE_SALT(BIT)";
+            this.olvColumn10.AspectName = "BNB";
+            this.olvColumn10.Text = "BNB";
             this.olvColumn10.Width = 100;
             // 
             // olvColumn13
             // 
-            this.olvColumn13.AspectName = "PBEIterations";
-            this.olvColumn13.Text = "迭代轮数";
+            this.olvColumn13.AspectName = "ETH";
+            this.olvColumn13.Text = "ETH";
             this.olvColumn13.Width = 100;
             // 
             // olvColumn14
             // 
-            this.olvColumn14.AspectName = "NonceBit";
-            this.olvColumn14.Text = "NONCE(BIT)";
+            this.olvColumn14.AspectName = "Tron";
+            this.olvColumn14.Text = "Tron";
             this.olvColumn14.Width = 100;
             // 
             // olvColumn18
             // 
-            this.olvColumn18.AspectName = "CipherParameter";
-            this.olvColumn18.Text = "参数";
+            this.olvColumn18.AspectName = "USDC";
+            this.olvColumn18.Text = "USDC";
             this.olvColumn18.Width = 100;
             // 
             // olvColumn15
             // 
-            this.olvColumn15.AspectName = "Calculations";
-            this.olvColumn15.Text = "算法次数";
+            this.olvColumn15.AspectName = "Dai";
+            this.olvColumn15.Text = "Dai";
             this.olvColumn15.Width = 100;
             // 
             // olvColumn17
             // 
-            this.olvColumn17.AspectName = "OldDataHashPass";
-            this.olvColumn17.Text = "原始密码SHA256结果";
+            this.olvColumn17.AspectName = "Desc";
+            this.olvColumn17.Text = "توضیحات";
             this.olvColumn17.Width = 100;
             // 
             // olvColumn16
             // 
-            this.olvColumn16.AspectName = "OldKeyHashPass";
-            this.olvColumn16.Text = "原始秘钥SHA256结果";
+            this.olvColumn16.AspectName = "Site";
+            this.olvColumn16.Text = "سایت";
             this.olvColumn16.Width = 200;
             // 
             // frmTypeList

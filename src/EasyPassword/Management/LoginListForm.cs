@@ -133,11 +133,9 @@ namespace EasyPassword.Management
             if (!e.Control)
                 return;
 
-            // Ctrl+X runs the spreadsheet import and Ctrl+S toggles password display, each only
-            // while its button is enabled.
-            if (e.KeyCode == Keys.X && excelButton.Enabled)
-                btnExcel_Click(this, e);
-            else if (e.KeyCode == Keys.S && displayButton.Enabled)
+            // Ctrl+X already ran the spreadsheet import in CheckKeyDown; Ctrl+S toggles password
+            // display while its button is enabled.
+            if (e.KeyCode == Keys.S && displayButton.Enabled)
                 displayButton_Click(this, e);
         }
 
