@@ -268,7 +268,7 @@ namespace DataAccess
                 else
                 {
                     columns = columns + ", " + field.Name;
-                    values = values + ", @" + field.Name;
+                    values = values + ", @" + field.Name.Trim('[', ']');
                 }
             }
             OleDbCommand command = new OleDbCommand(string.Concat(new object[] { "insert into ", table, " (", columns.Substring(2), ") Values (", values.Substring(2), ")" }), ServerConnection);
@@ -292,7 +292,7 @@ namespace DataAccess
                 }
                 else
                 {
-                    assignments = assignments + ", " + fields[i].Name + " = @" + fields[i].Name;
+                    assignments = assignments + ", " + fields[i].Name + " = @" + fields[i].Name.Trim('[', ']');
                 }
             }
             string cmdText = "Update " + table + " set " + assignments.Substring(2) + " Where " + fields[0].Name + "=@" + fields[0].Name;
@@ -325,7 +325,7 @@ namespace DataAccess
                 }
                 else
                 {
-                    assignments = assignments + ", " + fields[i].Name + " = @" + fields[i].Name;
+                    assignments = assignments + ", " + fields[i].Name + " = @" + fields[i].Name.Trim('[', ']');
                 }
             }
             OleDbCommand command = new OleDbCommand(string.Concat(new object[] { "Update ", table, " set ", assignments.Substring(2), " Where ", fields[0].Name, "=@", fields[0].Name }), ServerConnection);

@@ -371,7 +371,7 @@ namespace EasyPassword
                         // A missing group is created on the spot so the entry can refer to its ID.
                         // It is added to groupList so later rows with the same group name reuse
                         // it.
-                        group = new Group(newGroupID, groupName) { TypeInfo = new InfoType(2, "") };
+                        group = new Group(newGroupID, groupName) { TypeInfo = new InfoType(6, "") };
                         Group.InsertPartial(group);
                         groupList.Add(group);
                         newGroupID++;
@@ -380,6 +380,7 @@ namespace EasyPassword
                     {
                         row.AddResult = ValdaLor.Forms.AddDBResult.Fail;
                         row.Desc = "已经存在同名的网站分组。";
+                        continue;
                     }
                     Other info = new Other(0, name) 
                     {

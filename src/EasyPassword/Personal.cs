@@ -302,12 +302,12 @@ namespace EasyPassword
 
                         string groupName = row.Values[1].ToString().Trim();
                         var group = groups.Find(g => g.Name == groupName);
-                        // An unknown group name creates a group of type 2 and adds it to the
+                        // An unknown group name creates a group of type 5 and adds it to the
                         // cached list, so later rows with the same name reuse it instead of
                         // inserting it again.
                         if (group == null)
                         {
-                            group = new Group(groupID, groupName) { TypeInfo = new InfoType(2, "") };
+                            group = new Group(groupID, groupName) { TypeInfo = new InfoType(5, "") };
                             Group.InsertPartial(group);
                             groups.Add(group);
                             groupID++;
@@ -315,11 +315,12 @@ namespace EasyPassword
                         else
                         {
                             // A group that already exists must be of type 5 to be used for people.
-                            // Otherwise the row gets a failure result and a message.
+                            // Otherwise the row gets a failure result and a message, and is skipped.
                             if (group.TypeInfo.ID != 5)
                             {
                                 row.AddResult = AddDBResult.Fail;
                                 row.Desc = "این گروه در کدینگ گروه‌های شخص تعریف شده است";
+                                continue;
                             }
                         }
 
@@ -450,32 +451,32 @@ namespace EasyPassword
         /// </summary>
         public static SortItem[] SortItems = new[]
         {
-            new SortItem("گروه", "L.Name", false), 
-            new SortItem("کد", "P.Name", true),
-            new SortItem("تاریخ تولد", "P.Birthday", true),
-            new SortItem("نام خانوادگی", "P.LastName", true),
-            new SortItem("نام پدر", "P.FatherName", true),
-            new SortItem("نام", "P.FirstName", false),
-            new SortItem("آدرس", "P.Address", false),
-            new SortItem("گروه خونی", "P.Blood", true),
-            new SortItem("شماره بیمه", "P.Insurance", false),
-            new SortItem("بانک", "P.BankName", true),
-            new SortItem("ایمیل", "P.Email", true),
-            new SortItem("نمابر", "P.Fax", false),
-            new SortItem("همراه", "P.Mobile", true),
-            new SortItem("تلفن", "P.Tel", false),
-            new SortItem("شغل", "P.Economic", true),
-            new SortItem("وضعیت تاهل", "P.Marital", false),
-            new SortItem("جنسیت", "P.Sex", false),
-            new SortItem("کد پستی", "P.PostalCode", true),
-            new SortItem("شماره پروانه", "P.LicenceNo", true),
-            new SortItem("کد ملی", "P.NationalCode", true),
-            new SortItem("شماره حساب", "P.BankNumber", false),
-            new SortItem("شماره شناسنامه", "P.ShSh", false),
-            new SortItem("شماره کارت", "P.BankCard", false),
-            new SortItem("شماره شبا", "P.BankShaba", false),
-            new SortItem("تاریخ ثبت", "P.RegTime", false),
-            new SortItem("آخرین ویرایش", "P.EditTime", true),
+            new SortItem("L.Name", "گروه", false), 
+            new SortItem("P.Name", "کد", true),
+            new SortItem("P.Birthday", "تاریخ تولد", true),
+            new SortItem("P.LastName", "نام خانوادگی", true),
+            new SortItem("P.FatherName", "نام پدر", true),
+            new SortItem("P.FirstName", "نام", false),
+            new SortItem("P.Address", "آدرس", false),
+            new SortItem("P.Blood", "گروه خونی", true),
+            new SortItem("P.Insurance", "شماره بیمه", false),
+            new SortItem("P.BankName", "بانک", true),
+            new SortItem("P.Email", "ایمیل", true),
+            new SortItem("P.Fax", "نمابر", false),
+            new SortItem("P.Mobile", "همراه", true),
+            new SortItem("P.Tel", "تلفن", false),
+            new SortItem("P.Economic", "شغل", true),
+            new SortItem("P.Marital", "وضعیت تاهل", false),
+            new SortItem("P.Sex", "جنسیت", false),
+            new SortItem("P.PostalCode", "کد پستی", true),
+            new SortItem("P.LicenceNo", "شماره پروانه", true),
+            new SortItem("P.NationalCode", "کد ملی", true),
+            new SortItem("P.BankNumber", "شماره حساب", false),
+            new SortItem("P.ShSh", "شماره شناسنامه", false),
+            new SortItem("P.BankCard", "شماره کارت", false),
+            new SortItem("P.BankShaba", "شماره شبا", false),
+            new SortItem("P.RegTime", "تاریخ ثبت", false),
+            new SortItem("P.EditTime", "آخرین ویرایش", true),
         };
     }
 }

@@ -201,7 +201,7 @@ namespace EasyPassword
             if (check) { state = CanDelete(id); }
             if (state == DeleteStates.OK)
             {
-                DbHelper.ExecuteCommand("DESC_Text where ID=" + id.ToString());
+                DbHelper.ExecuteCommand("delete from DESC_Text where ID=" + id.ToString());
             }
             DbHelper.ServerConnection.Close();
             return state;
@@ -218,7 +218,7 @@ namespace EasyPassword
         {
             // EditTime is always stamped with the current time and User with the current user,
             // whatever the item holds; RegTime is not written here.
-            return new List<DBQueryField>() { new DBQueryField("ID", c.ID, DBDataType.Integer), new DBQueryField("Name", c.Name, DBDataType.String), new DBQueryField("Group", c.GroupInfo.ID, DBDataType.Integer), new DBQueryField("Content", Security2.Crypto2.Encode(c.Content, Key), DBDataType.String), new DBQueryField("Tag", c.Tag, DBDataType.String), new DBQueryField("Desc", c.Desc, DBDataType.String), new DBQueryField("EditTime", DateTime.Now, DBDataType.DateTime), new DBQueryField("User", User.CurrentUser.ID, DBDataType.Integer) };
+            return new List<DBQueryField>() { new DBQueryField("ID", c.ID, DBDataType.Integer), new DBQueryField("Name", c.Name, DBDataType.String), new DBQueryField("[Group]", c.GroupInfo.ID, DBDataType.Integer), new DBQueryField("Content", Security2.Crypto2.Encode(c.Content, Key), DBDataType.String), new DBQueryField("Tag", c.Tag, DBDataType.String), new DBQueryField("Desc", c.Desc, DBDataType.String), new DBQueryField("EditTime", DateTime.Now, DBDataType.DateTime), new DBQueryField("User", User.CurrentUser.ID, DBDataType.Integer) };
         }
         #endregion
         #region 统计
@@ -273,15 +273,15 @@ namespace EasyPassword
                     Group g = groupList.Find(p => p.Name == gn);
                     if (g == null)
                     {
-                        // A group name not yet known is created with type 2 and added to
+                        // A group name not yet known is created with type 3 and added to
                         // groupList, so later rows with the same group name reuse it instead of
                         // inserting it again.
-                        g = new Group(gi, gn) { TypeInfo = new InfoType(2, "") };
+                        g = new Group(gi, gn) { TypeInfo = new InfoType(3, "") };
                         Group.InsertPartial(g);
                         groupList.Add(g);
                         gi++;
                     }
-                    else if (g.TypeInfo.ID != 3) { item.AddResult = AddDBResult.Fail; item.Desc = "已存在相同或相反的记录"; }
+                    else if (g.TypeInfo.ID != 3) { item.AddResult = AddDBResult.Fail; item.Desc = "已存在相同或相反的记录"; continue; }
                     // The entry only carries the group ID; the type 3 set here is not written,
                     // since GetParameters stores only GroupInfo.ID.
                     SecureText a = new SecureText(0, n) { GroupInfo = new Group(g.ID, gn) { TypeInfo = new InfoType(3, "") }, Content = item.Values[2].ToString(), Desc = item.Values[3].ToString() };
@@ -316,6 +316,6 @@ namespace EasyPassword
         /// <summary>
         ///排序项
         /// </summary>
-        public static SortItem[] SortItems = new SortItem[] { new SortItem("0", "编号", false), new SortItem("1", "名称", true), new SortItem("5", "注册时间", true), new SortItem("6", "更新时间", false), new SortItem("8", "分组", true) };
+        public static SortItem[] SortItems = new SortItem[] { new SortItem("DESC_Text.ID", "编号", false), new SortItem("DESC_Text.Name", "名称", true), new SortItem("DESC_Text.RegTime", "注册时间", true), new SortItem("DESC_Text.EditTime", "更新时间", false), new SortItem("Name2", "分组", true) };
     }
 }

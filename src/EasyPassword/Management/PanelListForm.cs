@@ -288,19 +288,19 @@ namespace EasyPassword.Management
             // 
             // colTitle
             // 
-            this.colTitle.AspectName = "Title";
+            this.colTitle.AspectName = "Name";
             this.colTitle.Text = "عنوان";
             this.colTitle.Width = 100;
             // 
             // colGroup
             // 
-            this.colGroup.AspectName = "GroupTitle";
+            this.colGroup.AspectName = "GroupInfo.Name";
             this.colGroup.Text = "گروه";
             this.colGroup.Width = 100;
             // 
             // colDescription
             // 
-            this.colDescription.AspectName = "Description";
+            this.colDescription.AspectName = "Desc";
             this.colDescription.Text = "توضیحات";
             this.colDescription.Width = 250;
             // 

@@ -195,8 +195,7 @@ namespace EasyPassword.Management
 
         private void valForm_ValidateControl(object sender, ValdaLor.Controls.ValidateProEventArgs e)
         {
-            string controlName = e.Control.Name;
-            if (controlName == StringTable.StringLookup.Get(unchecked(-(1238957526)) ^ -1238924482))
+            if (e.Control == TB_Name)
             {
                 // Turns off the extender's default check for this control so only the rules below
                 // apply.
@@ -216,7 +215,7 @@ namespace EasyPassword.Management
                     e.ValidateOK = false;
                 }
             }
-            else if (controlName == StringTable.StringLookup.Get(-96870236 >> 6 ^ -1291930))
+            else if (e.Control == CBX_Group)
             {
                 e.PerformDefault = false;
                 if (CBX_Group.Text == "")

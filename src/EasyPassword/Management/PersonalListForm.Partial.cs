@@ -284,25 +284,25 @@ namespace EasyPassword.Management
             // 
             // olvColumnUsername
             // 
-            this.olvColumnUsername.AspectName = "Username";
+            this.olvColumnUsername.AspectName = "GroupInfo.Name";
             this.olvColumnUsername.Tag = "";
-            this.olvColumnUsername.Text = "اسم المستخدم";
+            this.olvColumnUsername.Text = "گروه";
             this.olvColumnUsername.Width = 100;
             // 
             // olvColumnPassword
             // 
-            this.olvColumnPassword.AspectName = "Password";
-            this.olvColumnPassword.Text = "كلمة السر";
+            this.olvColumnPassword.AspectName = "FatherName";
+            this.olvColumnPassword.Text = "نام پدر";
             // 
             // olvColumnDescription
             // 
-            this.olvColumnDescription.AspectName = "Description";
+            this.olvColumnDescription.AspectName = "Desc";
             this.olvColumnDescription.Text = "الوصف";
             // 
             // olvColumn14
             // 
-            this.olvColumn14.AspectName = "IsMan";
-            this.olvColumn14.Text = "Is Man";
+            this.olvColumn14.AspectName = "Sex";
+            this.olvColumn14.Text = "جنسیت";
             // 
             // olvColumn6
             // 
@@ -324,25 +324,25 @@ namespace EasyPassword.Management
             // 
             // olvColumn12
             // 
-            this.olvColumn12.AspectName = "Postal";
-            this.olvColumn12.Text = "الرقم الشخصي";
+            this.olvColumn12.AspectName = "PostalCode";
+            this.olvColumn12.Text = "کد پستی";
             this.olvColumn12.Width = 80;
             // 
             // olvColumn8
             // 
-            this.olvColumn8.AspectName = "Type";
-            this.olvColumn8.Text = "النوع";
+            this.olvColumn8.AspectName = "NationalCode";
+            this.olvColumn8.Text = "کد ملی";
             this.olvColumn8.Width = 80;
             // 
             // olvColumn9
             // 
-            this.olvColumn9.AspectName = "City";
-            this.olvColumn9.Text = "المدينة";
+            this.olvColumn9.AspectName = "ShSh";
+            this.olvColumn9.Text = "شماره شناسنامه";
             // 
             // olvColumn13
             // 
-            this.olvColumn13.AspectName = "State";
-            this.olvColumn13.Text = "المحافظة";
+            this.olvColumn13.AspectName = "Marital";
+            this.olvColumn13.Text = "وضعیت تاهل";
             this.olvColumn13.Width = 80;
             // 
             // olvColumn7
@@ -353,14 +353,14 @@ namespace EasyPassword.Management
             // 
             // olvColumn15
             // 
-            this.olvColumn15.AspectName = "Address1";
-            this.olvColumn15.Text = "الشارع";
+            this.olvColumn15.AspectName = "Address";
+            this.olvColumn15.Text = "آدرس";
             this.olvColumn15.Width = 80;
             // 
             // olvColumn16
             // 
-            this.olvColumn16.AspectName = "Address2";
-            this.olvColumn16.Text = "المنطقة";
+            this.olvColumn16.AspectName = "Blood";
+            this.olvColumn16.Text = "گروه خونی";
             this.olvColumn16.Width = 100;
             // 
             // olvColumn17
@@ -377,8 +377,8 @@ namespace EasyPassword.Management
             // 
             // olvColumn18
             // 
-            this.olvColumn18.AspectName = "File1";
-            this.olvColumn18.Text = "Photo Person";
+            this.olvColumn18.AspectName = "BankName";
+            this.olvColumn18.Text = "بانک";
             this.olvColumn18.Width = 150;
             // 
             // olvColumnEmail
@@ -405,9 +405,9 @@ namespace EasyPassword.Management
             // 
             // olvColumn2
             // 
-            this.olvColumn2.AspectName = "Note";
+            this.olvColumn2.AspectName = "Economic";
             this.olvColumn2.CellEditUseWholeCell = false;
-            this.olvColumn2.Text = "الملاحظات";
+            this.olvColumn2.Text = "شغل";
             this.olvColumn2.Width = 100;
             // 
             // PersonalListForm
@@ -521,7 +521,7 @@ namespace EasyPassword.Management
             // reminders are created.
             foreach (Personal p in LstItems)
             {
-                var reminder = Reminder.GetRef(p.ID, "Personal");
+                var reminder = Reminder.GetRef(p.ID, StringTable.StringLookup.Get(unchecked(1896563031 - 681020020) ^ 1215505937));
                 if (p.Birthday.HasValue && reminder != null)
                 {
                     reminder.Date = Reminder.GetBirthDate(p.Birthday.Value);
