@@ -302,12 +302,12 @@ namespace EasyPassword
 
                         string groupName = row.Values[1].ToString().Trim();
                         var group = groups.Find(g => g.Name == groupName);
-                        // An unknown group name creates a group of type 2 and adds it to the
+                        // An unknown group name creates a group of type 5 and adds it to the
                         // cached list, so later rows with the same name reuse it instead of
                         // inserting it again.
                         if (group == null)
                         {
-                            group = new Group(groupID, groupName) { TypeInfo = new InfoType(2, "") };
+                            group = new Group(groupID, groupName) { TypeInfo = new InfoType(5, "") };
                             Group.InsertPartial(group);
                             groups.Add(group);
                             groupID++;
@@ -315,11 +315,12 @@ namespace EasyPassword
                         else
                         {
                             // A group that already exists must be of type 5 to be used for people.
-                            // Otherwise the row gets a failure result and a message.
+                            // Otherwise the row gets a failure result and a message, and is skipped.
                             if (group.TypeInfo.ID != 5)
                             {
                                 row.AddResult = AddDBResult.Fail;
                                 row.Desc = "این گروه در کدینگ گروه‌های شخص تعریف شده است";
+                                continue;
                             }
                         }
 
