@@ -335,9 +335,8 @@ namespace EasyPassword.Tests
             Assert.Equal(names.OrderBy(n => n), Column(list, 1).OrderBy(n => n));
             Assert.Equal(Enumerable.Range(1, 6).Select(t => "گروه " + t).OrderBy(n => n), Column(list, 2).OrderBy(n => n));
 
-            // Crypto records open CryptoAddForm too; its loading (Crypto.Get) is the crypto issue's.
             var windows = new Dictionary<string, Type> { { "ورود", typeof(LoginAddForm) }, { "حساب", typeof(AccountAddForm) }, { "متن", typeof(SecureTextAddForm) },
-                { "شخص", typeof(PersonalAddForm) }, { "سایر", typeof(OtherAddForm) } };
+                { "کیف پول", typeof(CryptoAddForm) }, { "شخص", typeof(PersonalAddForm) }, { "سایر", typeof(OtherAddForm) } };
             foreach (string name in windows.Keys)
             {
                 Select(list, Column(list, 1).IndexOf(name));

@@ -113,16 +113,8 @@ namespace EasyPassword.Management
 		}
 		private void OtherListForm_KeyDown(object sender, KeyEventArgs e)
 		{
+			// Ctrl+X, the spreadsheet import, runs in CheckKeyDown.
 			CheckKeyDown(e);
-			if (!e.Control)
-			{
-				return;
-			}
-			// Ctrl+X triggers the spreadsheet import, matching the button's &X mnemonic.
-			if (e.KeyCode == Keys.X && this.tsBtnExcel.Enabled)
-			{
-				this.btnExcel_Click(this, e);
-			}
 		}
 		private void listView1_FormatRow(object sender, FormatRowEventArgs e)
 		{

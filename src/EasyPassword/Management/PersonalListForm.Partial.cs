@@ -563,7 +563,6 @@ namespace EasyPassword.Management
 			if (!e.Control)
 				return;
 			
-            if (e.KeyCode == Keys.X && btnPersonalExcel.Enabled) { btnExcel_Click(this, e); return; }
             if (e.KeyCode == Keys.B && btnPersonalBirthday.Enabled) { btnPersonalBirthday_Click(this, e); return; }
         }
     }

@@ -102,14 +102,10 @@ namespace EasyPassword.Management {
 		}
 
 		private void SecureTextListForm_KeyDown(object c, KeyEventArgs e) {
-			// The shared shortcuts run first. After that, Ctrl+X imports and Ctrl+S toggles
-			// passwords, and only one of them runs per key press.
+			// The shared shortcuts run first (Ctrl+X imports there). After that, Ctrl+S toggles
+			// passwords.
 			CheckKeyDown(e);
 			if(!e.Control) { return;}
-			if(e.KeyCode == Keys.X && this.btnExcel.Enabled) {
-				btnExcel_Click(this, e);
-				return;
-			}
 			if(e.KeyCode == Keys.S && this.btnData.Enabled) {
 				btnData_Click(this, e);
 			}
