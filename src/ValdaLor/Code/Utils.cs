@@ -1078,19 +1078,11 @@ namespace ValdaLor.Code
                                   + "ShowNF,ShowT,ShowNS,ShowP,ShowNP,ShowRes,ShowR,ShowDisc,ShowAdd,ShowAddPrice,ShowQty,ShowRealPrice) "
                                   + "VALUES (1,'شیشه آبی ساده',58,'','',0,0,1,1,0,0,1,1,0,0,1,1,1,1,0,1,0)");
             }
-            // The checks and defaults CHECK_QUERY_4 to 24 (and READ_QUERY_7) are hidden text:
-            // those statements are dropped.
-            DisplayInfo info = new DisplayInfo();
-            bool saveInfo = false;
+            // The checks and defaults CHECK_QUERY_4 to 24 (and READ_QUERY_7, whose flags were
+            // saved as settings) are hidden text: those statements are dropped.
             // Runs on every call, so this label is reset each time.
             DbHelper.ExecuteCommand("UPDATE Set_Label SET NameSilver = 'نقره'");
             DbHelper.ServerConnection.Close();
-            // Settings are saved only after the connection is closed, and only when defaults were
-            // just created.
-            if (saveInfo)
-            {
-                info.Save();
-            }
         }
 
         /// <summary>
