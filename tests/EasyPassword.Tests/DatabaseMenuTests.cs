@@ -58,11 +58,6 @@ namespace EasyPassword.Tests
             return form;
         }
 
-        static void Click(Form form, string button)
-        {
-            TestDb.Field<Button>(form, button).PerformClick();
-        }
-
         /// <summary>
         /// Answers each window with the result and keeps its text (a message box's message).
         /// </summary>
@@ -107,7 +102,7 @@ namespace EasyPassword.Tests
                 BackupForm form = Open(new BackupForm());
                 TestDb.Field<TextBox>(form, "tBDirectory").Text = folder;
                 TestDb.Field<TextBox>(form, "tBDesc").Text = "سفر";
-                Click(form, "bOK");
+                TestDb.Click(form, "bOK");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 string copy = Assert.Single(Copies(folder));
                 Assert.Contains("سفر", copy);
@@ -133,13 +128,13 @@ namespace EasyPassword.Tests
             using (var dialogs = new Dialogs(f => DialogResult.OK))
             {
                 directory.Text = NewFolder();
-                Click(form, "bOK");
+                TestDb.Click(form, "bOK");
                 Assert.IsNotType<RestorePassForm>(Assert.Single(dialogs.Seen));
             }
             using (var dialogs = new Dialogs(f => DialogResult.Cancel))
             {
                 directory.Text = backup + "\\";
-                Click(form, "bOK");
+                TestDb.Click(form, "bOK");
                 Assert.IsType<RestorePassForm>(Assert.Single(dialogs.Seen));
             }
             Assert.Equal(1, Records());
@@ -149,11 +144,11 @@ namespace EasyPassword.Tests
                 if (!(f is RestorePassForm))
                     return DialogResult.OK;
                 TestDb.Field<TextBox>(f, "passwordTextBox").Text = "admin";
-                Click(f, "okButton");
+                TestDb.Click(f, "okButton");
                 return f.DialogResult;
             }))
             {
-                Click(form, "bOK");
+                TestDb.Click(form, "bOK");
                 Assert.Equal(2, dialogs.Seen.Count);
             }
             Assert.Equal(0, Records());
@@ -173,7 +168,7 @@ namespace EasyPassword.Tests
                 {
                     var form = Open(new RestorePassForm(pass1, pass2));
                     TestDb.Field<TextBox>(form, "passwordTextBox").Text = typed;
-                    Click(form, "okButton");
+                    TestDb.Click(form, "okButton");
                     Assert.Equal(accepted, form.DialogResult == DialogResult.OK);
                     form.Dispose();
                 }
@@ -192,7 +187,7 @@ namespace EasyPassword.Tests
                 TestDb.Field<CheckBox>(settings, "cBBackupAuto").Checked = true;
                 TestDb.Field<NumericUpDown>(settings, "nUDBackupDays").Value = 1;
                 TestDb.Field<TextBox>(settings, "tBDirectory").Text = folder;
-                Click(settings, "bOK");
+                TestDb.Click(settings, "bOK");
                 Assert.Equal("True#1#" + folder, TestDb.Scalar("select DInfBackup from DisplayInfo"));
 
                 Utils.InitValues();
@@ -235,7 +230,7 @@ namespace EasyPassword.Tests
             Utils.DisplayData.BackupPath = NewFolder();
             using (var dialogs = new Dialogs(f => DialogResult.OK))
             {
-                Click(Open(new CheckBackupForm()), "bOK");
+                TestDb.Click(Open(new CheckBackupForm()), "bOK");
                 Assert.Single(dialogs.Seen);
             }
             Assert.Single(Copies(Utils.DisplayData.BackupPath));
@@ -254,7 +249,7 @@ namespace EasyPassword.Tests
                 var texts = new List<string>();
                 using (Answer(DialogResult.OK, texts))
                 {
-                    Click(Open(new DatabaseOptimiseForm()), "bOK");
+                    TestDb.Click(Open(new DatabaseOptimiseForm()), "bOK");
                 }
                 Assert.Equal("بهینه سازی با موفقیت انجام شد", Assert.Single(texts));
             }
@@ -273,7 +268,7 @@ namespace EasyPassword.Tests
             AddRecord("علی");
             using (var dialogs = new Dialogs(f => DialogResult.Yes))
             {
-                Click(Open(new DatabaseResetForm()), "bOK");
+                TestDb.Click(Open(new DatabaseResetForm()), "bOK");
                 Assert.Equal(2, dialogs.Seen.Count);
 
                 Assert.Equal(0, Records());
@@ -281,7 +276,7 @@ namespace EasyPassword.Tests
                 var login = Open(new LoginForm());
                 TestDb.Field<TextBox>(login, "userNameTextBox").Text = "admin";
                 TestDb.Field<TextBox>(login, "passwordTextBox").Text = "admin";
-                Click(login, "okButton");
+                TestDb.Click(login, "okButton");
                 Assert.Equal(DialogResult.OK, login.DialogResult);
                 login.Dispose();
             }

@@ -28,13 +28,7 @@ namespace EasyPassword.Tests
         static MainForm OpenMain()
         {
             using (new Dialogs(f => DialogResult.OK))
-            {
-                Utils.InitValues();
-                var main = new MainForm();
-                main.Show();
-                Application.DoEvents();
-                return main;
-            }
+                return TestDb.OpenMain();
         }
 
         static T Child<T>(MainForm main, string menu) where T : Form
@@ -88,20 +82,6 @@ namespace EasyPassword.Tests
             }
         }
 
-        static void Set(Form form, string name, string text)
-        {
-            TestDb.Field<Control>(form, name).Text = text;
-        }
-
-        static void Click(object form, string name)
-        {
-            object item = TestDb.Field<object>(form, name);
-            if (item is Button)
-                ((Button)item).PerformClick();
-            else
-                ((ToolStripItem)item).PerformClick();
-        }
-
         /// <summary>
         /// Selects the row of the list window's list whose model matches.
         /// </summary>
@@ -125,13 +105,13 @@ namespace EasyPassword.Tests
             MainForm main = OpenMain();
             var list = Child<GroupListForm>(main, "groupMenu");
             var names = new Queue<string>(new[] { "کاری", "شخصی من", "بانکی" });
-            using (new Answer(f => { Set(f, "nameTextBox", names.Dequeue()); Click(f, "okButton"); }))
+            using (new Answer(f => { TestDb.Set(f, "nameTextBox", names.Dequeue()); TestDb.Click(f, "okButton"); }))
             {
-                Click(list, "addButton");
-                Click(list, "addButton");
+                TestDb.Click(list, "addButton");
+                TestDb.Click(list, "addButton");
                 Assert.Equal("شخصی من", Group.GetList(1).Last().Name);
                 Select<Group>(list, "groups", g => g.Name == "کاری");
-                Click(list, "modifyButton");
+                TestDb.Click(list, "modifyButton");
             }
             List<Group> groups = Group.GetList(1);
             Assert.Equal(new[] { "بانکی", "شخصی من" }, groups.Select(g => g.Name));
@@ -140,9 +120,9 @@ namespace EasyPassword.Tests
             using (var answer = new Answer(f => { }))
             {
                 Select<Group>(list, "groups", g => g.Name == "بانکی");
-                Click(list, "deleteButton");
+                TestDb.Click(list, "deleteButton");
                 Select<Group>(list, "groups", g => g.Name == "شخصی من");
-                Click(list, "deleteButton");
+                TestDb.Click(list, "deleteButton");
                 Assert.Contains("ورود", answer.Messages[0]);
             }
             Assert.Equal(new[] { "بانکی" }, Group.GetList(1).Select(g => g.Name));
@@ -182,24 +162,24 @@ namespace EasyPassword.Tests
             var names = new Queue<string>(new[] { "ali", "ALI" });
             using (new Answer(f =>
             {
-                Set(f, "userNameTextBox", names.Dequeue());
-                Set(f, "passwordTextBox", "1234");
+                TestDb.Set(f, "userNameTextBox", names.Dequeue());
+                TestDb.Set(f, "passwordTextBox", "1234");
                 var access = TestDb.Field<CheckedListBox>(f, "accessListBox");
                 access.SetItemChecked(access.Items.IndexOf(access.Items.Cast<string>().First(i => i.EndsWith("ماشین حساب"))), true);
-                Click(f, "okButton");
+                TestDb.Click(f, "okButton");
             }))
             {
-                Click(list, "addButton");
-                Click(list, "addButton");
+                TestDb.Click(list, "addButton");
+                TestDb.Click(list, "addButton");
             }
             Assert.Equal(2, Count("select count(*) from Users"));
             main.Close();
 
             var login = new LoginForm();
             login.Show();
-            Set(login, "userNameTextBox", "ali");
-            Set(login, "passwordTextBox", "1234");
-            Click(login, "okButton");
+            TestDb.Set(login, "userNameTextBox", "ali");
+            TestDb.Set(login, "passwordTextBox", "1234");
+            TestDb.Click(login, "okButton");
             Assert.Equal(DialogResult.OK, login.DialogResult);
             login.Dispose();
             main = OpenMain();
@@ -224,10 +204,10 @@ namespace EasyPassword.Tests
             using (var answer = new Answer(f => { }))
             {
                 Select<User>(list, "users", u => u.ID == 1);
-                Click(list, "deleteButton");
+                TestDb.Click(list, "deleteButton");
                 Assert.Single(answer.Messages);
                 Select<User>(list, "users", u => u.ID == reza);
-                Click(list, "deleteButton");
+                TestDb.Click(list, "deleteButton");
             }
             Assert.Equal(new[] { "admin", "ali" }, User.GetList().Select(u => u.UserName));
             Assert.Equal(0, Count("select count(*) from UserAccess where UserID=" + reza));
@@ -241,19 +221,19 @@ namespace EasyPassword.Tests
             MainForm main = OpenMain();
             using (new Answer(f =>
             {
-                Set(f, "currentPasswordTextBox", "admin");
-                Set(f, "newPasswordTextBox", "n3w pass");
-                Set(f, "repeatPasswordTextBox", "n3w pass");
-                Click(f, "okButton");
+                TestDb.Set(f, "currentPasswordTextBox", "admin");
+                TestDb.Set(f, "newPasswordTextBox", "n3w pass");
+                TestDb.Set(f, "repeatPasswordTextBox", "n3w pass");
+                TestDb.Click(f, "okButton");
             }))
                 TestDb.Field<ToolStripMenuItem>(main, "passwordMenu").PerformClick();
             main.Close();
 
             var login = new LoginForm();
             login.Show();
-            Set(login, "userNameTextBox", "admin");
-            Set(login, "passwordTextBox", "n3w pass");
-            Click(login, "okButton");
+            TestDb.Set(login, "userNameTextBox", "admin");
+            TestDb.Set(login, "passwordTextBox", "n3w pass");
+            TestDb.Click(login, "okButton");
             Assert.Equal(DialogResult.OK, login.DialogResult);
             login.Dispose();
         }
@@ -268,10 +248,10 @@ namespace EasyPassword.Tests
             using (var answer = new Answer(f => { }))
             {
                 form.Show();
-                Set(form, "currentPasswordTextBox", current);
-                Set(form, "newPasswordTextBox", password);
-                Set(form, "repeatPasswordTextBox", repeat);
-                Click(form, "okButton");
+                TestDb.Set(form, "currentPasswordTextBox", current);
+                TestDb.Set(form, "newPasswordTextBox", password);
+                TestDb.Set(form, "repeatPasswordTextBox", repeat);
+                TestDb.Click(form, "okButton");
                 Assert.Contains(message, answer.Messages.Single());
             }
             Assert.Equal("admin", TestDb.Scalar("select UserPassword from Users where ID=1"));
@@ -288,28 +268,28 @@ namespace EasyPassword.Tests
             using (new Answer(f =>
             {
                 string[] entry = entries.Dequeue();
-                Set(f, "nameTextBox", entry[0]);
-                Set(f, "groupComboBox", entry[1]);
-                Set(f, "phoneTextBox", entry[2]);
-                Click(f, "okButton");
+                TestDb.Set(f, "nameTextBox", entry[0]);
+                TestDb.Set(f, "groupComboBox", entry[1]);
+                TestDb.Set(f, "phoneTextBox", entry[2]);
+                TestDb.Click(f, "okButton");
             }))
             {
-                Click(list, "btnAdd");
-                Click(list, "btnAdd");
+                TestDb.Click(list, "btnAdd");
+                TestDb.Click(list, "btnAdd");
                 Select<Tell>(list, "tells", t => t.Name == "رضا");
-                Click(list, "btnEdit");
+                TestDb.Click(list, "btnEdit");
             }
             Assert.Equal("021-3", TestDb.Scalar("select Phone from Tell where Name='رضا'"));
 
             var groups = TestDb.Field<EasyCompletionToolStripComboBox>(list, "cmbGroup");
             groups.SelectedIndex = groups.Items.IndexOf("دوستان");
-            Click(list, "btnReload");
+            TestDb.Click(list, "btnReload");
             Assert.Equal(new[] { "رضا" }, TestDb.Field<List<Tell>>(list, "tells").Select(t => t.Name));
 
             using (new Answer(f => { }))
             {
                 Select<Tell>(list, "tells", t => t.Name == "رضا");
-                Click(list, "btnDelete");
+                TestDb.Click(list, "btnDelete");
             }
             Assert.Equal("مریم", TestDb.Scalar("select group_concat(Name) from Tell"));
             main.Close();
@@ -339,7 +319,7 @@ namespace EasyPassword.Tests
                 rows = data.ReadRows(path);
                 data.ImportAction(rows, false);
             }))
-                Click(list, "btnExcel");
+                TestDb.Click(list, "btnExcel");
             Assert.Equal(new[] { AddDBResult.Insert, AddDBResult.Insert, AddDBResult.Ignored }, rows.Select(r => r.AddResult).ToArray());
             Assert.Equal("1,2,3", TestDb.Scalar("select group_concat(ID) from (select ID from Tell order by ID)"));
             Assert.Equal(3, TestDb.Field<List<Tell>>(list, "tells").Count);
@@ -356,17 +336,17 @@ namespace EasyPassword.Tests
             using (new Answer(f =>
             {
                 var reminder = reminders.Dequeue();
-                Set(f, "nameTextBox", reminder.Item1);
+                TestDb.Set(f, "nameTextBox", reminder.Item1);
                 TestDb.Field<EasyDateTime>(f, "dateBox").Value = reminder.Item2;
-                Click(f, "okButton");
+                TestDb.Click(f, "okButton");
             }))
             {
-                Click(list, "addButton");
-                Click(list, "addButton");
+                TestDb.Click(list, "addButton");
+                TestDb.Click(list, "addButton");
             }
             TestDb.Field<ToolStripEasyDateTime>(list, "faDateFrom").Value = DateTime.Today;
             TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo").Value = DateTime.Today.AddDays(7);
-            Click(list, "btnReload");
+            TestDb.Click(list, "btnReload");
             Assert.Equal(new[] { "تمدید بیمه" }, TestDb.Field<List<Reminder>>(list, "reminders").Select(r => r.Name));
             main.Close();
 
@@ -374,7 +354,7 @@ namespace EasyPassword.Tests
             var start = main.MdiChildren.OfType<ReminderListForm>().Single();
             Assert.Contains(TestDb.Field<List<Reminder>>(start, "reminders"), r => r.Name == "تمدید بیمه");
             Select<Reminder>(start, "reminders", r => r.Name == "تمدید بیمه");
-            Click(start, "doneButton");
+            TestDb.Click(start, "doneButton");
             Assert.Equal(true, TestDb.Scalar("select P_Status from Reminder where P_Name='تمدید بیمه'"));
             Assert.DoesNotContain(TestDb.Field<List<Reminder>>(start, "reminders"), r => r.Name == "تمدید بیمه");
             main.Close();
@@ -389,7 +369,7 @@ namespace EasyPassword.Tests
             TestDb.Field<ToolStripMenuItem>(main, "calculatorMenu").PerformClick();
             Assert.Equal(forms, Application.OpenForms.Count);
 
-            using (var answer = new Answer(f => Click(f, "game2048Button")))
+            using (var answer = new Answer(f => TestDb.Click(f, "game2048Button")))
             {
                 TestDb.Field<ToolStripMenuItem>(main, "gameMenu").PerformClick();
                 Assert.Contains("Easy2048.exe", answer.Messages.Single());

@@ -146,7 +146,8 @@ namespace EasyPassword.Tests
         {
             using (new Dialogs(f => DialogResult.OK))
             {
-                MainForm main = OpenMainForm();
+                TestDb.Fresh();
+                MainForm main = TestDb.OpenMain();
                 TestDb.Field<ToolStripMenuItem>(main, "historyMenu").PerformClick();
                 TestDb.Field<ToolStripMenuItem>(main, "manualMenu").PerformClick();
                 TestDb.Field<ToolStripMenuItem>(main, "pdfMenu").PerformClick();
@@ -166,7 +167,8 @@ namespace EasyPassword.Tests
             var windows = new List<string>();
             using (new Dialogs(f => { windows.Add(TextOf(f)); return DialogResult.OK; }))
             {
-                MainForm main = OpenMainForm();
+                TestDb.Fresh();
+                MainForm main = TestDb.OpenMain();
                 windows.Clear();
                 Launcher.Program.LicenseService.RegisteredUser = "A-V1234";
                 Launcher.Program.LicenseService.ExpiryDate = DateTime.Today.AddDays(20);
@@ -183,19 +185,6 @@ namespace EasyPassword.Tests
                 Assert.Contains("www.software-site.example", windows[2]);
                 main.Close();
             }
-        }
-
-        /// <summary>
-        /// The main window behind the licence check and the login, as StartTests opens it.
-        /// </summary>
-        static MainForm OpenMainForm()
-        {
-            TestDb.Fresh();
-            Utils.InitValues();
-            var main = new MainForm();
-            main.Show();
-            Application.DoEvents();
-            return main;
         }
 
         static string TextOf(Control control)

@@ -57,7 +57,7 @@ namespace EasyPassword.Tests
             Type = 2, List = () => new AccountListForm(), Add = id => new AccountAddForm(id), ImportExcel = EasyPassword.Account.ImportExcel, IdColumn = "id", Models = "_listAccount",
             AddButton = "btn_Add", EditButton = "btn_Edit", DeleteButton = "btn_Delete", GroupFilter = "groupCombox",
             NameBox = "EName", GroupBox = "Groups", SecretBox = "CardPass1",
-            FillRequired = f => { Set(f, "Owner", "مالک"); TestDb.Field<ValdaLor.EasyDateTime>(f, "VDate").Value = new DateTime(2030, 1, 1); },
+            FillRequired = f => { TestDb.Set(f, "Owner", "مالک"); TestDb.Field<ValdaLor.EasyDateTime>(f, "VDate").Value = new DateTime(2030, 1, 1); },
             Table = "account", NameColumn = "name", SecretColumn = "card_pass1", ReadSecret = id => EasyPassword.Account.Get(id).CardPass1,
             NameField = 0, GroupField = 1,
         };
@@ -67,7 +67,7 @@ namespace EasyPassword.Tests
             Type = 4, List = () => new CryptoListForm(), Add = id => new CryptoAddForm(id), ImportExcel = EasyPassword.Crypto.ImportExcel, IdColumn = "i_id", Models = "_dataSource",
             AddButton = "btnAdd", EditButton = "btnEdit", DeleteButton = "btnDelete", GroupFilter = "comGroup",
             NameBox = "nameTextBox", GroupBox = "groupComboBox", SecretBox = "passwordTextBox",
-            FillRequired = f => { Set(f, "usernameTextBox", "user"); Set(f, "usdtTextBox", "0"); },
+            FillRequired = f => { TestDb.Set(f, "usernameTextBox", "user"); TestDb.Set(f, "usdtTextBox", "0"); },
             Table = "item", NameColumn = "i_name", SecretColumn = "i_password", ReadSecret = id => EasyPassword.Crypto.Get(id).Password,
             NameField = 1, GroupField = 0, ColumnsShown = true,
         };
@@ -103,16 +103,16 @@ namespace EasyPassword.Tests
                 add.Show();
                 Assert.Equal(1, TestDb.Field<ComboBox>(add, k.GroupBox).Items.Count);
                 TestDb.Field<ComboBox>(add, k.GroupBox).SelectedIndex = 0;
-                Set(add, k.NameBox, "الف");
+                TestDb.Set(add, k.NameBox, "الف");
                 k.FillRequired(add);
-                Click(add, "okButton");
+                TestDb.Click(add, "okButton");
                 Assert.Equal(1, TestDb.Scalar("select count(*) from " + k.Table));
 
                 add = k.Add(0);
                 add.Show();
-                Set(add, k.NameBox, " الف ");
+                TestDb.Set(add, k.NameBox, " الف ");
                 k.FillRequired(add);
-                Click(add, "okButton");
+                TestDb.Click(add, "okButton");
                 Assert.False(string.IsNullOrEmpty(Error(add, k.NameBox)));
                 Assert.False(string.IsNullOrEmpty(Error(add, k.GroupBox)));
                 Assert.NotEqual(DialogResult.OK, add.DialogResult);
@@ -120,7 +120,7 @@ namespace EasyPassword.Tests
 
                 add = k.Add((int)TestDb.Scalar("select max(" + k.IdColumn + ") from " + k.Table));
                 add.Show();
-                Click(add, "okButton");
+                TestDb.Click(add, "okButton");
                 Assert.Equal(DialogResult.OK, add.DialogResult);
                 Assert.Equal(1, TestDb.Scalar("select count(*) from " + k.Table));
             }
@@ -177,7 +177,7 @@ namespace EasyPassword.Tests
             list.Show();
             var listView = TestDb.Field<ObjectListView>(list, "listView1");
 
-            Add(list, k, "الف", "رمز-۱", f => Click(f, "addGroupButton"));
+            Add(list, k, "الف", "رمز-۱", f => TestDb.Click(f, "addGroupButton"));
             Add(list, k, "ب", "رمز-۲", f => TestDb.Field<ComboBox>(f, k.GroupBox).SelectedIndex = 0);
             Assert.Equal(new[] { "الف|تازه", "ب|قدیمی" }, Models(list, k).Select(m => m.Name + "|" + GroupOf(m)));
             Assert.Equal(2, listView.VirtualListSize);
@@ -195,7 +195,7 @@ namespace EasyPassword.Tests
                 Assert.Equal("تازه", TestDb.Field<OLVColumn>(list, "olvColumn2").GetStringValue(Models(list, k)[0]));
                 var password = TestDb.Field<OLVColumn>(list, "olvColumn5");
                 string shown = password.GetStringValue(Models(list, k)[0]);
-                Click(list, "statusLink");
+                TestDb.Click(list, "statusLink");
                 Assert.Equal(new[] { "********", "رمز-۱" }, new[] { shown, password.GetStringValue(Models(list, k)[0]) });
                 TestDb.Field<ToolStripTextBox>(list, "txtSearch").Text = "قدیم";
                 Assert.Equal(1, listView.VirtualListSize);
@@ -203,20 +203,20 @@ namespace EasyPassword.Tests
             }
 
             listView.SelectedIndices.Add(1);
-            Run(f => Later(f, () => { Set(f, k.NameBox, "ب۲"); Click(f, "okButton"); }), () => Click(list, k.EditButton));
+            Run(f => Later(f, () => { TestDb.Set(f, k.NameBox, "ب۲"); TestDb.Click(f, "okButton"); }), () => TestDb.Click(list, k.EditButton));
             Assert.Equal("ب۲", Models(list, k)[1].Name);
             Assert.Equal("رمز-۲", k.ReadSecret(id));
 
             listView.SelectedIndices.Add(0);
-            Run(f => DialogResult.Yes, () => Click(list, k.DeleteButton));
+            Run(f => DialogResult.Yes, () => TestDb.Click(list, k.DeleteButton));
             Assert.Equal(new[] { "ب۲" }, Models(list, k).Select(m => m.Name));
 
             string error = null;
             Run(f => Later(f, () =>
             {
-                Click(f, "okButton");
+                TestDb.Click(f, "okButton");
                 error = Error(f, k.NameBox);
-            }), () => Click(list, k.AddButton));
+            }), () => TestDb.Click(list, k.AddButton));
             Assert.False(string.IsNullOrEmpty(error));
             Assert.Equal(1, TestDb.Scalar("select count(*) from " + k.Table));
 
@@ -242,12 +242,12 @@ namespace EasyPassword.Tests
                 return Later(f, () =>
                 {
                     chooseGroup(f);
-                    Set(f, k.NameBox, name);
-                    Set(f, k.SecretBox, secret);
+                    TestDb.Set(f, k.NameBox, name);
+                    TestDb.Set(f, k.SecretBox, secret);
                     k.FillRequired(f);
-                    Click(f, "okButton");
+                    TestDb.Click(f, "okButton");
                 });
-            }, () => Click(list, k.AddButton));
+            }, () => TestDb.Click(list, k.AddButton));
         }
 
         /// <summary>
@@ -315,17 +315,6 @@ namespace EasyPassword.Tests
                     f.DialogResult = DialogResult.Cancel;
             }));
             return DialogResult.None;
-        }
-
-        static void Set(Form f, string name, string text)
-        {
-            TestDb.Field<Control>(f, name).Text = text;
-        }
-
-        static void Click(Form f, string name)
-        {
-            object o = TestDb.Field<object>(f, name);
-            if (o is ToolStripButton t) t.PerformClick(); else ((Button)o).PerformClick();
         }
 
         /// <summary>

@@ -105,11 +105,7 @@ namespace EasyPassword.Tests
 
         static void Click(object owner, string button)
         {
-            object control = TestDb.Field<object>(owner, button);
-            if (control is ToolStripButton)
-                ((ToolStripButton)control).PerformClick();
-            else
-                ((Button)control).PerformClick();
+            TestDb.Click(owner, button);
             Application.DoEvents();
             Exception e = failure;
             failure = null;
@@ -120,11 +116,6 @@ namespace EasyPassword.Tests
         static void Pick(ComboBox combo, string name)
         {
             combo.SelectedIndex = combo.Items.Cast<object>().ToList().FindIndex(g => g.ToString() == name);
-        }
-
-        static int AddGroup(int type, string name)
-        {
-            return Group.Insert(new Group(0, name) { TypeInfo = new InfoType(type, "") });
         }
 
         /// <summary>
@@ -173,7 +164,7 @@ namespace EasyPassword.Tests
         public void SecureTextsAreAddedFoundModifiedAndDeletedThroughTheirWindows()
         {
             var list = Open<SecureTextListForm>();
-            AddGroup(3, "یادداشت");
+            TestDb.AddGroup(3, "یادداشت");
             var texts = new[] { "بانک", "سرور" };
             for (int i = 0; i < 2; i++)
             {
@@ -223,7 +214,7 @@ namespace EasyPassword.Tests
         public void OtherInfoIsAddedFoundModifiedAndDeletedThroughItsWindows()
         {
             var list = Open<OtherListForm>();
-            AddGroup(6, "بیمه");
+            TestDb.AddGroup(6, "بیمه");
             var names = new[] { "خودرو", "خانه" };
             for (int i = 0; i < 2; i++)
             {
@@ -266,7 +257,7 @@ namespace EasyPassword.Tests
         public void PersonalRecordsAreAddedWithTheirBirthdayReminderModifiedAndDeleted()
         {
             var list = Open<PersonalListForm>();
-            AddGroup(5, "همکاران");
+            TestDb.AddGroup(5, "همکاران");
             var codes = new[] { "P1", "P2" };
             for (int i = 0; i < 2; i++)
             {
@@ -323,7 +314,7 @@ namespace EasyPassword.Tests
         {
             var list = Open<PanelListForm>();
             for (int type = 1; type <= 6; type++)
-                AddGroup(type, "گروه " + type);
+                TestDb.AddGroup(type, "گروه " + type);
             TestDb.Scalar("insert into DBLOGIN (ID, NAME, GROUP_ID, USER_ID) values (1, 'ورود', 1, 1)");
             TestDb.Scalar("insert into account (id, name, group_id, link_id) values (1, 'حساب', 2, 1)");
             SecureText.Insert(new SecureText(0, "متن") { GroupInfo = new Group(3, ""), Content = "x" });
@@ -373,7 +364,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            AddGroup(3, "متن‌ها");
+            TestDb.AddGroup(3, "متن‌ها");
             SecureText.Insert(new SecureText(0, "بانک") { GroupInfo = new Group(1, ""), Content = "" });
 
             var text = new SecureTextAddForm(0);
@@ -476,7 +467,7 @@ namespace EasyPassword.Tests
             foreach (var kind in kinds)
             {
                 ListForm list = kind.Item1();
-                AddGroup(1, "سایت‌ها");
+                TestDb.AddGroup(1, "سایت‌ها");
                 string path = Sheet(kind.Item3, new[] { "الف", "سایت‌ها" }, new[] { "", "تازه" });
                 using (new Dialogs(Import(path)))
                     Click(list, kind.Item2);

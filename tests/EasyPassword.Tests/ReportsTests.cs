@@ -19,11 +19,6 @@ namespace EasyPassword.Tests
     /// </summary>
     public class ReportsTests
     {
-        static int NewGroup(int type, string name)
-        {
-            return Group.Insert(new Group(0, name) { TypeInfo = new InfoType(type, "") });
-        }
-
         static void Sql(string sql)
         {
             TestDb.Scalar(sql);
@@ -76,7 +71,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(1, "کار"), h = NewGroup(1, "خانه");
+            int g = TestDb.AddGroup(1, "کار"), h = TestDb.AddGroup(1, "خانه");
             Login.Insert(new Login(0, "bbb") { GroupInfo = new Group(g, ""), Password = "p1", Desc = "d1" });
             Login.Insert(new Login(0, "aaa") { GroupInfo = new Group(g, ""), Password = "p2", Desc = "d2" });
             Login.Insert(new Login(0, "ccc") { GroupInfo = new Group(h, ""), Password = "p3", Desc = "d3" });
@@ -90,7 +85,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(2, "ملی"), h = NewGroup(2, "ملت");
+            int g = TestDb.AddGroup(2, "ملی"), h = TestDb.AddGroup(2, "ملت");
             foreach (var a in new[] { Tuple.Create("bbb", g, "11"), Tuple.Create("aaa", g, "22"), Tuple.Create("ccc", h, "33") })
                 Account.Insert(new Account(0, a.Item1) { GroupInfo = new Group(a.Item2, ""), CardPass1 = a.Item3, CardPass2 = "", CardCvv2 = "", SitePass = "", MobilePass = "", MobileCode = "" });
             var form = Open(new Report.AccountReportForm());
@@ -103,7 +98,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(3, "متن"), h = NewGroup(3, "دیگر");
+            int g = TestDb.AddGroup(3, "متن"), h = TestDb.AddGroup(3, "دیگر");
             Sql("insert into DESC_Text (ID, Name, [Group], GroupName, Content, [User]) values (1, 'bbb', " + g + ", 'متن', '', 1), (2, 'aaa', " + g + ", 'متن', '', 1), (3, 'ccc', " + h + ", 'دیگر', '', 1)");
             var form = Open(new Report.SecureTextReportForm());
             ChooseFilter(form, "cbxGroup", "متن");
@@ -115,7 +110,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(4, "کیف"), h = NewGroup(4, "صرافی");
+            int g = TestDb.AddGroup(4, "کیف"), h = TestDb.AddGroup(4, "صرافی");
             Sql("insert into item (i_id, i_name, g_id, i_usdt, user_id) values (1, 'bbb', " + g + ", '5', 1), (2, 'aaa', " + g + ", '7', 1), (3, 'ccc', " + h + ", '9', 1)");
             var form = Open(new Report.CryptoReportForm());
             ChooseFilter(form, "cbxGroup", "کیف");
@@ -127,7 +122,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(5, "دوستان"), h = NewGroup(5, "همکاران");
+            int g = TestDb.AddGroup(5, "دوستان"), h = TestDb.AddGroup(5, "همکاران");
             Personal.Insert(new Personal(0, "bbb") { GroupInfo = new Group(g, ""), Mobile = "0911" });
             Personal.Insert(new Personal(0, "aaa") { GroupInfo = new Group(g, ""), Mobile = "0912" });
             Personal.Insert(new Personal(0, "ccc") { GroupInfo = new Group(h, ""), Mobile = "0913" });
@@ -141,7 +136,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(6, "بیمه"), h = NewGroup(6, "خودرو");
+            int g = TestDb.AddGroup(6, "بیمه"), h = TestDb.AddGroup(6, "خودرو");
             Other.Insert(new Other(0, "bbb") { GroupInfo = new Group(g, ""), Info9 = "x" });
             Other.Insert(new Other(0, "aaa") { GroupInfo = new Group(g, ""), Info9 = "y" });
             Other.Insert(new Other(0, "ccc") { GroupInfo = new Group(h, ""), Info9 = "z" });
@@ -251,7 +246,7 @@ namespace EasyPassword.Tests
         {
             TestDb.Fresh();
             Utils.InitValues();
-            int g = NewGroup(1, "کار");
+            int g = TestDb.AddGroup(1, "کار");
             Login.Insert(new Login(0, "aaa") { GroupInfo = new Group(g, ""), Url = "u1", Password = "12" });
             Login.Insert(new Login(0, "bbb") { GroupInfo = new Group(g, ""), Url = "u2", Password = "34" });
             var form = Open(new Report.LoginReportForm());
@@ -307,7 +302,7 @@ namespace EasyPassword.Tests
                 foreach (var s in Tell.SortItems) Tell.GetList(s.DBName, asc, null);
                 foreach (var s in Log.SortItems) Log.GetList(s.DBName, asc, null, null, null);
             }
-            int g = NewGroup(2, "ملی");
+            int g = TestDb.AddGroup(2, "ملی");
             foreach (string name in new[] { "bbb", "aaa" })
                 Account.Insert(new Account(0, name) { GroupInfo = new Group(g, ""), CardPass1 = "", CardPass2 = "", CardCvv2 = "", SitePass = "", MobilePass = "", MobileCode = "" });
             Assert.Equal(new[] { "bbb", "aaa" }, Account.GetList("name; delete from account", true, g).Select(a => a.Name));

@@ -15,16 +15,6 @@ namespace EasyPassword.Tests
     /// </summary>
     public class SettingsTests
     {
-        static MainForm StartMain()
-        {
-            Utils.InitValues();
-            var main = new MainForm();
-            Launcher.Program.MainWindow = main;
-            main.Show();
-            Application.DoEvents();
-            return main;
-        }
-
         static MainSettingsForm Open(MainForm main, string item)
         {
             TestDb.Field<ToolStripMenuItem>(main, item).PerformClick();
@@ -53,7 +43,7 @@ namespace EasyPassword.Tests
             TestDb.Fresh();
             using (new Dialogs(f => DialogResult.OK))
             {
-                MainForm main = StartMain();
+                MainForm main = TestDb.OpenMain();
                 MainSettingsForm settings = Open(main, "tabToolMenu");
                 settings.Close();
                 settings = Open(main, "settingsMenu2");
@@ -74,7 +64,7 @@ namespace EasyPassword.Tests
                     Assert.True(list.DisplayPass);
                 main.Close();
 
-                main = StartMain();
+                main = TestDb.OpenMain();
                 Assert.Equal(TextImageRelation.ImageBeforeText, TestDb.Field<ToolStrip>(main, "toolStrip1").Items[0].TextImageRelation);
                 Assert.Equal(1, Utils.DisplayData.ShowPercent);
                 main.Close();
@@ -87,7 +77,7 @@ namespace EasyPassword.Tests
             TestDb.Fresh();
             using (new Dialogs(f => DialogResult.OK))
             {
-                MainForm main = StartMain();
+                MainForm main = TestDb.OpenMain();
                 MainSettingsForm settings = Open(main, "settingsMenu2");
                 Editor<TextBox>(TestDb.Field<Control>(settings, "displaySettings1"), "واحد پول").Text = "ریال";
                 Editor<NumericUpDown>(TestDb.Field<Control>(settings, "thermalSettings1"), "عرض فیش").Value = 100;

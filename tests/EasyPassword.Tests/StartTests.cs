@@ -33,10 +33,7 @@ namespace EasyPassword.Tests
                 Assert.Equal(1, User.CurrentUser.ID);
                 login.Dispose();
 
-                Utils.InitValues();
-                var main = new MainForm();
-                main.Show();
-                Application.DoEvents();
+                var main = TestDb.OpenMain();
                 Assert.False(main.IsDisposed);
                 Assert.Contains(dialogs.Seen, f => f is Management.WarningForm);
                 Assert.Contains(PersianCalendarYear(), TestDb.Field<ToolStripStatusLabel>(main, "nameStatusLabel").Text);

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using DataAccess;
 using ValdaLor.Classes;
+using ValdaLor.Code;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
@@ -51,6 +52,41 @@ namespace EasyPassword.Tests
                     return (T)field.GetValue(owner);
             }
             throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static void Set(object owner, string name, string text)
+        {
+            Field<Control>(owner, name).Text = text;
+        }
+
+        /// <summary>
+        /// Clicks the window's button or tool strip item of that field name.
+        /// </summary>
+        public static void Click(object owner, string name)
+        {
+            object item = Field<object>(owner, name);
+            if (item is Button)
+                ((Button)item).PerformClick();
+            else
+                ((ToolStripItem)item).PerformClick();
+        }
+
+        public static int AddGroup(int type, string name)
+        {
+            return Group.Insert(new Group(0, name) { TypeInfo = new InfoType(type, "") });
+        }
+
+        /// <summary>
+        /// The main window as Program.Main opens it after the log-in (the caller answers its warning).
+        /// </summary>
+        public static MainForm OpenMain()
+        {
+            Utils.InitValues();
+            var main = new MainForm();
+            Launcher.Program.MainWindow = main;
+            main.Show();
+            Application.DoEvents();
+            return main;
         }
     }
 
