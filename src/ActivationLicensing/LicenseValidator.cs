@@ -18,13 +18,6 @@ namespace ActivationLicensing
 
         public DateTime ExpiryDate;
         public bool IsActivated;
-        /// <summary>
-        /// The same flag as IsActivated: set only for the unlimited licence.
-        /// </summary>
-        public bool IsRegistered
-        {
-            get { return IsActivated; }
-        }
         public int LastCheckedDay;
         private static byte[] Salt = Encoding.ASCII.GetBytes("SALT_PLACEHOLDER_VALUE");
         private String keyPassPhrase;

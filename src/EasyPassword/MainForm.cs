@@ -117,7 +117,7 @@ namespace EasyPassword
         /// </summary>
         private void MainFormLoad(object sender, EventArgs e)
         {
-            this.Text = Spec.TitleFa + " - " + Spec.SoftwareNameFa2;
+            this.Text = Spec.SoftwareNameFa + " - " + Spec.SoftwareNameFa2;
             SetToolbarImageSize();
             SetSoftwareFont();
             SetBackground();
@@ -629,7 +629,7 @@ namespace EasyPassword
         {
             if (ActivateExistingChild(sender.ToString()))
             {
-                About.PdfForm pf = new About.PdfForm("Manual.pdf", Spec.SoftwareTitleFa);
+                About.PdfForm pf = new About.PdfForm("Manual.pdf", Spec.SoftwareNameFa);
                 pf.MdiParent = this;
                 pf.Show();
             }

@@ -180,7 +180,7 @@ namespace Reporting
             System.Text.StringBuilder builder = new System.Text.StringBuilder();
             // The registration flag is read on every call, so the notice follows the current
             // licence state.
-            if (!Launcher.Program.LicenseService.IsRegistered)
+            if (!Launcher.Program.LicenseService.IsActivated)
             {
                 builder.Append(StringTable.StringLookup.GetString(1153811401 ^ 1153852927) + caption + StringTable.StringLookup.GetString(-1374774464 >> 1 ^ -687543448));
                 builder.Append(StringTable.StringLookup.GetString(~-1456878004 ^ 1456838473));

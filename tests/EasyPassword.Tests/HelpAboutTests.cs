@@ -154,7 +154,7 @@ namespace EasyPassword.Tests
                 Application.DoEvents();
                 var history = Assert.Single(main.MdiChildren, f => f is HistoryForm);
                 Assert.Contains("1.1.0.0", TestDb.Field<RichTextBox>(history, "historyTextBox").Text);
-                Assert.Contains(main.MdiChildren, f => f is PdfForm && f.Text == Spec.SoftwareTitleFa);
+                Assert.Contains(main.MdiChildren, f => f is PdfForm && f.Text == Spec.SoftwareNameFa);
                 Assert.Contains(main.MdiChildren, f => f is PdfForm && f.Text == "قانون حقوق خانواده از سال 1313 تا اکنون");
                 Assert.True(File.Exists(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Manual.pdf")));
                 main.Close();

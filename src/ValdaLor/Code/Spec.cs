@@ -15,17 +15,6 @@ namespace ValdaLor.Code
         public static string SoftwareNameFa;
         public static string SoftwareNameFa2;
         public static string SoftwareNameFaReport;
-        /// <summary>
-        /// Other names the callers use for SoftwareNameFa.
-        /// </summary>
-        public static string TitleFa
-        {
-            get { return SoftwareNameFa; }
-        }
-        public static string SoftwareTitleFa
-        {
-            get { return SoftwareNameFa; }
-        }
         public static string DBName;
         public static string PicDir;
         public static string ProductID;
