@@ -262,6 +262,7 @@ CREATE TABLE account (
     id INT PRIMARY KEY,
     name TEXT COLLATE NOCASE,
     group_id INT,
+    group_name TEXT COLLATE NOCASE,
     owner TEXT COLLATE NOCASE,
     bank_name TEXT COLLATE NOCASE,
     bank_number TEXT COLLATE NOCASE,
@@ -418,8 +419,17 @@ CREATE TRIGGER DESC_Text_Update AFTER UPDATE OF [Group] ON DESC_Text
 BEGIN
     UPDATE DESC_Text SET GroupName = (SELECT name FROM Groups WHERE id = NEW.[Group]) WHERE ID = NEW.ID;
 END;
+CREATE TRIGGER account_Insert AFTER INSERT ON account
+BEGIN
+    UPDATE account SET group_name = (SELECT name FROM Groups WHERE id = NEW.group_id) WHERE id = NEW.id;
+END;
+CREATE TRIGGER account_Update AFTER UPDATE OF group_id ON account
+BEGIN
+    UPDATE account SET group_name = (SELECT name FROM Groups WHERE id = NEW.group_id) WHERE id = NEW.id;
+END;
 CREATE TRIGGER Groups_Name AFTER UPDATE OF name ON Groups
 BEGIN
+    UPDATE account SET group_name = NEW.name WHERE group_id = NEW.id;
     UPDATE People SET GroupName = NEW.name WHERE Group_ID = NEW.id;
     UPDATE Others SET _GroupName = NEW.name WHERE GroupID = NEW.id;
     UPDATE DESC_Text SET GroupName = NEW.name WHERE [Group] = NEW.id;

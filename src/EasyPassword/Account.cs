@@ -150,7 +150,7 @@ namespace EasyPassword
         {
             new SortItem("regtime","زمان ثبت", false),
             new SortItem("name","نام", true),
-            new SortItem(Group.SortItems[1].Key,"گروه", true),
+            new SortItem("group_name","گروه", true),
             new SortItem("owner","صاحب حساب", true),
             new SortItem("bank_name","بانک صادر کننده", true),
             new SortItem("bank_number","شماره حساب", true),
@@ -358,13 +358,13 @@ namespace EasyPassword
         /// <summary>
         /// This reads one row from the open reader. The card, site and mobile passwords and the
         /// mobile code are decrypted with Key. A DBNull expiry date becomes null, and the group
-        /// name comes from the column keyed by Group.SortItems[1].
+        /// name comes from group_name, which the schema keeps.
         /// </summary>
         private static Account GetEntity(OleDbDataReader dr)
         {
             return new Account((int)dr["id"], dr["name"].ToString())
             {
-                GroupInfo = new Group((int)dr["group_id"], dr[Group.SortItems[1].Key].ToString()),
+                GroupInfo = new Group((int)dr["group_id"], dr["group_name"].ToString()),
                  Owner = dr["owner"].ToString(),
                 BankName = dr["bank_name"].ToString(),
                 BankNumber = dr["bank_number"].ToString(),

@@ -191,6 +191,28 @@ namespace EasyPassword.Tests
         }
 
         [Fact]
+        public void EachDeletedRecordIsLoggedAndListedByTheDeletedItemsReport()
+        {
+            TestDb.Fresh();
+            int empty = TestDb.AddGroup(1, "خالی");
+            Login.Insert(new Login(0, "gmail") { GroupInfo = new Group(TestDb.AddGroup(1, "کار"), ""), Password = "", Desc = "" });
+            Log.Insert(new Log { Name = "پشتیبان", Desc = "", Type = (int)LogTypes.Backup });
+            MainForm main = OpenMain();
+            using (new Answer(f => { }))
+            {
+                var groups = Child<GroupListForm>(main, "groupMenu");
+                Select<Group>(groups, "groups", g => g.ID == empty);
+                TestDb.Click(groups, "deleteButton");
+                var panel = Child<Management.PanelListForm>(main, "panelMenu2");
+                Select<Panel>(panel, "mPanelList", p => p.Name == "gmail");
+                TestDb.Click(panel, "btnDelete");
+            }
+            var report = Child<Report.LogReportForm>(main, "logReportMenu");
+            Assert.Equal(new[] { "گروه: خالی", "ورود: gmail" }, TestDb.Field<List<string[]>>(report, "DataExcel").Select(r => r[3]).OrderBy(n => n.Length));
+            main.Close();
+        }
+
+        [Fact]
         public void TheAdministratorIsNeverDeletedAndAnotherUserGoesWithHisHiddenItems()
         {
             TestDb.Fresh();
@@ -357,6 +379,55 @@ namespace EasyPassword.Tests
             TestDb.Click(start, "doneButton");
             Assert.Equal(true, TestDb.Scalar("select P_Status from Reminder where P_Name='تمدید بیمه'"));
             Assert.DoesNotContain(TestDb.Field<List<Reminder>>(start, "reminders"), r => r.Name == "تمدید بیمه");
+            main.Close();
+        }
+
+        [Fact]
+        public void EachDatePresetOfTheListsGivesTheRangeItsCaptionNames()
+        {
+            TestDb.Fresh();
+            Reminder.Insert(new Reminder(0, "امروز") { Date = DateTime.Today, Type = "" });
+            MainForm main = OpenMain();
+            main.MdiChildren.OfType<ReminderListForm>().Single().Close();
+            var list = Child<ReminderListForm>(main, "reminderMenu");
+            var interval = TestDb.Field<ToolStripComboBox>(list, "cmbInterval");
+            Func<string, DateTime[]> choose = caption =>
+            {
+                interval.SelectedIndex = interval.Items.IndexOf(caption);
+                TestDb.Click(list, "btnReload");
+                return new[] { TestDb.Field<ToolStripEasyDateTime>(list, "faDateFrom").Value.Value, TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo").Value.Value };
+            };
+            var pc = new System.Globalization.PersianCalendar();
+            DateTime today = DateTime.Today;
+            Assert.Equal(new[] { today.AddDays(-1), today.AddDays(-1) }, choose("دیروز"));
+            DateTime[] week = choose("هفته جاری"), month = choose("ماه جاری");
+            Assert.Equal(new[] { DayOfWeek.Saturday, DayOfWeek.Friday }, week.Select(d => d.DayOfWeek).ToArray());
+            Assert.Equal(new[] { week[0].AddDays(-7), week[0].AddDays(-1) }, choose("هفته گذشته"));
+            Assert.Equal(new[] { 1, pc.GetMonth(today) }, new[] { pc.GetDayOfMonth(month[0]), pc.GetMonth(month[1]) });
+            DateTime[] last = choose("ماه گذشته");
+            Assert.Equal(new[] { 1, pc.GetMonth(last[0]) }, new[] { pc.GetDayOfMonth(last[0]), pc.GetMonth(last[1]) });
+            Assert.Equal(month[0].AddDays(-1), last[1]);
+            Assert.Equal(new[] { new DateTime(pc.GetYear(today), 1, 1, pc), new DateTime(pc.GetYear(today) + 1, 1, 1, pc).AddDays(-1) }, choose("سال جاری"));
+            Assert.Equal("امروز", TestDb.Field<List<Reminder>>(list, "reminders").Single().Name);
+            main.Close();
+        }
+
+        [Fact]
+        public void TheListToolbarShowsItsSearchAndDateBoxesAtTheirWidthAndTheSearchFilters()
+        {
+            TestDb.Fresh();
+            Reminder.Insert(new Reminder(0, "تمدید بیمه") { Date = DateTime.Today, Type = "" });
+            Reminder.Insert(new Reminder(0, "تولد مریم") { Date = DateTime.Today, Type = "" });
+            MainForm main = OpenMain();
+            main.MdiChildren.OfType<ReminderListForm>().Single().Close();
+            main.Width = 1300;
+            var list = Child<ReminderListForm>(main, "reminderMenu");
+            list.WindowState = FormWindowState.Maximized;
+            Application.DoEvents();
+            var search = TestDb.Field<ToolStripTextBox>(list, "txtSearch");
+            Assert.Equal(new[] { 150, 127, 127 }, new ToolStripItem[] { search, TestDb.Field<ToolStripEasyDateTime>(list, "faDateFrom"), TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo") }.Select(i => i.Bounds.Width));
+            search.Text = "بیمه";
+            Assert.Equal(1, TestDb.Field<EasyListView>(list, "listView1").Items.Count);
             main.Close();
         }
 

@@ -127,6 +127,31 @@ namespace EasyPassword.Tests
         }
 
         [Fact]
+        public void ARefusedEntryShowsItsFieldWithAMarkLeftOfIt()
+        {
+            TestDb.Fresh();
+            Utils.InitValues();
+            TestDb.AddGroup(4, "کیف");
+            var crypto = new CryptoAddForm(0);
+            crypto.Show();
+            TestDb.Set(crypto, "nameTextBox", "n");
+            TestDb.Set(crypto, "usernameTextBox", "u");
+            TestDb.Field<ComboBox>(crypto, "groupComboBox").SelectedIndex = 0;
+            TestDb.Click(crypto, "okButton");
+            Assert.Same(TestDb.Field<TabPage>(crypto, "walletTabPage"), TestDb.Field<TabControl>(crypto, "tabControl").SelectedTab);
+            Assert.Equal(0L, Convert.ToInt64(TestDb.Scalar("select count(*) from item")));
+            crypto.Close();
+
+            var group = new GroupAddForm(0, 1);
+            group.Show();
+            TestDb.Click(group, "okButton");
+            var name = TestDb.Field<TextBox>(group, "nameTextBox");
+            Control mark = name.Parent.Controls.Cast<Control>().Single(c => c.GetType().Name == "ErrorWindow" && c.Visible);
+            Assert.True(mark.Right <= name.Left && mark.Bottom > name.Top && mark.Top < name.Bottom, mark.Bounds + " " + name.Bounds);
+            group.Close();
+        }
+
+        [Fact]
         public void SecretsAreStoredEncryptedAndReadBackAsEntered()
         {
             TestDb.Fresh();

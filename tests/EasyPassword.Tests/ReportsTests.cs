@@ -94,6 +94,18 @@ namespace EasyPassword.Tests
         }
 
         [Fact]
+        public void AccountsShowAndSortByTheirGroupsName()
+        {
+            TestDb.Fresh();
+            Utils.InitValues();
+            int g = TestDb.AddGroup(2, "ملی"), h = TestDb.AddGroup(2, "ملت");
+            foreach (var a in new[] { Tuple.Create("aaa", g), Tuple.Create("bbb", h) })
+                Account.Insert(new Account(0, a.Item1) { GroupInfo = new Group(a.Item2, ""), CardPass1 = "", CardPass2 = "", CardCvv2 = "", SitePass = "", MobilePass = "", MobileCode = "" });
+            Group.Update(new Group(g, "آینده") { TypeInfo = new InfoType(2, "") });
+            AssertReport(Open(new Report.AccountReportForm()), Account.SortItems, "group_name", "name", new[] { "aaa", "آینده" }, new[] { "bbb", "ملت" });
+        }
+
+        [Fact]
         public void SecureTextReport()
         {
             TestDb.Fresh();
@@ -171,10 +183,10 @@ namespace EasyPassword.Tests
             TestDb.Fresh();
             Utils.InitValues();
             int ali = User.Insert(new User(0, "ali") { Password = "1", FirstName = "", LastName = "", AccessList = new List<string>() });
-            Log.Insert(new Log { Name = "bbb", Desc = "" });
+            Log.Insert(new Log { Name = "bbb", Desc = "", Type = (int)LogTypes.Delete });
             User.CurrentUser = new User(ali, "ali");
-            Log.Insert(new Log { Name = "aaa", Desc = "" });
-            Log.Insert(new Log { Name = "ccc", Desc = "" });
+            Log.Insert(new Log { Name = "aaa", Desc = "", Type = (int)LogTypes.Delete });
+            Log.Insert(new Log { Name = "ccc", Desc = "", Type = (int)LogTypes.Delete });
             User.CurrentUser = new User(1, "admin");
 
             ReportForm form = Open(new Report.UserLogReportForm());

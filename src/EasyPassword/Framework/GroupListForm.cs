@@ -118,6 +118,7 @@ namespace EasyPassword.Framework
             if (MessageBoxFa.Show(Resources.SureMsg, "حذف گروه", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
             {
                 Group.Delete(item.ID, false);
+                ValdaLor.Classes.Log.InsertDelete("گروه", item.Name, item.ID);
                 FillMethod();
             }
         }

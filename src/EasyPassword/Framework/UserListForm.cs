@@ -73,6 +73,7 @@ namespace EasyPassword.Framework
             if (MessageBoxFa.Show(Resources.SureMsg, "حذف کاربر", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
             {
                 User.Delete(id, false);
+                Log.InsertDelete("کاربر", ((User)listView1.SelectedObjects[0]).UserName, id);
                 FillMethod();
             }
         }

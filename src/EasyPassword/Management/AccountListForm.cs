@@ -141,6 +141,7 @@ namespace EasyPassword.Management
                     MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Account.Delete(id, false);
+                ValdaLor.Classes.Log.InsertDelete("حساب بانکی", ((Account)listView1.SelectedObjects[0]).Name, id);
                 FillMethod();
             }
         }

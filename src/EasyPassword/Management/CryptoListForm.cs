@@ -150,6 +150,7 @@ namespace EasyPassword.Management
             if (Crypto.CanDelete(id) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("确认要删除吗?", "删除信息", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Crypto.Delete(id, false);
+                ValdaLor.Classes.Log.InsertDelete("رمز رمزنگاری", ((Crypto)listView1.SelectedObjects[0]).Name, id);
                 FillMethod();
             }
         }

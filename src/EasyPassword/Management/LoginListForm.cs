@@ -107,6 +107,7 @@ namespace EasyPassword.Management
                 == MBFDialogResult.Yes)
             {
                 Login.Delete(item.ID, false);
+                ValdaLor.Classes.Log.InsertDelete("ورود", item.Name, item.ID);
                 FillMethod();
             }
         }

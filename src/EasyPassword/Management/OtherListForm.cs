@@ -100,6 +100,7 @@ namespace EasyPassword.Management
 			if (Other.CanDelete(id) == 0 && MessageBoxFa.Show("确定要删除所选数据吗?", "操作提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
 			{
 				Other.Delete(id, false);
+				ValdaLor.Classes.Log.InsertDelete("سایر اطلاعات", ((Other)this.listView1.SelectedObjects[0]).Name, id);
 				this.FillMethod();
 			}
 		}

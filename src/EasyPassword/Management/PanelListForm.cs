@@ -162,6 +162,7 @@ namespace EasyPassword.Management
                     Other.Delete(panel.ID, false);
                     break;
             }
+            ValdaLor.Classes.Log.InsertDelete(panel.GroupInfo.TypeInfo.Name, panel.Name, panel.ID);
             FillMethod();
         }
 

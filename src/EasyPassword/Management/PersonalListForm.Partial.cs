@@ -497,6 +497,7 @@ namespace EasyPassword.Management
             if ((int)Personal.CanDelete(Id) == 0 && ValdaLor.Controls.MessageBoxFa.Show("هل تريد حذف هذا العنصر ؟","سؤال",ValdaLor.Controls.MessageBoxFaButtons.YesNo,ValdaLor.Controls.MessageBoxFaIcon.Information ) == ValdaLor.Controls.MBFDialogResult.Yes)
 			{
                 Personal.Delete(Id, false);
+                ValdaLor.Classes.Log.InsertDelete("شخصی", ((Personal)listView1.SelectedObjects[0]).Name, Id);
                 this.FillMethod();
 			}
         }

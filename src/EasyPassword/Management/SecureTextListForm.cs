@@ -85,6 +85,7 @@ namespace EasyPassword.Management {
 			var id = (this.listView1).SelectedObjects[0] as SecureText;
 			if(SecureText.CanDelete(id.ID) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("هل أنت متأكد من حذف الحساب ؟", "تأكيد الحذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes) {
 				SecureText.Delete(id.ID, false);
+				ValdaLor.Classes.Log.InsertDelete("متن رمز", id.Name, id.ID);
 				this.FillMethod();
 			}
 		}

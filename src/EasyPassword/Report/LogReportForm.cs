@@ -9,7 +9,7 @@ namespace EasyPassword.Report
 {
     /// <summary>
     /// The deleted-items report (MainForm.logReportMenuClick, administrator only), an MDI child:
-    /// the log rows of every user in the date range, columns from Log.SortItems.
+    /// the deletions logged by every user in the date range, columns from Log.SortItems.
     /// </summary>
     public class LogReportForm : ReportForm
     {
@@ -42,6 +42,8 @@ namespace EasyPassword.Report
             List<Log> data = Log.GetList(Log.SortItems[this.cmbSort.SelectedIndex].DBName, this.SortAscending, this.faDateFrom.Value, this.faDateTo.Value, null);
             foreach (Log item in data)
             {
+                if (item.Type != (int)LogTypes.Delete)
+                    continue;
                 i++;
                 // The row number, then one cell per Log.SortItems entry in its order; the
                 // checklist index m selects dataErx[m].

@@ -74,6 +74,7 @@ namespace EasyPassword.Tools
             if (Reminder.CanDelete(id) == ReminderDeleteState.OK && MessageBoxFa.Show(Resources.SureMsg, "حذف یادآوری", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Question) == MBFDialogResult.Yes)
             {
                 Reminder.Delete(id, false);
+                ValdaLor.Classes.Log.InsertDelete("یادآوری", ((Reminder)listView1.SelectedObjects[0]).Name, id);
                 FillMethod();
             }
         }

@@ -73,6 +73,7 @@ namespace EasyPassword.Tools
             if (Tell.CanDelete(id) == 0 && MessageBoxFa.Show(@"确定要删除该联系方式信息吗？@", "操作提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Tell.Delete(id, false);
+                ValdaLor.Classes.Log.InsertDelete("تلفن و نشانی", ((Tell)listView1.SelectedObjects[0]).Name, id);
                 FillMethod();
             }
         }

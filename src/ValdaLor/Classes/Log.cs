@@ -96,6 +96,14 @@ namespace ValdaLor.Classes
             return DbHelper.NextIdForField(GetArgs(item, false), "Logs");
         }
 
+        /// <summary>
+        /// The row of a deleted record: its kind and name, with its id in Desc.
+        /// </summary>
+        public static int InsertDelete(string kind, string name, int id)
+        {
+            return Insert(new Log { Name = kind + ": " + name, Type = (int)LogTypes.Delete, Desc = id.ToString() });
+        }
+
         public static int Update(Log item)
         {
             return DbHelper.UpdateRecordFields(GetArgs(item, true), "Logs");

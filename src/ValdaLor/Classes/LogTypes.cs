@@ -9,5 +9,9 @@ namespace ValdaLor.Classes
         /// بازیابی پشتیبان
         /// </summary>
         Backup=0x01, DataBase = Backup,
+        /// <summary>
+        /// حذف، در گزارش موارد حذف شده
+        /// </summary>
+        Delete = 0x02,
     }
 }

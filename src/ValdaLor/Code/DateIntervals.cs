@@ -1,8 +1,8 @@
 namespace ValdaLor.Code
 {
     /// <summary>
-    /// Date range presets handed to Utils.SetDates. The values are the indexes of the preset
-    /// combos in ListForm and ReportForm, whose entry 0 is the custom range.
+    /// Date range presets handed to Utils.SetDates. The values are the indexes of ReportForm's
+    /// preset combo, whose entry 0 is the custom range; ListForm maps its own presets to them.
     /// </summary>
     public enum DateIntervals
     {
@@ -12,7 +12,10 @@ namespace ValdaLor.Code
         ThisYear,
         PerPeriod,
         BeforePeriod,
-        BetweenPeriod
+        BetweenPeriod,
+        Yesterday,
+        LastWeek,
+        LastMonth
     }
 
     /// <summary>

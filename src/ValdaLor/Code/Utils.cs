@@ -280,11 +280,15 @@ namespace ValdaLor.Code
                 case (int)DateIntervals.Today:
                     dFrom = dTo = DateTime.Today;
                     break;
+                case (int)DateIntervals.Yesterday:
+                    dFrom = dTo = DateTime.Today.AddDays(-1);
+                    break;
                 case (int)DateIntervals.ThisWeek:
+                case (int)DateIntervals.LastWeek:
                     // Shifts DayOfWeek by one so Saturday counts as 0, the start of the Persian
                     // week. On a Wednesday (3) day becomes 4, so the range runs from 4 days back
-                    // (Saturday) to 2 days ahead (Friday).
-                    int day = ((int)pc.GetDayOfWeek(DateTime.Today) + 1) % 7;
+                    // (Saturday) to 2 days ahead (Friday); the last week lies 7 days further back.
+                    int day = ((int)pc.GetDayOfWeek(DateTime.Today) + 1) % 7 + (n == (int)DateIntervals.LastWeek ? 7 : 0);
                     dFrom = DateTime.Today.AddDays(day * -1);
                     dTo = DateTime.Today.AddDays(6 - day);
                     break;
@@ -295,6 +299,10 @@ namespace ValdaLor.Code
                     // 29/30/31-day Persian month lengths and leap years.
                     dTo = (month < 12) ? new DateTime(year, month + 1, 1, pc) : new DateTime(year + 1, 1, 1, pc);
                     dTo = dTo.Value.AddDays(-1);
+                    break;
+                case (int)DateIntervals.LastMonth:
+                    dTo = new DateTime(year, month, 1, pc).AddDays(-1);
+                    dFrom = new DateTime(pc.GetYear(dTo.Value), pc.GetMonth(dTo.Value), 1, pc);
                     break;
                 case (int)DateIntervals.ThisYear:
                     dFrom = new DateTime(year, 1, 1, pc);
@@ -334,9 +342,13 @@ namespace ValdaLor.Code
                 case (int)DateIntervals.Today:
                     dFrom = dTo = DateTime.Today;
                     break;
+                case (int)DateIntervals.Yesterday:
+                    dFrom = dTo = DateTime.Today.AddDays(-1);
+                    break;
                 case (int)DateIntervals.ThisWeek:
+                case (int)DateIntervals.LastWeek:
                     // Here too Saturday maps to 0, so Gregorian weeks also run Saturday to Friday.
-                    int day = ((int)DateTime.Today.DayOfWeek + 1) % 7;
+                    int day = ((int)DateTime.Today.DayOfWeek + 1) % 7 + (n == (int)DateIntervals.LastWeek ? 7 : 0);
                     dFrom = DateTime.Today.AddDays(day * -1);
                     dTo = DateTime.Today.AddDays(6 - day);
                     break;
@@ -344,6 +356,10 @@ namespace ValdaLor.Code
                     dFrom = new DateTime(year, month, 1);
                     dTo = (month < 12) ? new DateTime(year, month + 1, 1) : new DateTime(year + 1, 1, 1);
                     dTo = dTo.Value.AddDays(-1);
+                    break;
+                case (int)DateIntervals.LastMonth:
+                    dTo = new DateTime(year, month, 1).AddDays(-1);
+                    dFrom = new DateTime(dTo.Value.Year, dTo.Value.Month, 1);
                     break;
                 case (int)DateIntervals.ThisYear:
                     dFrom = new DateTime(year, 1, 1);

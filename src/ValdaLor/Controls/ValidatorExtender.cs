@@ -34,7 +34,7 @@ namespace ValdaLor.Controls
         private const string DefaultError = "پر کردن این قسمت الزامی است";
 
         private readonly List<Control> required = new List<Control>();
-        private readonly ErrorProvider errorProvider = new ErrorProvider { RightToLeft = true };
+        private readonly ErrorProvider errorProvider = new ErrorProvider { BlinkStyle = ErrorBlinkStyle.NeverBlink };
 
         public ValidatorExtender(IContainer container)
         {
@@ -54,7 +54,7 @@ namespace ValdaLor.Controls
         /// Raises ValidatePro for each required control, in the order they were marked. Unless the
         /// handler turned PerformDefault off, an empty control (blank text, or a date picker with
         /// no date) fails with a default message. Returns true when all pass; otherwise the first
-        /// failing control gets the focus.
+        /// failing control gets the focus, its tab brought forward.
         /// </summary>
         public bool Validate()
         {
@@ -70,9 +70,17 @@ namespace ValdaLor.Controls
                     errorProvider.SetError(control, "");
                     continue;
                 }
+                // The mark stands left of the field, away from its label on the right; set here,
+                // once the form is laid out, as Mono places it only when it is set.
+                errorProvider.SetIconAlignment(control, ErrorIconAlignment.MiddleLeft);
                 errorProvider.SetError(control, string.IsNullOrEmpty(e.ErrorString) ? DefaultError : e.ErrorString);
                 if (firstError == null)
                     firstError = control;
+            }
+            for (Control c = firstError; c != null; c = c.Parent)
+            {
+                if (c is TabPage && c.Parent is TabControl)
+                    ((TabControl)c.Parent).SelectedTab = (TabPage)c;
             }
             firstError?.Focus();
             return firstError == null;

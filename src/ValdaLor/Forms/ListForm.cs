@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ValdaLor.Classes;
+using ValdaLor.Code;
 using ValdaLor.Controls;
 using Formatting;
 using Microsoft.Win32;
@@ -309,6 +310,12 @@ namespace ValdaLor.Forms
             statusCount.Text = PersianCalendarHelper.FormatNumberForDisplay(lst.Items.Count.ToString());
         }
 
+        /// <summary>
+        /// The DateIntervals value of each preset in cmbInterval, by its index.
+        /// </summary>
+        private static readonly int[] Intervals = { 0, (int)DateIntervals.Today, (int)DateIntervals.Yesterday, (int)DateIntervals.ThisWeek,
+            (int)DateIntervals.LastWeek, (int)DateIntervals.ThisMonth, (int)DateIntervals.LastMonth, (int)DateIntervals.ThisYear };
+
         private void cmbInterval_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is the custom range entry, which leaves the pickers as they are.
@@ -316,7 +323,7 @@ namespace ValdaLor.Forms
             {
                 DateTime? dtf = DateTime.Today;
                 DateTime? dtt = DateTime.Today;
-                SetDates(cmbInterval.SelectedIndex, ref dtf, ref dtt);
+                SetDates(Intervals[cmbInterval.SelectedIndex], ref dtf, ref dtt);
                 faDateFrom.Value = dtf;
                 faDateTo.Value = dtt;
             }
@@ -335,7 +342,7 @@ namespace ValdaLor.Forms
             for (int i = 1; i < 8; i++)
             {
                 DateTime? f = dtf, t = dtt;
-                SetDates(i, ref f, ref t);
+                SetDates(Intervals[i], ref f, ref t);
                 if (f == dtf && t == dtt)
                 {
                     idx = i;
@@ -603,6 +610,8 @@ namespace ValdaLor.Forms
             txtSearch.BorderStyle = BorderStyle.FixedSingle;
             txtSearch.Font = new Font("B Mitra", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             txtSearch.Name = "txtSearch";
+            // Mono lays tool strip items out at their preferred size, which a text box gives as 1 pixel wide.
+            txtSearch.TextBox.MinimumSize = new Size(150, 0);
             txtSearch.Size = new Size(150, 25);
             txtSearch.TextChanged += txtSearch_TextChanged;
             // 

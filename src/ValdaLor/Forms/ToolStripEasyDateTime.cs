@@ -6,12 +6,18 @@ using System.Windows.Forms;
 namespace ValdaLor.Forms
 {
     /// <summary>
-    /// An EasyDateTime on a ToolStrip (the date range of ListForm and ReportForm).
+    /// An EasyDateTime on a ToolStrip (the date range of ListForm and ReportForm), as wide as its
+    /// Size: Mono lays tool strip items out at their preferred size, here the drop button alone.
     /// </summary>
     public class ToolStripEasyDateTime : ToolStripControlHost
     {
         public ToolStripEasyDateTime() : base(new EasyDateTime())
         {
+        }
+
+        public override Size GetPreferredSize(Size constrainingSize)
+        {
+            return Size;
         }
 
         private EasyDateTime Box
