@@ -175,6 +175,8 @@ CREATE TABLE UserAccess (
     UserID INT,
     Site TEXT COLLATE NOCASE
 );
+-- MainForm reads the hidden items under these names.
+CREATE VIEW [View] AS SELECT UserID, Site AS MenuName FROM UserAccess;
 
 CREATE TABLE Logs (
     ID INT PRIMARY KEY,

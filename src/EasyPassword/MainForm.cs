@@ -294,7 +294,7 @@ namespace EasyPassword
                 this.BackgroundImage = null;
                 if (Utils.DisplayData.BackgroundIndex > 0)
                 {
-                    this.BackgroundImage = Image.FromFile(Spec.CurrentDirectory + "Image\\BackgroundPass.jpg");
+                    this.BackgroundImage = Image.FromFile(System.IO.Path.Combine(Spec.CurrentDirectory, "Image", "BackgroundPass.jpg"));
                 }
             }
             catch
@@ -347,7 +347,7 @@ namespace EasyPassword
         /// Only the first six top-level menus (file to database) take part. The last six items,
         /// help, info and the four right-aligned icons, are left out by the minus 6, so they are
         /// never hidden here. Each drop-down item gets a one-based tag such as "2,3" (menu, item),
-        /// which is the value stored in UserAccess.Site. Toolbar buttons and context items carry
+        /// which is the value stored in [View].MenuName. Toolbar buttons and context items carry
         /// designer tags in the same form. Every drop-down item must be a ToolStripMenuItem, or the
         /// casts throw.
         /// </summary>
@@ -368,14 +368,14 @@ namespace EasyPassword
             }
 
             // User ID 1 sees every menu. Every other user loses the profile and user menus, and
-            // then each UserAccess row for that user names an item to hide.
+            // then each [View] row for that user names an item to hide.
             if (User.CurrentUser.ID != 1)
             {
                 profileMenu2.Visible = profileMenu2.Enabled = false;
                 profileMenu.Visible = profileMenu.Enabled = false;
                 userMenu.Visible = userMenu.Enabled = false;
 
-                OleDbCommand cmd = new OleDbCommand("select [Site] as [MenuName] from [UserAccess] where [UserID]=?", DbHelper.ServerConnection);
+                OleDbCommand cmd = new OleDbCommand("select [MenuName] from [View] where [UserID]=?", DbHelper.ServerConnection);
                 cmd.Parameters.AddWithValue("@UserID", User.CurrentUser.ID);
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
@@ -1192,7 +1192,7 @@ namespace EasyPassword
             this.loginMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.loginMenu.Name = "loginMenu";
             this.loginMenu.Size = new System.Drawing.Size(59, 66);
-            this.loginMenu.Tag = "1,1";
+            this.loginMenu.Tag = "2,1";
             this.loginMenu.Text = "ورود";
             this.loginMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.loginMenu.Click += new System.EventHandler(this.loginMenuClick);
@@ -1204,7 +1204,7 @@ namespace EasyPassword
             this.bankMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.bankMenu.Name = "bankMenu";
             this.bankMenu.Size = new System.Drawing.Size(78, 66);
-            this.bankMenu.Tag = "1,2";
+            this.bankMenu.Tag = "2,2";
             this.bankMenu.Text = "حساب بانکی";
             this.bankMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.bankMenu.Click += new System.EventHandler(this.bankMenuClick);
@@ -1216,7 +1216,7 @@ namespace EasyPassword
             this.secureTextMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.secureTextMenu.Name = "secureTextMenu";
             this.secureTextMenu.Size = new System.Drawing.Size(52, 66);
-            this.secureTextMenu.Tag = "1,3";
+            this.secureTextMenu.Tag = "2,3";
             this.secureTextMenu.Text = "متن رمز";
             this.secureTextMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.secureTextMenu.Click += new System.EventHandler(this.secureTextMenu2Click);
@@ -1228,7 +1228,7 @@ namespace EasyPassword
             this.cardMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.cardMenu.Name = "cardMenu";
             this.cardMenu.Size = new System.Drawing.Size(63, 66);
-            this.cardMenu.Tag = "1,4";
+            this.cardMenu.Tag = "2,4";
             this.cardMenu.Text = "رمز رمزنگاری";
             this.cardMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.cardMenu.Click += new System.EventHandler(this.cryptoMenu2Click);
@@ -1240,7 +1240,7 @@ namespace EasyPassword
             this.toolStripButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton5.Name = "toolStripButton5";
             this.toolStripButton5.Size = new System.Drawing.Size(52, 66);
-            this.toolStripButton5.Tag = "1,5";
+            this.toolStripButton5.Tag = "2,5";
             this.toolStripButton5.Text = "شخصی";
             this.toolStripButton5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton5.Click += new System.EventHandler(this.personalMenu2Click);
@@ -1252,7 +1252,7 @@ namespace EasyPassword
             this.panelMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.panelMenu.Name = "panelMenu";
             this.panelMenu.Size = new System.Drawing.Size(76, 66);
-            this.panelMenu.Tag = "1,6";
+            this.panelMenu.Tag = "2,6";
             this.panelMenu.Text = "سایر اطلاعات";
             this.panelMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.panelMenu.Click += new System.EventHandler(this.otherMenu2Click);
@@ -1264,7 +1264,7 @@ namespace EasyPassword
             this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton6.Name = "toolStripButton6";
             this.toolStripButton6.Size = new System.Drawing.Size(67, 66);
-            this.toolStripButton6.Tag = "1,7";
+            this.toolStripButton6.Tag = "2,7";
             this.toolStripButton6.Text = "پنل ورود به سایت";
             this.toolStripButton6.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton6.Click += new System.EventHandler(this.panelMenu2Click);
@@ -1276,7 +1276,7 @@ namespace EasyPassword
             this.toolStripButton4.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(76, 66);
-            this.toolStripButton4.Tag = "1,8";
+            this.toolStripButton4.Tag = "6,1";
             this.toolStripButton4.Text = "پشتیبان گیری";
             this.toolStripButton4.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton4.Click += new System.EventHandler(this.backupMenuClick);
@@ -1288,7 +1288,7 @@ namespace EasyPassword
             this.toolStripButton1.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.toolStripButton1.Name = "toolStripButton1";
             this.toolStripButton1.Size = new System.Drawing.Size(104, 66);
-            this.toolStripButton1.Tag = "1,9";
+            this.toolStripButton1.Tag = "7,3";
             this.toolStripButton1.Text = "افزایش اعتبار نرم افزار";
             this.toolStripButton1.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton1.Click += new System.EventHandler(this.extenssionMenuClick);

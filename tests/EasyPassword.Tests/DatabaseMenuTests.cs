@@ -272,6 +272,7 @@ namespace EasyPassword.Tests
                 Assert.Equal(2, dialogs.Seen.Count);
 
                 Assert.Equal(0, Records());
+                Assert.Equal(4, Tell.GetGroups().Count);
                 Assert.Single(Copies(Path.Combine(live, "tmp")));
                 var login = Open(new LoginForm());
                 TestDb.Field<TextBox>(login, "userNameTextBox").Text = "admin";

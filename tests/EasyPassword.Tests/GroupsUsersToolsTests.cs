@@ -191,6 +191,19 @@ namespace EasyPassword.Tests
         }
 
         [Fact]
+        public void AUsersHiddenItemsHideTheirToolbarButtonsAndContextItemsAndNoOthers()
+        {
+            TestDb.Fresh();
+            int ali = User.Insert(new User(0, "ali") { Password = "1", FirstName = "", LastName = "", AccessList = new List<string> { "2,2", "1,3" } });
+            User.CurrentUser = User.Get(ali);
+            MainForm main = OpenMain();
+            Assert.False(TestDb.Field<ToolStripItem>(main, "bankMenu").Available || TestDb.Field<ToolStripItem>(main, "bankContextMenu").Available);
+            Assert.False(TestDb.Field<ToolStripItem>(main, "passwordMenu").Available);
+            Assert.True(TestDb.Field<ToolStripItem>(main, "secureTextMenu").Available && TestDb.Field<ToolStripItem>(main, "loginMenu").Available);
+            main.Close();
+        }
+
+        [Fact]
         public void EachDeletedRecordIsLoggedAndListedByTheDeletedItemsReport()
         {
             TestDb.Fresh();

@@ -105,6 +105,11 @@ namespace EasyPassword.Tests
                 Assert.True(server.WaitForHits(2));
                 Assert.Equal(1, TestDb.Scalar("select count(*) from Logs where Name = 'بررسی خودکار به روز رسانی'"));
                 Assert.Equal(DateTime.Today, Utils.DisplayData.LastCheckUpdate);
+                Utils.InitValues();
+                Utils.OpenConnection();
+                Utils.CheckUpdates();
+                DbHelper.ServerConnection.Close();
+                Assert.Equal(1, TestDb.Scalar("select count(*) from Logs where Name = 'بررسی خودکار به روز رسانی'"));
 
                 Utils.CheckUpdatesNet();
                 Assert.Empty(dialogs.Seen);

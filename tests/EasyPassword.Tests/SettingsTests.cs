@@ -72,6 +72,27 @@ namespace EasyPassword.Tests
         }
 
         [Fact]
+        public void TickingTheBackgroundImageShowsItInTheMainWindow()
+        {
+            TestDb.Fresh();
+            using (new Dialogs(f => DialogResult.OK))
+            {
+                MainForm main = TestDb.OpenMain();
+                Spec.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+                Assert.Null(main.BackgroundImage);
+                MainSettingsForm settings = Open(main, "settingsMenu2");
+                var theme = TestDb.Field<Control>(settings, "themeSettings1");
+                TestDb.Field<TabControl>(settings, "tabControl1").SelectedTab = (TabPage)theme.Parent;
+                Editor<CheckBox>(theme, "تصویر زمینه").Checked = true;
+                Save(theme);
+                settings.Close();
+                Application.DoEvents();
+                Assert.NotNull(main.BackgroundImage);
+                main.Close();
+            }
+        }
+
+        [Fact]
         public void PrintPreviewsFollowThePanels()
         {
             TestDb.Fresh();

@@ -18,7 +18,7 @@ namespace EasyPassword.Backup
         /// <summary>
         /// The entries of the six kinds, their groups, the phone book and the reminders.
         /// </summary>
-        private static readonly string[] RecordTables = { "DBLOGIN", "account", "item", "DESC_Text", "People", "PersonalEAV", "Others", "Groups", "Tell", "TellGroups", "Reminder" };
+        private static readonly string[] RecordTables = { "DBLOGIN", "account", "item", "DESC_Text", "People", "PersonalEAV", "Others", "Groups", "Tell", "Reminder" };
 
         private Label label1;
 

@@ -362,6 +362,17 @@ namespace ValdaLor.Code
             DbHelper.ServerConnection.Close();
         }
         /// <summary>
+        /// The date of the last automatic update check, in the text form Read parses.
+        /// </summary>
+        public void SaveLastCheckUpdate()
+        {
+            Utils.OpenConnection();
+            var cmd = new OleDbCommand("UPDATE DisplayInfo SET DInfLastCheckUpdate = ?", DbHelper.ServerConnection);
+            cmd.Parameters.AddWithValue("?", PersianCalendarHelper.FormatMonthDayYear(LastCheckUpdate));
+            cmd.ExecuteNonQuery();
+            DbHelper.ServerConnection.Close();
+        }
+        /// <summary>
         /// تصاویر پس زمینه
         /// </summary>
         public static Bitmap[] Backgrounds = new Bitmap[] {

@@ -107,12 +107,13 @@ namespace ValdaLor.Code
             TimeSpan TimeBase = new TimeSpan(Utils.DisplayData.LastCheckUpdate.Ticks);
             if (TimeNow.Subtract(TimeBase).TotalDays > 1)
             {
-                // The check is logged and LastCheckUpdate is stamped before the network thread
-                // starts. A slow or failing check therefore is not repeated on the next call that
-                // day. Log.Insert opens the connection itself, so the caller's is closed first.
+                // The check is logged and LastCheckUpdate is stamped and saved before the network
+                // thread starts. A slow or failing check therefore is not repeated that day, not even
+                // at the next start. Log.Insert opens the connection itself, so the caller's is closed first.
                 DbHelper.ServerConnection.Close();
                 Classes.Log.Insert(new Log() { Name = "بررسی خودکار به روز رسانی", Type = (int)LogTypes.DataBase, Desc = PersianCalendarHelper.FormatMonthDayYear(DateTime.Today) });
                 Utils.DisplayData.LastCheckUpdate = DateTime.Today;
+                Utils.DisplayData.SaveLastCheckUpdate();
                 // The version lookup runs off the calling thread so a slow network does not block
                 // startup.
                 new Thread(() => { CheckUpdatesNet(); }).Start();
