@@ -610,9 +610,9 @@ namespace ValdaLor.Forms
             txtSearch.BorderStyle = BorderStyle.FixedSingle;
             txtSearch.Font = new Font("B Mitra", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             txtSearch.Name = "txtSearch";
-            // Mono lays tool strip items out at their preferred size, which a text box gives as 1 pixel wide.
-            txtSearch.TextBox.MinimumSize = new Size(150, 0);
             txtSearch.Size = new Size(150, 25);
+            // Mono lays tool strip items out at their preferred size, which a text box gives as 1 pixel wide.
+            txtSearch.TextBox.MinimumSize = new Size(txtSearch.Width, 0);
             txtSearch.TextChanged += txtSearch_TextChanged;
             // 
             // separator1
