@@ -134,15 +134,17 @@ namespace EasyPassword
             if (sort != null && !System.Text.RegularExpressions.Regex.IsMatch(sort, @"^[\w\s,\.\[\]]*$"))
                 sort = "P_date";
             Utils.OpenConnection();
-            string cmdText = "SELECT * FROM [Reminder] WHERE P_deleted=false AND 1 = 1 ";
+            string cmdText = "SELECT * FROM [Reminder] Where P_deleted=false AND 1 = 1 ";
             // The person filter also requires P_type='person', so reminders linked to other kinds
             // of item with the same ref number are left out.
-            cmdText += personID.HasValue ? " AND P_ref=" + personID + " AND P_type='person'" : "";
+            cmdText += personID.HasValue ? " And P_ref=" + personID + " And P_type='person'" : "";
             // The date range is applied to P_date by Utils.GetDateCmd in place of the " 1 = 1 "
-            // marker; the ORDER BY text must come last in the string handed to it. With asc false
-            // the order is descending, so GetList() returns the latest dates first.
+            // marker; the ORDER BY text must come last in the string handed to it. With no bound
+            // it strips " AND" (with the marker) and the other upper-case keywords, hence the
+            // mixed case of the rest. With asc false the order is descending, so GetList()
+            // returns the latest dates first.
             OleDbDataReader reader = 
-                Utils.GetDateCmd(cmdText + " ORDER BY " + sort + (asc ? "" : " DESC"), "P_date", from, to).
+                Utils.GetDateCmd(cmdText + " Order By " + sort + (asc ? "" : " DESC"), "P_date", from, to).
                 ExecuteReader();
             while (reader.Read())
             {

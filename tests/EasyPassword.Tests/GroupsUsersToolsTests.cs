@@ -383,6 +383,13 @@ namespace EasyPassword.Tests
             TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo").Value = DateTime.Today.AddDays(7);
             TestDb.Click(list, "btnReload");
             Assert.Equal(new[] { "تمدید بیمه" }, TestDb.Field<List<Reminder>>(list, "reminders").Select(r => r.Name));
+            TestDb.Field<ToolStripEasyDateTime>(list, "faDateFrom").Value = null;
+            TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo").Value = DateTime.Today.AddDays(-1);
+            TestDb.Click(list, "btnReload");
+            Assert.Empty(TestDb.Field<List<Reminder>>(list, "reminders"));
+            TestDb.Field<ToolStripEasyDateTime>(list, "faDateTo").Value = null;
+            TestDb.Click(list, "btnReload");
+            Assert.Equal(new[] { "تولد مریم", "تمدید بیمه" }, TestDb.Field<List<Reminder>>(list, "reminders").Select(r => r.Name));
             main.Close();
 
             main = OpenMain();
