@@ -20,17 +20,17 @@ namespace EasyPassword
         /// </summary>
         public const string APositive = "A+";
         /// <summary>
-        /// A+
+        /// A-
         /// </summary>
-        public const string APositiveAlt = "A+";
+        public const string ANegative = "A-";
         /// <summary>
         /// B+
         /// </summary>
         public const string BPositive = "B+";
         /// <summary>
-        /// B+
+        /// B-
         /// </summary>
-        public const string BPositiveAlt = "B+";
+        public const string BNegative = "B-";
         /// <summary>
         /// AB-
         /// </summary>

@@ -162,12 +162,19 @@ namespace EasyPassword
             string where = @"select * from Groups";
             where += infoTypeID.HasValue ? " where infotypeid=" + infoTypeID : "";
             where += " order by " + safeSort(sort) + (asc ? "" : " desc");
-            OleDbDataReader reader = new OleDbCommand(where, DataAccess.DbHelper.ServerConnection).ExecuteReader();
-            while (reader.Read())
+            try
             {
-                list.Add(getItem(reader));
+                OleDbDataReader reader = new OleDbCommand(where, DataAccess.DbHelper.ServerConnection).ExecuteReader();
+                while (reader.Read())
+                {
+                    list.Add(getItem(reader));
+                }
+                reader.Close();
             }
-            DataAccess.DbHelper.ServerConnection.Close();
+            finally
+            {
+                DataAccess.DbHelper.ServerConnection.Close();
+            }
 
             return list;
         }
@@ -381,7 +388,7 @@ namespace EasyPassword
         new SortItem("infotype","infotype",false),
         new SortItem("ID","id",true),
         new SortItem("name","name",true),
-        new SortItem("desc","desc",true)
+        new SortItem("[desc]","desc",true)
         };
     }
 }

@@ -177,6 +177,7 @@ namespace EasyPassword
                 {
                     this.Close();
                     Application.Exit();
+                    return;
                 }
             }
             ShowReminder(hasReminder);

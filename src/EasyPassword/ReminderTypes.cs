@@ -2,7 +2,7 @@ namespace EasyPassword
 {
     /// <summary>
     /// Each kind pairs a string code with display text. Codes compare as strings, so "09" does not
-    /// match Other's "9". Codes 6 to 8 are unassigned. Keep stored codes unchanged, because saved
+    /// match Other's "9". Codes 7 and 8 are unassigned. Keep stored codes unchanged, because saved
     /// reminders refer to them. The texts are for display only, and ClassText and OtherText end
     /// with a trailing space.
     /// </summary>
@@ -29,7 +29,7 @@ namespace EasyPassword
         /// <summary>
         /// سررسید تاریخ تخلیه
         /// </summary>
-        public const string Discharge = "2";
+        public const string Discharge = "6";
         /// <summary>
         /// سررسید تاریخ تخلیه
         /// </summary>

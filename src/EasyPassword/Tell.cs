@@ -202,13 +202,19 @@ namespace EasyPassword
                 + " ORDER BY " + sort + (asc ? "" : " DESC"), DbHelper.ServerConnection);
             if (!string.IsNullOrEmpty(group))
                 cmd.Parameters.AddWithValue("Group", group);
-            OleDbDataReader sdr = cmd.ExecuteReader();
-            while (sdr.Read())
+            try
             {
-                items.Add(FillSimple(sdr));
+                OleDbDataReader sdr = cmd.ExecuteReader();
+                while (sdr.Read())
+                {
+                    items.Add(FillSimple(sdr));
+                }
+                sdr.Close();
             }
-            sdr.Close();
-            DbHelper.ServerConnection.Close();
+            finally
+            {
+                DbHelper.ServerConnection.Close();
+            }
             return items;
         }
 
@@ -344,9 +350,8 @@ namespace EasyPassword
         private static List<DBQueryField> DefindField(Tell item, bool defindedTime)
         {
             // Every string property is trimmed here, so Name, Phone, Mobile, Fax, Group and Desc
-            // must all be non-null before any insert or update. RegTime is always stamped with the
-            // current time and UserID with the current user, for edits as well as inserts;
-            // EditTime is never written from here.
+            // must all be non-null before any insert or update. An insert stamps RegTime and an
+            // edit EditTime with the current time; UserID is the current user for both.
             return new List<DBQueryField>()
             {
                 new DBQueryField("ID", item.ID, DBDataType.Integer),
@@ -356,7 +361,7 @@ namespace EasyPassword
                 new DBQueryField("Fax", item.Fax.Trim(), DBDataType.String),
                 new DBQueryField("Group", item.Group.Trim(), DBDataType.String),
                 new DBQueryField("Desc", item.Desc.Trim(), DBDataType.String),
-                new DBQueryField("RegTime", DateTime.Now, DBDataType.DateTime),
+                new DBQueryField(defindedTime ? "EditTime" : "RegTime", DateTime.Now, DBDataType.DateTime),
                 new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer)
             };
         }
@@ -425,7 +430,7 @@ namespace EasyPassword
                     try
                     {
                         c = new OleDbCommand("SELECT [ID] FROM [Tell] WHERE [Tell].[Name] = ?", DbHelper.ServerConnection);
-                        c.Parameters.AddWithValue("Name", rows[i].Values[1]);
+                        c.Parameters.AddWithValue("Name", ((string)rows[i].Values[1]).Trim());
                         OleDbDataReader sdr = c.ExecuteReader();
                         if (sdr.HasRows)
                         {
@@ -443,10 +448,8 @@ namespace EasyPassword
                             Group = (string)rows[i].Values[0],
                             Desc = (string)rows[i].Values[5]
                         };
-                        // An ID of 0 means no row with this exact name was found. Matching is by
-                        // the name as given, untrimmed, while stored names are trimmed by
-                        // DefindField, so a name with surrounding spaces is inserted again rather
-                        // than matched.
+                        // An ID of 0 means no row with this name was found. The name is matched
+                        // trimmed, as DefindField stores it.
                         if (id == 0)
                         {
                             newID++;
@@ -488,7 +491,7 @@ namespace EasyPassword
             new SortItem("RegTime", "登记时间", false), new SortItem("ID", "ID", false),
             new SortItem("Name", "联系人", true), new SortItem("Phone", "固定电话", true),
             new SortItem("Mobile", "移动电话", true), new SortItem("Fax", "传真", true),
-            new SortItem("[Group]", "组", true), new SortItem("Desc", "备注", true)
+            new SortItem("[Group]", "组", true), new SortItem("[Desc]", "备注", true)
         };
     }
 }

@@ -71,6 +71,19 @@ namespace EasyPassword.Tests
         }
 
         /// <summary>
+        /// Types the backup administrator's password into the restore's password window; any other
+        /// window is answered OK.
+        /// </summary>
+        static DialogResult AdminPassword(Form f)
+        {
+            if (!(f is RestorePassForm))
+                return DialogResult.OK;
+            TestDb.Field<TextBox>(f, "passwordTextBox").Text = "admin";
+            TestDb.Click(f, "okButton");
+            return f.DialogResult;
+        }
+
+        /// <summary>
         /// The database copies CopyDB made under a folder (one new folder each).
         /// </summary>
         static string[] Copies(string dir)
@@ -139,14 +152,7 @@ namespace EasyPassword.Tests
             }
             Assert.Equal(1, Records());
 
-            using (var dialogs = new Dialogs(f =>
-            {
-                if (!(f is RestorePassForm))
-                    return DialogResult.OK;
-                TestDb.Field<TextBox>(f, "passwordTextBox").Text = "admin";
-                TestDb.Click(f, "okButton");
-                return f.DialogResult;
-            }))
+            using (var dialogs = new Dialogs(f => AdminPassword(f)))
             {
                 TestDb.Click(form, "bOK");
                 Assert.Equal(2, dialogs.Seen.Count);
@@ -156,6 +162,49 @@ namespace EasyPassword.Tests
             // Utils.RestartApp's launcher is missing here, so the restart ends at Application.Exit:
             // it closes the windows and posts a quit, which is taken now, not by the next dialog.
             Assert.True(form.IsDisposed);
+            Application.DoEvents();
+        }
+
+        /// <summary>
+        /// With the server/client box ticked, the restore copies the backup's tables into the live
+        /// database after its version and password; an older backup is refused as the older one.
+        /// </summary>
+        [Fact]
+        public void ACheckedRestoreCopiesTheTablesOfABackupOfThisVersionOnly()
+        {
+            Fresh();
+            string folder = NewFolder();
+            string backup = Path.Combine(folder, Spec.DBNameServer + ".mdb");
+            File.Copy(Utils.CopyDB(NewFolder(), Utils.CopyDBTypes.Manual), backup);
+            AddRecord("پس از پشتیبان");
+            var form = Open(new RestoreForm());
+            TestDb.Field<CheckBox>(form, "cBIsServer").Checked = true;
+            TestDb.Field<TextBox>(form, "tBDirectory").Text = folder;
+            foreach (string version in new[] { "0.0.0.1", typeof(RestoreForm).Assembly.GetName().Version.ToString() })
+            {
+                using (var connection = new OleDbConnection("Data Source=" + backup))
+                {
+                    connection.Open();
+                    new OleDbCommand("update Info set Description='" + version + "'", connection).ExecuteNonQuery();
+                }
+                var texts = new List<string>();
+                using (new Dialogs(f =>
+                {
+                    texts.Add(string.Join("\n", f.Controls.OfType<System.Windows.Forms.Label>().Select(l => l.Text)));
+                    return AdminPassword(f);
+                }))
+                    TestDb.Click(form, "bOK");
+                if (version == "0.0.0.1")
+                {
+                    Assert.StartsWith("現在軟體版本[" + typeof(RestoreForm).Assembly.GetName().Version + "]", Assert.Single(texts));
+                    Assert.Equal(1, Records());
+                }
+                else
+                {
+                    Assert.StartsWith("資料轉換還原完成", texts.Last());
+                    Assert.Equal(0, Records());
+                }
+            }
             Application.DoEvents();
         }
 

@@ -311,10 +311,14 @@ namespace EasyPassword.Tests
             {
                 TestDb.Click(list, "btnAdd");
                 TestDb.Click(list, "btnAdd");
+                TestDb.Scalar("update Tell set RegTime='2020-01-01 10:00:00', EditTime=RegTime");
                 Select<Tell>(list, "tells", t => t.Name == "رضا");
                 TestDb.Click(list, "btnEdit");
             }
             Assert.Equal("021-3", TestDb.Scalar("select Phone from Tell where Name='رضا'"));
+            // The edit keeps the entry's registration time and stamps its edit time.
+            Assert.Equal(2020, ((DateTime)TestDb.Scalar("select RegTime from Tell where Name='رضا'")).Year);
+            Assert.Equal(DateTime.Today, ((DateTime)TestDb.Scalar("select EditTime from Tell where Name='رضا'")).Date);
 
             var groups = TestDb.Field<EasyCompletionToolStripComboBox>(list, "cmbGroup");
             groups.SelectedIndex = groups.Items.IndexOf("دوستان");

@@ -93,6 +93,7 @@ namespace EasyPassword.Backup
 				// Any open or read failure ends here and returns false. A message containing "ole"
 				// is taken to mean the OLE DB driver is missing. Anything else is reported as a
 				// bad file format.
+				oleDbConnection.Close();
 				if (ex.Message.ToLower().Contains("ole"))
 				{
 					MessageBoxFa.Show("沒有安裝 OleDB 驅動程式, 無法使用 MS Office 產生報表, 請詢問軟體開發商!", "錯誤");
@@ -123,23 +124,21 @@ namespace EasyPassword.Backup
 				dataSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
 			}
 			OleDbConnection oleDbConnection = new OleDbConnection(dataSource);
-			// Open sits outside the try, so a failure to open the file goes to the caller rather
-			// than to the message below.
-			oleDbConnection.Open();
 			try
 			{
+				oleDbConnection.Open();
 				OleDbCommand oleDbCommand = new OleDbCommand("Select Description From Info Where Id=1", oleDbConnection);
-				// A null or unparsable Description throws into the catch and is reported as an
-				// unknown file format.
+				// A file that does not open, or a null or unparsable Description, throws into the
+				// catch and is reported as an unknown file format.
 				System.Version version = new System.Version((string)oleDbCommand.ExecuteScalar());
 				System.Version version2 = Assembly.GetExecutingAssembly().GetName().Version;
-				if (version2.CompareTo(version) > 0)
+				if (version2.CompareTo(version) < 0)
 				{
 					oleDbConnection.Close();
-					MessageBoxFa.Show("備份檔版本[" + version2.ToString() + "]高於軟體版本[" + version.ToString() + "]\r\n請先更新軟體後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+					MessageBoxFa.Show("備份檔版本[" + version.ToString() + "]高於軟體版本[" + version2.ToString() + "]\r\n請先更新軟體後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 					return false;
 				}
-				if (version2.CompareTo(version) < 0)
+				if (version2.CompareTo(version) > 0)
 				{
 					oleDbConnection.Close();
 					MessageBoxFa.Show("現在軟體版本[" + version2.ToString() + "]高於備份檔版本[" + version.ToString() + "]\r\n請先聯絡開發商更新備份檔版本後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
@@ -190,6 +189,7 @@ namespace EasyPassword.Backup
 					// The returned path is a copy of the live database, taken before any change.
 					// The catch below copies it back if the restore fails part way.
 					string text = Utils.CopyDB(Utils.CopyDBTypes.Restore, "Restore");
+					OleDbConnection oleDbConnection = null;
 					try
 					{
 						Utils.OpenConnection();
@@ -198,14 +198,10 @@ namespace EasyPassword.Backup
 						OleDbDataReader oleDbDataReader = new OleDbCommand("select Dir1,Dir2,Dir3,Dir4,Dir5,PicDir from Info where Id=1", DbHelper.ServerConnection).ExecuteReader();
 						oleDbDataReader.Read();
 						string text2 = oleDbDataReader["Dir1"].ToString();
-						oleDbDataReader.Read();
 						string text3 = oleDbDataReader["Dir2"].ToString();
-						oleDbDataReader.Read();
 						string text4 = oleDbDataReader["Dir3"].ToString();
-						oleDbDataReader.Read();
 						string text5 = oleDbDataReader["Dir4"].ToString();
 						string text6 = oleDbDataReader["Dir5"].ToString();
-						oleDbDataReader.Read();
 						string text7 = oleDbDataReader["PicDir"].ToString();
 						oleDbDataReader.Close();
 						DbHelper.ServerConnection.Close();
@@ -214,7 +210,7 @@ namespace EasyPassword.Backup
 						{
 							connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
 						}
-						OleDbConnection oleDbConnection = new OleDbConnection(connectionString);
+						oleDbConnection = new OleDbConnection(connectionString);
 						List<string> myTables = DbHelper.GetTableNames(oleDbConnection);
 						// Two extra steps beyond one per table: the delete pass and the final
 						// settings write.
@@ -313,6 +309,7 @@ namespace EasyPassword.Backup
 						progressForm.IncreaseProgress();
 						progressForm.Close();
 						DbHelper.ServerConnection.Close();
+						oleDbConnection?.Close();
 						// The pre-restore copy overwrites the live database, undoing the partly
 						// finished delete and copy.
 						File.Copy(text, Path.Combine(Spec.CurrentDirectory, Spec.DBName + ".mdb"), true);
