@@ -229,12 +229,19 @@ namespace EasyPassword
 
             // A null groupID leaves out the where clause, so every account is returned. Ascending
             // order adds nothing to the query and descending adds " desc".
-            OleDbDataReader dr = new OleDbCommand("select * from account" + (groupID == null ? "" : " where group_id = " + groupID) + " order by " + sort + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
-            while (dr.Read())
+            try
             {
-                result.Add(GetEntity(dr));
+                OleDbDataReader dr = new OleDbCommand("select * from account" + (groupID == null ? "" : " where group_id = " + groupID) + " order by [" + sort + "]" + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
+                while (dr.Read())
+                {
+                    result.Add(GetEntity(dr));
+                }
+                dr.Close();
             }
-            DbHelper.ServerConnection.Close();
+            finally
+            {
+                DbHelper.ServerConnection.Close();
+            }
 
             return result;
         }
@@ -390,8 +397,8 @@ namespace EasyPassword
             };
         }
         /// <summary>
-        /// Password fields are encrypted here before saving. regtime is always set to the current
-        /// time and link_id to the current user, whatever the item holds. A null Validate is sent
+        /// Password fields are encrypted here before saving. An insert sets regtime and an edit
+        /// edittime to the current time, and link_id is the current user, whatever the item holds. A null Validate is sent
         /// as DBNull.
         /// </summary>
         private static List<DBQueryField> GetFields(Account item, bool edit)
@@ -420,7 +427,7 @@ namespace EasyPassword
                 new DBQueryField("mobile_key", Security2.Crypto2.Encrypt(item.MobileCode, Key), DBDataType.String),
                 new DBQueryField("tag", item.Tag, DBDataType.String),
                 new DBQueryField("desc", item.Desc, DBDataType.String),
-                new DBQueryField("regtime", DateTime.Now, DBDataType.DateTime),
+                new DBQueryField(edit ? "edittime" : "regtime", DateTime.Now, DBDataType.DateTime),
                 new DBQueryField("link_id", User.CurrentUser.ID, DBDataType.Integer)
             };
         }

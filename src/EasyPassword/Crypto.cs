@@ -310,13 +310,20 @@ namespace EasyPassword
             Utils.OpenConnection();
             // The Left Join brings in g_name for ReadMe. sort is appended as-is after Order By, so
             // it must be a column expression such as the SortItems entries; asc false adds Desc.
-            OleDbDataReader dr = new OleDbCommand("Select * From item i Left Join group_tb g On g.g_id = i.g_id " + (groupID.HasValue ? "Where i.g_id=" + groupID : "") + " Order By " + sort + (asc ? "" : " Desc"), DbHelper.ServerConnection).ExecuteReader();
-            while (dr.Read())
+            try
             {
-                list.Add(ReadMe(dr));
+                OleDbDataReader dr = new OleDbCommand("Select * From item i Left Join group_tb g On g.g_id = i.g_id " + (groupID.HasValue ? "Where i.g_id=" + groupID : "") + " Order By " + sort + (asc ? "" : " Desc"), DbHelper.ServerConnection).ExecuteReader();
+                while (dr.Read())
+                {
+                    list.Add(ReadMe(dr));
+                }
+                // The connection is closed after all rows have been read into the list.
+                dr.Close();
             }
-            // The connection is closed after all rows have been read into the list.
-            DbHelper.ServerConnection.Close();
+            finally
+            {
+                DbHelper.ServerConnection.Close();
+            }
             return list;
         }
         /// <summary>
@@ -460,9 +467,8 @@ namespace EasyPassword
         /// <param name="Is編輯">是否编辑</param>
         private static List<DBQueryField> SetParameters(Crypto c, bool Is編輯)
         {
-            // The same parameter list serves both insert and update, and Is編輯 is not read.
-            // reg_time is always set to the current time and user_id to the current user, so an
-            // update also overwrites both.
+            // The same parameter list serves both insert and update: an insert stamps reg_time and
+            // an update edit_time with the current time; user_id is the current user for both.
             return new List<DBQueryField>(){
                     new DBQueryField("i_id", c.ID, DBDataType.Integer),
                     new DBQueryField("i_name", c.Name, DBDataType.String),
@@ -483,7 +489,7 @@ namespace EasyPassword
                     new DBQueryField("i_dai", c.Dai, DBDataType.String),
                     new DBQueryField("i_tag", c.Tag, DBDataType.String),
                     new DBQueryField("i_desc", c.Desc, DBDataType.String),
-                    new DBQueryField("reg_time", DateTime.Now, DBDataType.DateTime),
+                    new DBQueryField(Is編輯 ? "edit_time" : "reg_time", DateTime.Now, DBDataType.DateTime),
                     new DBQueryField("user_id", User.CurrentUser.ID, DBDataType.Integer)
                 };
         }

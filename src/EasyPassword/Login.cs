@@ -178,12 +178,19 @@ namespace EasyPassword
             List<Login> items = new List<Login>();
             sort = Regex.Replace(sort ?? "", @"[^\w]", "");
             Utils.OpenConnection();
-            System.Data.OleDb.OleDbDataReader myReader = new System.Data.OleDb.OleDbCommand("select * from VW_DBLOGIN " + (groupID != null ? "where GROUP_ID=" + groupID : "") + " order by " + sort + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
-            while (myReader.Read())
+            try
             {
-                items.Add(Format(myReader));
+                System.Data.OleDb.OleDbDataReader myReader = new System.Data.OleDb.OleDbCommand("select * from VW_DBLOGIN " + (groupID != null ? "where GROUP_ID=" + groupID : "") + " order by [" + sort + "]" + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
+                while (myReader.Read())
+                {
+                    items.Add(Format(myReader));
+                }
+                myReader.Close();
             }
-            DbHelper.ServerConnection.Close();
+            finally
+            {
+                DbHelper.ServerConnection.Close();
+            }
             return items;
         }
 

@@ -159,7 +159,7 @@ namespace EasyPassword
             // nothing, so the database default order applies.
             OleDbDataReader rdr = new OleDbCommand("select * from Others"
                 + (groupID == null ? "" : " where GroupID=" + groupID)
-                + " order by " + sort + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
+                + " order by [" + sort + "]" + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
             while (rdr.Read())
             {
                 list.Add(getInfo(rdr));

@@ -178,8 +178,9 @@ namespace EasyPassword
                 list.Add(Convert(hdp));
             }
 
-            // The reader is not closed here; the list is built fully before the connection closes,
-            // so callers never see a half-read result.
+            // The list is built fully before the reader and the connection close, so callers never
+            // see a half-read result.
+            hdp.Close();
             DbHelper.ServerConnection.Close();
 
             return list;
@@ -219,14 +220,20 @@ namespace EasyPassword
         {
             Panel panel = null;
             Utils.OpenConnection();
-            OleDbDataReader hdp = new OleDbCommand("select * from tb_Panel where ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
-            // Only the first row is read; if no row has this ID the method returns null.
-            if (hdp.Read())
+            try
             {
-                panel = Convert(hdp);
+                OleDbDataReader hdp = new OleDbCommand("select * from tb_Panel where ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
+                // Only the first row is read; if no row has this ID the method returns null.
+                if (hdp.Read())
+                {
+                    panel = Convert(hdp);
+                }
+                hdp.Close();
             }
-            hdp.Close();
-            DbHelper.ServerConnection.Close();
+            finally
+            {
+                DbHelper.ServerConnection.Close();
+            }
 
             return panel;
         }

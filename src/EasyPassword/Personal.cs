@@ -270,10 +270,6 @@ namespace EasyPassword
              (rows, overwrite) =>
             {
                 var personals = GetList();
-                // New people get IDs counted up from the highest ID among non-deleted rows,
-                // because GetList skips rows marked Deleted. With IDs 3, 7 and 9 the first insert
-                // gets 10. With no people it starts at 1.
-                int perID = personals.Count == 0 ? 1 : personals.Max(g => g.ID) + 1;
                 var groups = Group.GetList();
                 // New groups are numbered the same way, from the highest group ID plus one, or 1
                 // when there are none.
@@ -284,6 +280,11 @@ namespace EasyPassword
                 // use helpers that are not given the close step, so the connection is closed once
                 // after the loop.
                 Utils.OpenConnection();
+                // New people get IDs counted up from the highest ID in People, deleted rows
+                // included (they keep their rows). With IDs 3, 7 and 9 the first insert gets 10;
+                // an empty table starts at 1.
+                object maxID = DbHelper.ExecuteScalarCommand("SELECT MAX(ID) FROM People");
+                int perID = maxID == DBNull.Value ? 1 : (int)maxID + 1;
 
                 // Rows the wizard marked invalid are skipped and keep whatever result they already
                 // have.

@@ -120,12 +120,19 @@ namespace EasyPassword
             // back to ordering by DESC_Text.ID.
             if (string.IsNullOrEmpty(sort) || !Regex.IsMatch(sort, @"^[\w\.\[\],]+$")) { sort = "DESC_Text.ID"; }
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("select DESC_Text.*,Name2,Unit,DESC_Type.Name,DESC_Type.Tag,DESC_User.Name from DESC_Text,DESC_Group,DESC_Type,DESC_User where DESC_Text.User=DESC_User.ID and DESC_Text.[Group]=DESC_Group.ID and DESC_Group.Type=DESC_Type.ID" + (groupID.HasValue ? " and DESC_Text.[Group]=" + groupID.ToString() : "") + " order by " + sort + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
-            while (reader.Read())
+            try
             {
-                list.Add(Get(reader));
+                OleDbDataReader reader = new OleDbCommand("select DESC_Text.*,Name2,Unit,DESC_Type.Name,DESC_Type.Tag,DESC_User.Name from (DESC_Text left join DESC_User on DESC_Text.User=DESC_User.ID),DESC_Group,DESC_Type where DESC_Text.[Group]=DESC_Group.ID and DESC_Group.Type=DESC_Type.ID" + (groupID.HasValue ? " and DESC_Text.[Group]=" + groupID.ToString() : "") + " order by " + sort + (asc ? "" : " desc"), DbHelper.ServerConnection).ExecuteReader();
+                while (reader.Read())
+                {
+                    list.Add(Get(reader));
+                }
+                reader.Close();
             }
-            DbHelper.ServerConnection.Close();
+            finally
+            {
+                DbHelper.ServerConnection.Close();
+            }
             return list;
         }
         /// <summary>
@@ -135,7 +142,7 @@ namespace EasyPassword
         {
             SecureText item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("select DESC_Text.*,Name2,Unit,DESC_Type.Name,DESC_Type.Tag,DESC_User.Name from DESC_Text,DESC_Group,DESC_Type,DESC_User where DESC_Text.User=DESC_User.ID and DESC_Text.[Group]=DESC_Group.ID and DESC_Group.Type=DESC_Type.ID and DESC_Text.ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
+            OleDbDataReader reader = new OleDbCommand("select DESC_Text.*,Name2,Unit,DESC_Type.Name,DESC_Type.Tag,DESC_User.Name from (DESC_Text left join DESC_User on DESC_Text.User=DESC_User.ID),DESC_Group,DESC_Type where DESC_Text.[Group]=DESC_Group.ID and DESC_Group.Type=DESC_Type.ID and DESC_Text.ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
             if (reader.Read())
             {
                 item = Get(reader);

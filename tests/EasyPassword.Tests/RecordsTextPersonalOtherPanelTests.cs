@@ -8,6 +8,7 @@ using EasyPassword.Framework;
 using EasyPassword.Management;
 using ExcelPackage = OfficeOpenXml.ExcelPackage;
 using ExcelWorksheet = OfficeOpenXml.ExcelWorksheet;
+using ValdaLor.Classes;
 using ValdaLor.Code;
 using ValdaLor;
 using ValdaLor.Controls;
@@ -207,6 +208,14 @@ namespace EasyPassword.Tests
                 Assert.Single(dialogs.Seen);
             }
             Assert.Equal(new[] { "سرور" }, Column(list, 0));
+
+            // A text stays listed when the user who saved it last is deleted.
+            int ali = User.Insert(new User(0, "ali") { Password = "1", FirstName = "", LastName = "", AccessList = new List<string>() });
+            User.CurrentUser = new User(ali, "ali");
+            SecureText.Update(SecureText.GetList().Single());
+            User.CurrentUser = new User(1, "admin");
+            User.Delete(ali);
+            Assert.Equal("سرور", SecureText.GetList().Single().Name);
             list.Close();
         }
 
@@ -447,6 +456,8 @@ namespace EasyPassword.Tests
             others.Close();
 
             var people = Open<PersonalListForm>();
+            // New people are numbered past a deleted one, which keeps its row.
+            Personal.Delete(Personal.Insert(new Personal(0, "P0") { GroupInfo = new Group(TestDb.AddGroup(5, "قدیمی"), "") }));
             path = Sheet(new[] { "کد شخص", "بابت گروه", "نام" }, new[] { "P1", "واردشده", "علی" }, new[] { "P2", "واردشده", "رضا" });
             using (new Dialogs(Import(path)))
                 Click(people, "btnPersonalExcel");

@@ -195,15 +195,16 @@ namespace EasyPassword.Management
 
         private void addGroupButton_Click(object c, EventArgs e)
         {
-            var form = new GroupAddForm(0, 2);
-
-            if (form.ShowDialog() == DialogResult.OK)
+            using (var form = new GroupAddForm(0, 2))
             {
-                _groupList = Group.GetList(2);
-                UiHelpers.ComboBoxHelper.BindComboBox<Group>(_groupList, ref Groups);
-                // After rebinding, the last item is selected on the assumption that the newly
-                // added group comes last in Group.GetList(2).
-                Groups.SelectedIndex = Groups.Items.Count - 1;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    _groupList = Group.GetList(2);
+                    UiHelpers.ComboBoxHelper.BindComboBox<Group>(_groupList, ref Groups);
+                    // After rebinding, the last item is selected on the assumption that the newly
+                    // added group comes last in Group.GetList(2).
+                    Groups.SelectedIndex = Groups.Items.Count - 1;
+                }
             }
         }
 

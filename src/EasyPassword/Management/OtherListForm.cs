@@ -74,18 +74,30 @@ namespace EasyPassword.Management
 		}
 		protected override void btnAdd_Click(object sender, EventArgs e)
 		{
-			if (this.tsBtnAdd.Enabled && new OtherAddForm(0).ShowDialog() == DialogResult.OK)
+			if (this.tsBtnAdd.Enabled)
 			{
-				this.FillMethod();
+				using (OtherAddForm form = new OtherAddForm(0))
+				{
+					if (form.ShowDialog() == DialogResult.OK)
+					{
+						this.FillMethod();
+					}
+				}
 			}
 		}
 		protected override void btnEdit_Click(object sender, EventArgs e)
 		{
 			// Assumes at least one selected row, which the enabled Edit button is relied on to
 			// guarantee.
-			if (this.tsBtnEdit.Enabled && new OtherAddForm(((Other)this.listView1.SelectedObjects[0]).ID).ShowDialog() == DialogResult.OK)
+			if (this.tsBtnEdit.Enabled)
 			{
-				FillMethod();
+				using (OtherAddForm form = new OtherAddForm(((Other)this.listView1.SelectedObjects[0]).ID))
+				{
+					if (form.ShowDialog() == DialogResult.OK)
+					{
+						FillMethod();
+					}
+				}
 			}
 		}
 		protected override void btnDelete_Click(object sender, EventArgs e)

@@ -87,8 +87,11 @@ namespace EasyPassword.Management
             {
                 // An ID of 0 opens the form for a new secure note. The list reloads only when the
                 // dialog returns OK.
-                if (new SecureTextAddForm(0).ShowDialog() == DialogResult.OK)
-                    FillMethod();
+                using (var form = new SecureTextAddForm(0))
+                {
+                    if (form.ShowDialog() == DialogResult.OK)
+                        FillMethod();
+                }
             }
         }
 
@@ -124,8 +127,11 @@ namespace EasyPassword.Management
                 }
                 if (f != null)
                 {
-                    if (f.ShowDialog() == DialogResult.OK)
-                        FillMethod();
+                    using (f)
+                    {
+                        if (f.ShowDialog() == DialogResult.OK)
+                            FillMethod();
+                    }
                 }
             }
         }
