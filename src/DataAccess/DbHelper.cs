@@ -114,15 +114,21 @@ namespace DataAccess
             {
                 command.Parameters.AddWithValue("@" + field3, value3);
             }
-            OleDbDataReader reader = command.ExecuteReader();
-            if (reader.HasRows)
+            try
             {
-                flag = true;
+                OleDbDataReader reader = command.ExecuteReader();
+                if (reader.HasRows)
+                {
+                    flag = true;
+                }
+                reader.Close();
             }
-            reader.Close();
-            if (!keepOpen)
+            finally
             {
-                ServerConnection.Close();
+                if (!keepOpen)
+                {
+                    ServerConnection.Close();
+                }
             }
             return flag;
         }
@@ -175,15 +181,21 @@ namespace DataAccess
             {
                 command.Parameters.AddWithValue("@" + field3, value3);
             }
-            OleDbDataReader reader = command.ExecuteReader();
-            if (reader.HasRows)
+            try
             {
-                flag = true;
+                OleDbDataReader reader = command.ExecuteReader();
+                if (reader.HasRows)
+                {
+                    flag = true;
+                }
+                reader.Close();
             }
-            reader.Close();
-            if (!keepOpen)
+            finally
             {
-                ServerConnection.Close();
+                if (!keepOpen)
+                {
+                    ServerConnection.Close();
+                }
             }
             return flag;
         }
@@ -263,7 +275,7 @@ namespace DataAccess
                 {
                     columns = columns + ", [" + field.Name + "]";
                     // The literal uses month/day/year with a 12-hour clock and an AM/PM marker.
-                    values = values + ", '" + ((DateTime) field.Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
+                    values = values + ", '" + ((DateTime) field.Value).ToString("M/d/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
@@ -288,7 +300,7 @@ namespace DataAccess
             {
                 if ((fields[i].Value != DBNull.Value) && (fields[i].DataType == DBDataType.DateTime))
                 {
-                    assignments = assignments + ", [" + fields[i].Name + "] = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
+                    assignments = assignments + ", [" + fields[i].Name + "] = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {
@@ -321,7 +333,7 @@ namespace DataAccess
             {
                 if ((fields[i].Value != DBNull.Value) && (fields[i].DataType == DBDataType.DateTime))
                 {
-                    assignments = assignments + ", [" + fields[i].Name + "] = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt") + "'";
+                    assignments = assignments + ", [" + fields[i].Name + "] = '" + ((DateTime) fields[i].Value).ToString("M/d/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture) + "'";
                 }
                 else
                 {

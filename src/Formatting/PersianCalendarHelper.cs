@@ -303,7 +303,7 @@ namespace Formatting
 		public static string FormatDateTimeForDisplay(DateTime date)
 		{
 			if (DisplayData.DateLanguage != 1)
-				return date.ToString("yyyy/MM/dd") + " - " + FormatPersianDateNumeric(date);
+				return date.ToString("HH:mm") + " - " + FormatPersianDateNumeric(date);
 			else
 				return date.ToString("yyyy/MM/dd HH:mm");
 		}
@@ -836,7 +836,9 @@ namespace Formatting
 
 		public static string FormatMoneyAmount(double Amount)
 		{
-			Amount = (long)Math.Round(Amount);
+			// Decimal places (a negative FormatMoney) keep the fraction for DecimalPart below.
+			if (DisplayData.FormatMoney >= 0)
+				Amount = (long)Math.Round(Amount);
 			long Amount2;
 			string Str = "";
 			int DecimalPlace = DisplayData.FormatMoney;

@@ -157,7 +157,7 @@ namespace Reporting {
                     extendedInfo = (extendedInfo + WrapTextWithFontNoExtra(fonts[2], dispInfo.AddressText) + "<br />");
                 }
                 page.Append("<div class='centered'></div>");
-                page.Append("<div class_='vamur2'>" + extendedInfo + "</div>");
+                page.Append("<div class='vamur2'>" + extendedInfo + "</div>");
                 page.Append("<hr />");
             }
             if ((dispInfo.PrintDate == 2)) {
@@ -169,10 +169,10 @@ namespace Reporting {
                 // The colour is written without a leading '#'.
                 page.Append("<span id='saveTime' style='background-color:" + dateColor + ";color:white;direction:rtl;" + fontAppendix + "'>");
                 page.Append("<b>");
-                // The time comes from DateTime.Now but the date from DateTime.Today, so a print at
-                // midnight can show a time and a date from different days.
-                page.Append("تاریخ چاپ: " + PersianCalendarHelper.FormatNumberText(DateTime.Now.ToString("H:mm:ss")) + " "
-                                + PersianCalendarHelper.FormatNumberText(PersianCalendarHelper.FormatDateForDisplay(DateTime.Today)));
+                // The time and the date come from one reading of the clock, so they are of one day.
+                DateTime printTime = DateTime.Now;
+                page.Append("تاریخ چاپ: " + PersianCalendarHelper.FormatNumberText(printTime.ToString("H:mm:ss")) + " "
+                                + PersianCalendarHelper.FormatNumberText(PersianCalendarHelper.FormatDateForDisplay(printTime)));
                 page.Append("</b></span><br /><hr />");
             }
             page.Append("<br /><center style='" + fontAppendix + "'>");

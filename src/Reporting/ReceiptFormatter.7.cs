@@ -13,15 +13,15 @@ namespace Reporting {
             // non-empty. A null tel, mobile or address throws on Trim, so callers pass empty
             // strings instead.
             if (tel.Trim() != "" && ValdaLor.Code.Utils.DisplayData.FactorTel == 2) {
-                text += tel.Trim() + (" - " + "Tel");
+                text += tel.Trim() + (" - " + "Tel") + " - ";
             }
 
             if (mobile.Trim() != "" && ValdaLor.Code.Utils.DisplayData.FactorMobile == 2) {
-                text += mobile.Trim() + (" - " + "Mobile");
+                text += mobile.Trim() + (" - " + "Mobile") + " - ";
             }
 
             if (address.Trim() != "" && ValdaLor.Code.Utils.DisplayData.FactorAddress == 2) {
-                text += address.Trim() + (" - " + "Address");
+                text += address.Trim() + (" - " + "Address") + " - ";
             }
 
             if (text != "") {
@@ -157,7 +157,8 @@ namespace Reporting {
                 stringBuilder.Append("<tr><td style='width:" + text3 + "'><div class='i' style='width:" + text + "mm'>" + text4 + "</div>");
                 if (displayData.PrintDate == 2) {
                     // This div is never closed here; the closing td that follows ends it.
-                    stringBuilder.Append("<div>" + PersianCalendarHelper.FormatNumberText(PersianCalendarHelper.FormatDateForDisplay(DateTime.Today)) + " | " + PersianCalendarHelper.FormatNumberText(DateTime.Now.ToString("HH:mm")));
+                    DateTime printTime = DateTime.Now;
+                    stringBuilder.Append("<div>" + PersianCalendarHelper.FormatNumberText(PersianCalendarHelper.FormatDateForDisplay(printTime)) + " | " + PersianCalendarHelper.FormatNumberText(printTime.ToString("HH:mm")));
                 }
 
                 stringBuilder.Append("</td></tr>");

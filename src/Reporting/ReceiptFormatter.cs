@@ -8,11 +8,11 @@ namespace Reporting
     {
         public static string WrapTextWithFont(System.Drawing.Font font, string text, string cssClass)
         {
-            // Size is written as the font's point value in the current culture's number format,
-            // not as an HTML 1–7 size. Bold goes outside italic, so the closing tags below come in
+            // Size is written as the font's point value with a dot for decimals, not as an HTML
+            // 1–7 size. Bold goes outside italic, so the closing tags below come in
             // reverse order to keep the nesting valid.
             string html = "<font face=\"" + font.FontFamily.Name;
-            html += "\" size=\"" + font.Size.ToString() + "\"";
+            html += "\" size=\"" + font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\"";
             html += " class=\"" + cssClass + "\">";
             if (font.Bold)
             {
@@ -42,7 +42,7 @@ namespace Reporting
         public static string WrapTextWithFontNoExtra(System.Drawing.Font font, string text)
         {
             string html = "<font face=\"" + font.FontFamily.Name;
-            html += "\" size=\"" + font.Size.ToString() + "\">";
+            html += "\" size=\"" + font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + "\">";
             if (font.Bold)
             {
                 html += "<b>";
@@ -70,7 +70,7 @@ namespace Reporting
         /// </summary>
         public static string FontToString(System.Drawing.Font font)
         {
-            string style = "font-family:'" + font.FontFamily.Name + "';font-size:" + font.Size.ToString() + "pt;";
+            string style = "font-family:'" + font.FontFamily.Name + "';font-size:" + font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt;";
             if (font.Bold)
             {
                 style += "font-weight:bold;";
@@ -90,7 +90,7 @@ namespace Reporting
         /// </summary>
         public static string FontToSizedString(System.Drawing.Font font, int height)
         {
-            string style = "font-family:'" + font.FontFamily.Name + "';font-size:" + font.Size.ToString() + "pt;";
+            string style = "font-family:'" + font.FontFamily.Name + "';font-size:" + font.Size.ToString(System.Globalization.CultureInfo.InvariantCulture) + "pt;";
             style += "height:" + height.ToString() + "px;line-height:" + height.ToString() + "px;";
             if (font.Bold)
             {
@@ -195,7 +195,7 @@ namespace Reporting
                     }
                     if (sizeNumber != null)
                     {
-                        sizeNumber = sizeNumber.Replace(".", ",");
+                        sizeNumber = sizeNumber.Replace(",", ".");
                     }
                     sizeParts = new string[] { sizeNumber, sizeUnit };
                     if (sizeParts[0] != null)
@@ -326,14 +326,15 @@ namespace Reporting
             html.Append("<div class=\"header-info\" style=\"" + padding + "\">" + title + " " + ValdaLor.Code.Spec.SoftwareNameFaReport + "</div>");
             html.Append("<div class=\"header-logo-img\">" + logo + "</div>");
             html.Append("<div class=\"header-title\" style=\"" + padding + "\">" + title + "</div><" + dateTag + " class=\"print-date\">");
-            // The date and time are added only when PrintDate is 2. The date is today's date in
-            // the local calendar, the time is taken separately from the clock in 24-hour form, and
-            // both are passed through FormatNumberText.
+            // The date and time are added only when PrintDate is 2. The date in the local calendar
+            // and the time in 24-hour form come from one reading of the clock, and both are
+            // passed through FormatNumberText.
             if (display.PrintDate == 2)
             {
-                html.Append(" " + PersianCalendarHelper.FormatNumberText(PersianCalendarHelper.FormatDateForDisplay(DateTime.Today)) + " " + PersianCalendarHelper.FormatNumberText(DateTime.Now.ToString("HH:mm")));
+                DateTime printTime = DateTime.Now;
+                html.Append(" " + PersianCalendarHelper.FormatNumberText(PersianCalendarHelper.FormatDateForDisplay(printTime)) + " " + PersianCalendarHelper.FormatNumberText(printTime.ToString("HH:mm")));
             }
-            html.Append("</div></div>");
+            html.Append("</" + dateTag + "></div>");
             // Clears the floated logo and date so the content after the header starts below them.
             html.Append("<div style=\"clear:both\"></div>");
             return html.ToString();

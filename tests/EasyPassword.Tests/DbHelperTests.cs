@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
+using System.Globalization;
+using System.Threading;
 using DataAccess;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -62,6 +64,32 @@ namespace EasyPassword.Tests
             Assert.Equal("b", TestDb.Scalar("select P_Name from Reminder where P_ID=" + second));
             Assert.True(DbHelper.ExistsRecord("Reminder", "P_Name", "a", "P_ID", second));
             Assert.False(DbHelper.ExistsRecord("Reminder", "P_Name", "a", "P_ID", first));
+        }
+
+        /// <summary>
+        /// The program sets its culture on the main thread only; elsewhere (the automatic backup's
+        /// log) the system's is in force, and a Persian one writes the same date text.
+        /// </summary>
+        [Fact]
+        public void DatesAreInsertedAndUpdatedUnderAPersianCulture()
+        {
+            TestDb.Fresh();
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fa-IR");
+            try
+            {
+                var date = new DateTime(2025, 3, 21, 14, 5, 9);
+                int id = DbHelper.NextIdForField(Reminder("a", date, false), "Reminder");
+                Assert.Equal(date, TestDb.Scalar("select P_Date from Reminder where P_ID=" + id));
+                List<DBQueryField> fields = Reminder("a", date.AddDays(1), false);
+                fields[0].Value = id;
+                DbHelper.UpdateRecordFields(fields, "Reminder");
+                Assert.Equal(date.AddDays(1), TestDb.Scalar("select P_Date from Reminder where P_ID=" + id));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

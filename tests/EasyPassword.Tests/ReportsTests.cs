@@ -1,8 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using Formatting;
+using Reporting;
 using OfficeOpenXml;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -298,6 +303,39 @@ namespace EasyPassword.Tests
         /// Every sort key a report offers sorts its class's list both ways, and a key outside
         /// Account's white-list falls back to the ID.
         /// </summary>
+        /// <summary>
+        /// The pieces of the report markup: the contact line joins the shown parts with their
+        /// labels, and a font size keeps its dot under a Persian culture (as off the main thread).
+        /// </summary>
+        [Fact]
+        public void TheContactLineJoinsItsPartsAndFontSizesKeepTheirDot()
+        {
+            Utils.DisplayData = new DisplayInfo();
+            Assert.Equal("T of 123 - Tel - 0912 - Mobile Rpt", ReceiptFormatter.BuildContactLine("T", "123", "0912", "", PrintTypes.A4));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fa-IR");
+            try
+            {
+                Assert.Contains("font-size:8.25pt;", ReceiptFormatter.FontToString(new Font("Tahoma", 8.25f)));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
+        /// With decimal places set, an amount's fraction is spelled; with the Persian calendar, a
+        /// date and time shows the time beside the Persian date.
+        /// </summary>
+        [Fact]
+        public void AmountsSpellTheirFractionAndDateTimesShowTheirTime()
+        {
+            Utils.DisplayData = new DisplayInfo { FormatMoney = -2 };
+            Assert.EndsWith("صدم", PersianCalendarHelper.FormatMoneyAmount(12.25));
+            Assert.Equal("14:05 - " + PersianCalendarHelper.FormatPersianDateNumeric(new DateTime(2025, 3, 21)), PersianCalendarHelper.FormatDateTimeForDisplay(new DateTime(2025, 3, 21, 14, 5, 0)));
+        }
+
         [Fact]
         public void EverySortKeySortsAndOthersFallBack()
         {

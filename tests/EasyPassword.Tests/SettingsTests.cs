@@ -123,6 +123,7 @@ namespace EasyPassword.Tests
             info.Line = "1px|solid|black";
             info.BackColorOdd = "1|2|3";
             info.Fonts[3] = new Font(FontFamily.GenericSansSerif, 12, FontStyle.Bold);
+            info.Fonts[5] = new Font(FontFamily.GenericSansSerif, 8.25f);
             info.FishWidth = "58";
             info.SignCount = 3;
             info.SignList[7] = "مدیر";
@@ -140,7 +141,7 @@ namespace EasyPassword.Tests
             Assert.Equal(new object[] { "نام", "123", "456", "ریال", "1px|solid|black", "1|2|3", "58", 3, "مدیر", 1, Color.FromArgb(10, 20, 30).ToArgb(), 3, 6 },
                 new object[] { read.NameText, read.PostalCodeText, read.EconomicalCodeText, read.Currency, read.Line, read.BackColorOdd, read.FishWidth,
                     read.SignCount, read.SignList[7], read.BackgroundIndex, read.BackgroundColor.ToArgb(), read.BackgroundLayoutIndex, read.SoftwareFontIndex });
-            Assert.Equal(new[] { 12f, 10f }, new[] { read.Fonts[3].SizeInPoints, read.Fonts[4].SizeInPoints });
+            Assert.Equal(new[] { 12f, 10f, 8.25f }, new[] { read.Fonts[3].SizeInPoints, read.Fonts[4].SizeInPoints, read.Fonts[5].SizeInPoints });
             Assert.True(read.Fonts[3].Bold);
             Assert.Equal(new[] { 1, 1, 1, 2 }, new[] { read.ShowPercent, read.MainToolbarImageSize, read.AutoSizeList, read.ToolbarImageSize });
         }

@@ -81,10 +81,10 @@ namespace Receipts.Layout {
         // signImage defaults to a fixed string and is used that way when FactorSignPic is off.
         if (info.FactorSign == 2) {
             string signImage = StringTable.StringLookup.GetString(766531761 ^ 766767619);
-            // The image width is 40% of the working width, so 74 gives 29.6. The value goes in
-            // through double.ToString, so it follows the current culture. The path starts at
+            // The image width is 40% of the working width, so 74 gives 29.6, written with a dot
+            // whatever the culture. The path starts at
             // Spec.CurrentDirectory.
-            if (info.FactorSignPic == 2) { signImage = StringTable.StringLookup.GetString(-1691988536 >> 6 ^ -26271091) + (width * 0.4).ToString() + StringTable.StringLookup.GetString(-560981415 ^ -560750163) + ValdaLor.Code.Spec.CurrentDirectory + StringTable.StringLookup.GetString(1224895427 >> 1 ^ 612540041); }
+            if (info.FactorSignPic == 2) { signImage = StringTable.StringLookup.GetString(-1691988536 >> 6 ^ -26271091) + (width * 0.4).ToString(System.Globalization.CultureInfo.InvariantCulture) + StringTable.StringLookup.GetString(-560981415 ^ -560750163) + ValdaLor.Code.Spec.CurrentDirectory + StringTable.StringLookup.GetString(1224895427 >> 1 ^ 612540041); }
             // SignCount picks how many signature boxes are drawn, from 1 to 4. Any other value
             // draws none. The boxes read SignList at indexes 0, 2, 4 and 6 only. So n boxes need
             // at least 2n−1 entries, and the odd indexes are never shown. The signature image
