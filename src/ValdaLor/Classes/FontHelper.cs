@@ -10,13 +10,15 @@ namespace ValdaLor.Classes
         /// </summary>
         public static bool HasFont(string fontName)
         {
-            System.Drawing.Text.InstalledFontCollection installedFontCollection = new System.Drawing.Text.InstalledFontCollection();
-            FontFamily[] fontFamilies = installedFontCollection.Families;
-            foreach (FontFamily family in fontFamilies)
+            using (System.Drawing.Text.InstalledFontCollection installedFontCollection = new System.Drawing.Text.InstalledFontCollection())
             {
-                if (family.Name.Contains(fontName))
+                FontFamily[] fontFamilies = installedFontCollection.Families;
+                foreach (FontFamily family in fontFamilies)
                 {
-                    return true;
+                    if (family.Name.Contains(fontName))
+                    {
+                        return true;
+                    }
                 }
             }
             return false;

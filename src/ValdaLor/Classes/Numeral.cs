@@ -18,7 +18,7 @@ namespace ValdaLor.Classes
             else if (chaine.Length == 12)
                 chaine = "0" + chaine.Substring(0, 11);
             else if (chaine.Length == 8)
-                chaine = "000000" + chaine.Substring(0, 7);
+                chaine = "00000" + chaine.Substring(0, 7);
             else if (chaine.Length < 12)
             {
                 int zero = 12 - chaine.Length;

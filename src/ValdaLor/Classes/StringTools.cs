@@ -110,7 +110,7 @@ namespace ValdaLor.Classes
         {
             // The capacity limit of 20 makes the Append throw on longer input; empty input throws
             // on the index below.
-            StringBuilder numberStr = new StringBuilder(str.Length, 20);
+            StringBuilder numberStr = new StringBuilder(str.Trim().Length, 20);
             numberStr.Append(PersianCalendarHelper.ToEnglishDigits(str.Trim()));
 
             // Moves a trailing minus to the front, so "12-" becomes "-12".

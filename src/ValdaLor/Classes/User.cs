@@ -50,15 +50,21 @@ namespace ValdaLor.Classes
         {
             List<User> list = new List<User>();
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("SELECT * FROM Users ORDER BY UserName ASC", DbHelper.ServerConnection).ExecuteReader();
-            while (reader.Read())
+            try
             {
-                User item = GetItem(reader);
-                item.AccessList = GetAccessList(item.ID);
-                list.Add(item);
+                OleDbDataReader reader = new OleDbCommand("SELECT * FROM Users ORDER BY UserName ASC", DbHelper.ServerConnection).ExecuteReader();
+                while (reader.Read())
+                {
+                    User item = GetItem(reader);
+                    item.AccessList = GetAccessList(item.ID);
+                    list.Add(item);
+                }
+                reader.Close();
             }
-            reader.Close();
-            ((DbConnection)DbHelper.ServerConnection).Close();
+            finally
+            {
+                ((DbConnection)DbHelper.ServerConnection).Close();
+            }
             return list;
         }
         private static List<string> GetAccessList(int id)
@@ -78,14 +84,20 @@ namespace ValdaLor.Classes
         {
             User item = null;
             Utils.OpenConnection();
-            OleDbDataReader reader = new OleDbCommand("SELECT * FROM Users WHERE ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
-            if (reader.Read())
+            try
             {
-                item = GetItem(reader);
-                item.AccessList = GetAccessList(item.ID);
+                OleDbDataReader reader = new OleDbCommand("SELECT * FROM Users WHERE ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
+                if (reader.Read())
+                {
+                    item = GetItem(reader);
+                    item.AccessList = GetAccessList(item.ID);
+                }
+                reader.Close();
             }
-            reader.Close();
-            ((DbConnection)DbHelper.ServerConnection).Close();
+            finally
+            {
+                ((DbConnection)DbHelper.ServerConnection).Close();
+            }
             return item;
         }
         public static int Insert(User item)

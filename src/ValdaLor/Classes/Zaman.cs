@@ -11,7 +11,7 @@ namespace ValdaLor.Classes
         }
         public static long GetUnixTime(DateTime dt)
         {
-            DateTime d = new DateTime(dt.Ticks, DateTimeKind.Utc);
+            DateTime d = dt.ToUniversalTime();
             TimeSpan span = (d - new DateTime(1970, 1, 1));
             return (long)span.TotalSeconds;
         }

@@ -138,7 +138,7 @@ namespace ValdaLor.Code
         public static string[] DisplayFactorNames = new string[]
         {
             "شماره2",
-            "شماره13",
+            "شماره3",
             "شماره4",
             "شماره5",
             "شماره6",

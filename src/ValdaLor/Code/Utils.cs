@@ -491,7 +491,7 @@ namespace ValdaLor.Code
                 query = query.Replace(" GROUP BY", "");
             }
             str = str.Replace("#field", field);
-            query = query.Replace(" 1 = 1 ", str);
+            query = new System.Text.RegularExpressions.Regex(" 1 = 1 ").Replace(query, str, 1);
             str = "";
             if (date3 != null && date4 != null)
             {
@@ -1278,10 +1278,10 @@ namespace ValdaLor.Code
             switch (direction)
             {
                 case MoveDirection.Up:
-                    I = Item.Index - 1;
+                    I = Math.Max(Item.Index - 1, 0);
                     break;
                 case MoveDirection.Down:
-                    I = Item.Index + 1;
+                    I = Math.Min(Item.Index + 1, sender.Items.Count - 1);
                     break;
                 case MoveDirection.UpEnd:
                     I = 0;
@@ -1397,7 +1397,8 @@ namespace ValdaLor.Code
                     c.Encoding = Encoding.UTF8;
                     c.Headers[HttpRequestHeader.AcceptEncoding] = "gzip";
                     c.Headers.Add("Accept-Language", "en-US,en;q=0.5");
-                    return new StreamReader(new GZipStream(c.OpenRead(url), CompressionMode.Decompress)).ReadToEnd();
+                    using (StreamReader reader = new StreamReader(new GZipStream(c.OpenRead(url), CompressionMode.Decompress)))
+                        return reader.ReadToEnd();
                 }
                 catch
                 {

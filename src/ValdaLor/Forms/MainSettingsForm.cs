@@ -112,12 +112,12 @@ namespace ValdaLor.Forms
     }
     /// <summary>
     /// DateLanguage 1 gives a Gregorian date. Any other value gives a numeric Persian calendar
-    /// date. The '/' in the custom format is replaced by the current culture's date separator.
+    /// date. The Gregorian date is written with '/' whatever the current culture.
     /// </summary>
     private string FormatDate(DateTime c)
     {
       if (Info.DateLanguage == 1)
-        return c.ToString("yyyy/MM/dd");
+        return c.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
       else
         return PersianCalendarHelper.FormatPersianDateNumeric(c);
     }
