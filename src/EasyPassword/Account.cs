@@ -398,8 +398,8 @@ namespace EasyPassword
         }
         /// <summary>
         /// Password fields are encrypted here before saving. An insert sets regtime and an edit
-        /// edittime to the current time, and link_id is the current user, whatever the item holds. A null Validate is sent
-        /// as DBNull.
+        /// edittime to the current time, and link_id is the current user, whatever the item holds.
+        /// A null Validate is sent as DBNull.
         /// </summary>
         private static List<DBQueryField> GetFields(Account item, bool edit)
         {
