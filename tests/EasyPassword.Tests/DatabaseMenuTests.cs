@@ -180,7 +180,8 @@ namespace EasyPassword.Tests
             var form = Open(new RestoreForm());
             TestDb.Field<CheckBox>(form, "cBIsServer").Checked = true;
             TestDb.Field<TextBox>(form, "tBDirectory").Text = folder;
-            foreach (string version in new[] { "0.0.0.1", typeof(RestoreForm).Assembly.GetName().Version.ToString() })
+            // Restores a backup of that version and returns the texts of the windows it showed.
+            List<string> Restore(string version)
             {
                 using (var connection = new OleDbConnection("Data Source=" + backup))
                 {
@@ -194,17 +195,14 @@ namespace EasyPassword.Tests
                     return AdminPassword(f);
                 }))
                     TestDb.Click(form, "bOK");
-                if (version == "0.0.0.1")
-                {
-                    Assert.StartsWith("現在軟體版本[" + typeof(RestoreForm).Assembly.GetName().Version + "]", Assert.Single(texts));
-                    Assert.Equal(1, Records());
-                }
-                else
-                {
-                    Assert.StartsWith("資料轉換還原完成", texts.Last());
-                    Assert.Equal(0, Records());
-                }
+                return texts;
             }
+            string current = typeof(RestoreForm).Assembly.GetName().Version.ToString();
+
+            Assert.StartsWith("現在軟體版本[" + current + "]", Assert.Single(Restore("0.0.0.1")));
+            Assert.Equal(1, Records());
+            Assert.StartsWith("資料轉換還原完成", Restore(current).Last());
+            Assert.Equal(0, Records());
             Application.DoEvents();
         }
 

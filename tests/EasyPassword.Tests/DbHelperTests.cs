@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using System.Globalization;
-using System.Threading;
 using DataAccess;
 using ValdaLor.Classes;
 using ValdaLor.Code;
@@ -74,9 +72,7 @@ namespace EasyPassword.Tests
         public void DatesAreInsertedAndUpdatedUnderAPersianCulture()
         {
             TestDb.Fresh();
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("fa-IR");
-            try
+            TestDb.InCulture("fa-IR", () =>
             {
                 var date = new DateTime(2025, 3, 21, 14, 5, 9);
                 int id = DbHelper.NextIdForField(Reminder("a", date, false), "Reminder");
@@ -85,11 +81,7 @@ namespace EasyPassword.Tests
                 fields[0].Value = id;
                 DbHelper.UpdateRecordFields(fields, "Reminder");
                 Assert.Equal(date.AddDays(1), TestDb.Scalar("select P_Date from Reminder where P_ID=" + id));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]

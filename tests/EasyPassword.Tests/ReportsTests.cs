@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Formatting;
 using Reporting;
@@ -312,16 +310,7 @@ namespace EasyPassword.Tests
         {
             Utils.DisplayData = new DisplayInfo();
             Assert.Equal("T of 123 - Tel - 0912 - Mobile Rpt", ReceiptFormatter.BuildContactLine("T", "123", "0912", "", PrintTypes.A4));
-            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("fa-IR");
-            try
-            {
-                Assert.Contains("font-size:8.25pt;", ReceiptFormatter.FontToString(new Font("Tahoma", 8.25f)));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            TestDb.InCulture("fa-IR", () => Assert.Contains("font-size:8.25pt;", ReceiptFormatter.FontToString(new Font("Tahoma", 8.25f))));
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -69,6 +70,24 @@ namespace EasyPassword.Tests
                 ((Button)item).PerformClick();
             else
                 ((ToolStripItem)item).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action with the current thread in that culture, as a thread the program does
+        /// not set (the automatic backup's) runs in the system's.
+        /// </summary>
+        public static void InCulture(string name, Action action)
+        {
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         public static int AddGroup(int type, string name)
