@@ -26,7 +26,7 @@ namespace Launcher
         {
             var culture = new CultureInfo("en-US");
             var numberFormat = new NumberFormatInfo();
-            numberFormat.CurrencyDecimalSeparator = ",";
+            numberFormat.CurrencyDecimalSeparator = ".";
             numberFormat.CurrencyGroupSeparator = ",";
             numberFormat.CurrencyGroupSizes = new int[] { 3 };
             numberFormat.NumberDecimalSeparator = ".";
