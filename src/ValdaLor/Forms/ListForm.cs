@@ -641,6 +641,9 @@ namespace ValdaLor.Forms
             faDateFrom.UsePersianFormat = true;
             faDateFrom.Visible = false;
             faDateFrom.VisibleChanged += faDateDateChange;
+            // A picked or typed date resyncs the interval combo. The event is the date box's own:
+            // Mono's tool strip host does not pass TextChanged on.
+            faDateFrom.Control.TextChanged += faDateDateChange;
             // 
             // lblDateTo
             // 
@@ -663,6 +666,7 @@ namespace ValdaLor.Forms
             faDateTo.UsePersianFormat = true;
             faDateTo.Visible = false;
             faDateTo.VisibleChanged += faDateDateChange;
+            faDateTo.Control.TextChanged += faDateDateChange;
             // 
             // lblInterval
             // 

@@ -1149,6 +1149,9 @@ namespace ValdaLor.Forms
             this.faDateFrom.Size = new System.Drawing.Size(100, 22);
             this.faDateFrom.UsePersianFormat = true;
             this.faDateFrom.VisibleChanged += new System.EventHandler(this.fDate_VisibleChanged);
+            // A picked or typed date resyncs the interval combo. The event is the date box's own:
+            // Mono's tool strip host does not pass TextChanged on.
+            this.faDateFrom.Control.TextChanged += new System.EventHandler(this.fDate_VisibleChanged);
             // 
             // lblDateTo
             // 
@@ -1169,6 +1172,7 @@ namespace ValdaLor.Forms
             this.faDateTo.Size = new System.Drawing.Size(100, 22);
             this.faDateTo.UsePersianFormat = true;
             this.faDateTo.VisibleChanged += new System.EventHandler(this.fDate_VisibleChanged);
+            this.faDateTo.Control.TextChanged += new System.EventHandler(this.fDate_VisibleChanged);
             // 
             // lblInterval
             // 
