@@ -28,9 +28,10 @@ namespace AccessSchedule
             // back.
             bool openedHere = UiHelpers.ComboBoxHelper.EnsureConnectionOpen();
             string days = "";
+            OleDbDataReader reader = null;
             try
             {
-                OleDbDataReader reader = new OleDbCommand(StringTable.StringLookup.Get(~314708306 ^ -314772533), DataAccess.DbHelper.ServerConnection).ExecuteReader();
+                reader = new OleDbCommand(StringTable.StringLookup.Get(~314708306 ^ -314772533), DataAccess.DbHelper.ServerConnection).ExecuteReader();
                 reader.Read();
                 days = reader[StringTable.StringLookup.Get(~-1896922904 ^ 1896907857)].ToString();
                 reader.Close();
@@ -39,6 +40,7 @@ namespace AccessSchedule
             {
                 // A failed read of the weekday row denies the date outright, without checking the
                 // extra-date list.
+                reader?.Close();
                 UiHelpers.ComboBoxHelper.RestoreConnectionState(openedHere);
                 return false;
             }
@@ -135,8 +137,14 @@ namespace AccessSchedule
         public static void ExecuteSetupScript()
         {
             ValdaLor.Code.Utils.OpenConnection();
-            DataAccess.DbHelper.ExecuteCommand(StringTable.StringLookup.Get(-1583187833 << 5 ^ 877530658));
-            DataAccess.DbHelper.ServerConnection.Close();
+            try
+            {
+                DataAccess.DbHelper.ExecuteCommand(StringTable.StringLookup.Get(-1583187833 << 5 ^ 877530658));
+            }
+            finally
+            {
+                DataAccess.DbHelper.ServerConnection.Close();
+            }
         }
         /// <summary>
         /// The fixed pieces and the nine generated statements are joined in this order; reordering
