@@ -14,7 +14,7 @@ namespace Reporting
         /// <summary>
         /// 获取打印内容
         /// </summary>
-        public static string BuildReport(string PName, bool OpenType, List<string> Plist, List<string> infoList, List<string> footList, List<string[]> ItemList)
+        public static string BuildReport(string title, bool isA4, List<string> labels, List<string> values, List<string> footList, List<string[]> ItemList)
         {
 
             // Builds the whole report text in one pass and returns it. Every section is appended
@@ -30,7 +30,7 @@ namespace Reporting
             // The header call fills Fonts and fileName through out parameters. Both must be set
             // before anything else runs: later steps index Fonts up to [4], and fileName is used
             // by the support footer at the end.
-            stringBuilder.Append(BuildReportHeader(OpenType, out Fonts, out fileName));
+            stringBuilder.Append(BuildReportHeader(isA4, out Fonts, out fileName));
 
 
             stringBuilder.Append(StringLookup.ih4WVJWrA5(-1988515660 ^ -1988538108) + FontToString(Fonts[4]) +
@@ -39,39 +39,39 @@ namespace Reporting
             stringBuilder.Append(StringLookup.ih4WVJWrA5(-1094573134 ^ -1094526488));
 
             stringBuilder.Append(StringLookup.ih4WVJWrA5((-1096402292 << 1) ^ 2102380432) +
-                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(PName)) +
+                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(title)) +
                 StringLookup.ih4WVJWrA5(unchecked(1161357498 - -1236355034) ^ -1897215558));
             stringBuilder.Append(StringLookup.ih4WVJWrA5(-1855334579 ^ -1855378113));
             stringBuilder.Append(
                  StringLookup.ih4WVJWrA5(-1824894930 ^ -1824871820)
                 );
 
-            // infoList[0], infoList[1], infoList[2], infoList[3], infoList[5], infoList[6] and
-            // infoList[7] are read with no Count check, so infoList must always hold at least
-            // eight entries. Plist must cover the same indices. An empty infoList[0] switches to a
-            // single-row layout that drops the label Plist[0] and its value.
-            if (infoList[0] != "")
+            // values[0], values[1], values[2], values[3], values[5], values[6] and
+            // values[7] are read with no Count check, so values must always hold at least
+            // eight entries. labels must cover the same indices. An empty values[0] switches to a
+            // single-row layout that drops the label labels[0] and its value.
+            if (values[0] != "")
             {
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(-1315300542 ^ 972763259 ^ -2006803973) +
-                     WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[1])) +
+                     WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[1])) +
                     StringLookup.ih4WVJWrA5(253218821 ^ 253176107)
                     );
-                // Field values such as infoList[1] are only number-formatted here, while labels
+                // Field values such as values[1] are only number-formatted here, while labels
                 // also go through WrapTextWithFontNoExtra. Long values are not wrapped to the
                 // Fonts[3] width.
                 stringBuilder.Append(StringLookup.ih4WVJWrA5(819035104 ^ 819120418) +
-                     PersianCalendarHelper.FormatNumberText(infoList[1]) +
+                     PersianCalendarHelper.FormatNumberText(values[1]) +
                     StringLookup.ih4WVJWrA5(-1824894930 ^ -1824872192)
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(-962328289 ^ -962085923) +
-                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[0])) +
+                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[0])) +
                     StringLookup.ih4WVJWrA5(1770544810 << 5 ^ 822815854)
                     );
                 stringBuilder.Append(
                    StringLookup.ih4WVJWrA5(236233915 ^ 236394105) +
-                    PersianCalendarHelper.FormatNumberText(infoList[0]) +
+                    PersianCalendarHelper.FormatNumberText(values[0]) +
                      StringLookup.ih4WVJWrA5(-1130720371 ^ -1130730845)
                    );
             }
@@ -79,11 +79,11 @@ namespace Reporting
             {
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(-958856410 ^ -958746140) +
-                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[1])) +
+                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[1])) +
                      StringLookup.ih4WVJWrA5(-1130720371 ^ -1130730845)
                     );
                 stringBuilder.Append(StringLookup.ih4WVJWrA5((599820349 << 2) ^ -1895724356) +
-                   PersianCalendarHelper.FormatNumberText(infoList[1]) +
+                   PersianCalendarHelper.FormatNumberText(values[1]) +
                     StringLookup.ih4WVJWrA5(-740307672 ^ -740346874)
                     );
             }
@@ -92,41 +92,41 @@ namespace Reporting
                  StringLookup.ih4WVJWrA5(-2016553500 ^ -2016596074)
                 );
 
-            // With more than eight entries, the code reads infoList[8], infoList[9] and
-            // infoList[10], and Plist[8] to Plist[10]. So a list longer than eight must hold at
+            // With more than eight entries, the code reads values[8], values[9] and
+            // values[10], and labels[8] to labels[10]. So a list longer than eight must hold at
             // least eleven entries, or an ArgumentOutOfRangeException is thrown. A list of nine or
             // ten entries fails here.
-            if (infoList.Count > 8)
+            if (values.Count > 8)
             {
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(236233915 ^ 236216033)
                     );
 
-                // An empty infoList[9] falls back to showing only the Plist[8] and infoList[8]
-                // pair. Its value is still printed even when infoList[8] is empty.
-                if (infoList[9] != "")
+                // An empty values[9] falls back to showing only the labels[8] and values[8]
+                // pair. Its value is still printed even when values[8] is empty.
+                if (values[9] != "")
                 {
                     stringBuilder.Append(
                         StringLookup.ih4WVJWrA5(-1543920221 << 5 ^ 2134312610) +
-                        WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[8])) +
+                        WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[8])) +
                         StringLookup.ih4WVJWrA5(-1579754775 ^ -1579801657)
                         );
 
                     stringBuilder.Append(
                         StringLookup.ih4WVJWrA5(-1192190620 ^ -1192022106) +
-                        PersianCalendarHelper.FormatNumberText(infoList[8]) +
+                        PersianCalendarHelper.FormatNumberText(values[8]) +
                         StringLookup.ih4WVJWrA5(-1192190620 ^ -1192205238)
                         );
 
                     stringBuilder.Append(
                         StringLookup.ih4WVJWrA5(unchecked(2020658070 + 602214195) ^ -1672058869) +
-                        WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[9])) +
+                        WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[9])) +
                         StringLookup.ih4WVJWrA5(~314708306 ^ -314763389)
                         );
 
                     stringBuilder.Append(
                         StringLookup.ih4WVJWrA5(1557865319 ^ 1557696933) +
-                        PersianCalendarHelper.FormatNumberText(infoList[9]) +
+                        PersianCalendarHelper.FormatNumberText(values[9]) +
                         StringLookup.ih4WVJWrA5(1634455419 ^ 1634416213)
                         );
                 }
@@ -134,13 +134,13 @@ namespace Reporting
                 {
                     stringBuilder.Append(
                         StringLookup.ih4WVJWrA5(-514153156 ^ -514254850) +
-                        WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[8])) +
+                        WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[8])) +
                         StringLookup.ih4WVJWrA5(unchecked(-(1238957526)) ^ -1238893820)
                         );
 
                     stringBuilder.Append(
                         StringLookup.ih4WVJWrA5(-545548724 >> 6 ^ -8502255) +
-                        PersianCalendarHelper.FormatNumberText(infoList[8]) +
+                        PersianCalendarHelper.FormatNumberText(values[8]) +
                         StringLookup.ih4WVJWrA5(211998356 ^ -1761566886 ^ -1683836704)
                         );
 
@@ -150,19 +150,19 @@ namespace Reporting
                     );
             }
 
-            if (infoList[2] != "")
+            if (values[2] != "")
             {
                 stringBuilder.Append(
                      StringLookup.ih4WVJWrA5(-958856410 ^ -958793348)
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(unchecked(-1619027455 + -2054018017) ^ 621966562) +
-                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[2])) +
+                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[2])) +
                     StringLookup.ih4WVJWrA5((1080685735 << 4) ^ 111129438)
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(~-321799381 ^ 321777308) +
-                     PersianCalendarHelper.FormatNumberText(infoList[2]) +
+                     PersianCalendarHelper.FormatNumberText(values[2]) +
                     StringLookup.ih4WVJWrA5(unchecked(1896563031 - 681020020) ^ 1215516621)
                     );
                 stringBuilder.Append(
@@ -170,32 +170,32 @@ namespace Reporting
                     );
             }
 
-            // Only infoList[3] is tested, but this section also prints Plist[4] and infoList[4].
-            // An empty infoList[4] is therefore still printed whenever infoList[3] has text.
-            if (infoList[3] != "")
+            // Only values[3] is tested, but this section also prints labels[4] and values[4].
+            // An empty values[4] is therefore still printed whenever values[3] has text.
+            if (values[3] != "")
             {
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(unchecked(-806576571 - 1119142501) ^ -1925766726)
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5((1770544810 << 5) ^ 822634370) +
-                     WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[3])) +
+                     WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[3])) +
                     StringLookup.ih4WVJWrA5(-514153156 ^ -514171886)
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(1630362966 ^ 1630465940) +
-                     PersianCalendarHelper.FormatNumberText(infoList[3]) +
+                     PersianCalendarHelper.FormatNumberText(values[3]) +
                      StringLookup.ih4WVJWrA5(259677092 ^ 259695242)
                     );
 
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5((-1110849766 << 1) ^ 2073050358) +
-                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[4])) +
+                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[4])) +
                     StringLookup.ih4WVJWrA5(599820349 << 2 ^ -1895638566)
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(-585286019 ^ 967122888 ^ -457469065) +
-                     PersianCalendarHelper.FormatNumberText(infoList[4]) +
+                     PersianCalendarHelper.FormatNumberText(values[4]) +
                       StringLookup.ih4WVJWrA5(unchecked(-(1238957526)) ^ -1238893820)
                     );
                 stringBuilder.Append(
@@ -205,9 +205,9 @@ namespace Reporting
 
 
 
-            // The && stops infoList[10] from being read when the list has eight or fewer entries.
+            // The && stops values[10] from being read when the list has eight or fewer entries.
             // Without the Count test, short lists would throw at this line.
-            if (infoList.Count > 8 && infoList[10] != "")
+            if (values.Count > 8 && values[10] != "")
             {
                 stringBuilder.Append(
                    StringLookup.ih4WVJWrA5(262611214 ^ 262658900)
@@ -215,12 +215,12 @@ namespace Reporting
 
                 stringBuilder.Append(
                  StringLookup.ih4WVJWrA5(-514153156 ^ -514254850) +
-                 WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[10])) +
+                 WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[10])) +
                  StringLookup.ih4WVJWrA5((-709484036 >> 3) ^ -88720111)
                  );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5((-560981415 ^ -560746479)) +
-                     PersianCalendarHelper.FormatNumberText(infoList[10]) +
+                     PersianCalendarHelper.FormatNumberText(values[10]) +
                      StringLookup.ih4WVJWrA5(-1691988536 >> 6 ^ -26451943)
                     );
                 stringBuilder.Append(
@@ -228,19 +228,19 @@ namespace Reporting
                     );
             }
 
-            // This row (Plist[5] and infoList[5]) is always emitted, even when the value is empty.
-            // Unlike most values, infoList[5] is also wrapped with Fonts[3].
+            // This row (labels[5] and values[5]) is always emitted, even when the value is empty.
+            // Unlike most values, values[5] is also wrapped with Fonts[3].
             stringBuilder.Append(
                 StringLookup.ih4WVJWrA5(-384215600 ^ -384192630)
                 );
             stringBuilder.Append(
                 StringLookup.ih4WVJWrA5(-848685990 ^ -848713866) +
-                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[5])) +
+                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[5])) +
                 StringLookup.ih4WVJWrA5(unchecked(-(-1447488025)) ^ 1447433015)
                 );
             stringBuilder.Append(
                 StringLookup.ih4WVJWrA5(-585286019 ^ 967122888 ^ -457469229) +
-                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(infoList[5])) +
+                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(values[5])) +
                 StringLookup.ih4WVJWrA5(unchecked(-(-1899208479)) ^ 1899193905)
                 );
 
@@ -256,27 +256,27 @@ namespace Reporting
             // is always present.
             stringBuilder.Append(
                 StringLookup.ih4WVJWrA5((1080685735 << 4) ^ 110950864) +
-                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[6])) +
+                WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[6])) +
                 StringLookup.ih4WVJWrA5(1282032501 ^ 1282075861) +
-                PersianCalendarHelper.FormatNumberText(infoList[6]) +
+                PersianCalendarHelper.FormatNumberText(values[6]) +
                 StringLookup.ih4WVJWrA5(-848685990 ^ -848630412)
                 );
             stringBuilder.Append(
                  StringLookup.ih4WVJWrA5(-1824894930 ^ -1824871844)
                 );
 
-            // Before formatting, infoList[7] has one fixed substring replaced with another. The
-            // note section is skipped entirely when infoList[7] is empty.
-            if (infoList[7] != "")
+            // Before formatting, values[7] has one fixed substring replaced with another. The
+            // note section is skipped entirely when values[7] is empty.
+            if (values[7] != "")
             {
                 stringBuilder.Append(
                      StringLookup.ih4WVJWrA5(-529548214 ^ 437134599 ^ -94280937)
                      );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(-1202438737 ^ -1202221451) +
-                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(Plist[7])) +
+                    WrapTextWithFontNoExtra(Fonts[3], PersianCalendarHelper.FormatNumberText(labels[7])) +
                     StringLookup.ih4WVJWrA5(1270331091 ^ 1270290803) +
-                    PersianCalendarHelper.FormatNumberText(infoList[7].Replace(StringLookup.ih4WVJWrA5(-(-1899208479) ^ 1899182335), StringLookup.ih4WVJWrA5(-1367844514 ^ -1367826390))) +
+                    PersianCalendarHelper.FormatNumberText(values[7].Replace(StringLookup.ih4WVJWrA5(-(-1899208479) ^ 1899182335), StringLookup.ih4WVJWrA5(-1367844514 ^ -1367826390))) +
                     StringLookup.ih4WVJWrA5(-(1818679957) ^ -1818633147)
                     );
                 stringBuilder.Append(
@@ -300,24 +300,24 @@ namespace Reporting
             // SignCount and SignList.
             if (Display.FactorSign == 2)
             {
-                // num holds the fragment placed in the signature cell. It keeps this default
+                // signContent holds the fragment placed in the signature cell. It keeps this default
                 // unless the picture condition below replaces it.
-                string num = StringLookup.ih4WVJWrA5(1031111886 << 1 ^ 2062066478);
+                string signContent = StringLookup.ih4WVJWrA5(1031111886 << 1 ^ 2062066478);
 
-                // A signature picture is used only when FactorSignPic is 2 and PName lacks the
+                // A signature picture is used only when FactorSignPic is 2 and title lacks the
                 // tested substring. The picture's location is built from Spec.CurrentDirectory, so
                 // it depends on the working directory at print time.
-                if (Display.FactorSignPic == 2 && !PName.Contains(StringLookup.ih4WVJWrA5(-602194264 ^ -1539734099 ^ 2015433183)))
+                if (Display.FactorSignPic == 2 && !title.Contains(StringLookup.ih4WVJWrA5(-602194264 ^ -1539734099 ^ 2015433183)))
                 {
-                    num = StringLookup.ih4WVJWrA5(97376667 ^ 97416049) +
+                    signContent = StringLookup.ih4WVJWrA5(97376667 ^ 97416049) +
                         Spec.CurrentDirectory +
                         StringLookup.ih4WVJWrA5(-458151799 ^ -458062879);
                 }
 
-                // PName selects one of two signature layouts. In this branch, num follows the
-                // first signer. In the other branch, num follows the last signer of the first row.
-                if (PName.Contains(StringLookup.ih4WVJWrA5(-1130720371 ^ -1130809323)) ||
-                    PName.Contains(StringLookup.ih4WVJWrA5(unchecked(-1619027455 + -2054018017) ^ 621964680)))
+                // title selects one of two signature layouts. In this branch, signContent follows the
+                // first signer. In the other branch, signContent follows the last signer of the first row.
+                if (title.Contains(StringLookup.ih4WVJWrA5(-1130720371 ^ -1130809323)) ||
+                    title.Contains(StringLookup.ih4WVJWrA5(unchecked(-1619027455 + -2054018017) ^ 621964680)))
                 {
                     // SignList is read only at even indices 0, 2, 4 and 6. It must hold at least
                     // 2*SignCount-1 entries, for example 7 entries for SignCount 4. Any SignCount
@@ -329,7 +329,7 @@ namespace Reporting
                                 StringLookup.ih4WVJWrA5(-929584925 ^ -929817515) +
                                 WrapTextWithFontNoExtra(Fonts[3], Display.SignList[0]) +
                                 StringLookup.ih4WVJWrA5(-163864364 >> 6 ^ -2615305) +
-                                num +
+                                signContent +
                                 StringLookup.ih4WVJWrA5(819035104 ^ 819121778)
                             );
                     }
@@ -339,7 +339,7 @@ namespace Reporting
                               StringLookup.ih4WVJWrA5(-920909373 ^ -920666763) +
                              WrapTextWithFontNoExtra(Fonts[3], Display.SignList[0]) +
                              StringLookup.ih4WVJWrA5(-2016553500 ^ -2016596848) +
-                             num +
+                             signContent +
                              StringLookup.ih4WVJWrA5((398711541 >> 5) ^ 12429783) +
                               WrapTextWithFontNoExtra(Fonts[3], Display.SignList[2]) +
                               StringLookup.ih4WVJWrA5((-1444832474 + 426446147) ^ -1018231157)
@@ -353,7 +353,7 @@ namespace Reporting
                               StringLookup.ih4WVJWrA5(-602194264 ^ -1539734099 ^ 2015432627) +
                              WrapTextWithFontNoExtra(Fonts[3], Display.SignList[0]) +
                              StringLookup.ih4WVJWrA5(97376667 ^ 97329391) +
-                             num +
+                             signContent +
                              StringLookup.ih4WVJWrA5((-313875277 << 6) ^ 1386912704) +
                               WrapTextWithFontNoExtra(Fonts[3], Display.SignList[2]) +
                               StringLookup.ih4WVJWrA5(-1202438737 ^ -1202220211)
@@ -367,13 +367,13 @@ namespace Reporting
                     }
                     else if (Display.SignCount == 4)
                     {
-                        // With four signers, the layout is two rows of two. num appears only once,
+                        // With four signers, the layout is two rows of two. signContent appears only once,
                         // in the first row.
                         stringBuilder.Append(
                                 StringLookup.ih4WVJWrA5((-962328289 ^ -962085463)) +
                                 WrapTextWithFontNoExtra(Fonts[3], Display.SignList[0]) +
                                 StringLookup.ih4WVJWrA5(-1130720371 ^ -1130730759) +
-                                num +
+                                signContent +
                                 StringLookup.ih4WVJWrA5(-368004236 ^ -367852428) +
                                 WrapTextWithFontNoExtra(Fonts[3], Display.SignList[2]) +
                                 StringLookup.ih4WVJWrA5(-1315300542 ^ 972763259 ^ -2006809125)
@@ -396,13 +396,13 @@ namespace Reporting
                            StringLookup.ih4WVJWrA5((1894937474 + -1562724084) ^ 332306488) +
                            WrapTextWithFontNoExtra(Fonts[3], Display.SignList[0]) +
                            StringLookup.ih4WVJWrA5((1031111886 << 1) ^ 2062282984) +
-                            num +
+                            signContent +
                             StringLookup.ih4WVJWrA5(-1094573134 ^ -1094609376)
                         );
                     }
                     else if (Display.SignCount == 2)
                     {
-                        // In this layout num comes after SignList[2], not SignList[0], so the
+                        // In this layout signContent comes after SignList[2], not SignList[0], so the
                         // picture lands at the end of the first row.
                         stringBuilder.Append(
                               StringLookup.ih4WVJWrA5(-1917074654 ^ -1917290604) +
@@ -410,7 +410,7 @@ namespace Reporting
                              StringLookup.ih4WVJWrA5(819035104 ^ 819118632) +
                              WrapTextWithFontNoExtra(Fonts[3], Display.SignList[2]) +
                              StringLookup.ih4WVJWrA5(1372881527 ^ 1372879619) +
-                             num +
+                             signContent +
                              StringLookup.ih4WVJWrA5((901877744 << 2) ^ -687422078)
                            );
                     }
@@ -424,7 +424,7 @@ namespace Reporting
                               StringLookup.ih4WVJWrA5(-920909373 ^ -920670197) +
                               WrapTextWithFontNoExtra(Fonts[3], Display.SignList[2]) +
                               StringLookup.ih4WVJWrA5((-1096402292 << 1) ^ 2102168684) +
-                              num +
+                              signContent +
                               StringLookup.ih4WVJWrA5(unchecked(-1619027455 + -2054018017) ^ 621886562)
                             );
 
@@ -442,7 +442,7 @@ namespace Reporting
                             StringLookup.ih4WVJWrA5(unchecked(-1913044154 + -1042911364) ^ 1338772234) +
                             WrapTextWithFontNoExtra(Fonts[3], Display.SignList[2]) +
                             StringLookup.ih4WVJWrA5(1675812091 ^ 1675765135) +
-                            num +
+                            signContent +
                             StringLookup.ih4WVJWrA5(unchecked(-1619027455 + -2054018017) ^ 621886562)
                            );
 
@@ -466,22 +466,22 @@ namespace Reporting
             // line.
             if ((Display.Tel == 3 || Display.Address == 3))
             {
-                // infoS collects the phone line, the address line, or both, in that order. It is
+                // contactText collects the phone line, the address line, or both, in that order. It is
                 // then wrapped as one section, so the two always print together in one block.
-                string infoS = "";
+                string contactText = "";
 
                 // The phone text uses Fonts[1] and is number-formatted. The address below uses
                 // Fonts[2] and is passed through without number formatting.
                 if (Display.Tel == 3)
                 {
-                    infoS += (
+                    contactText += (
                     WrapTextWithFontNoExtra(Fonts[1], PersianCalendarHelper.FormatNumberText(Display.TelText)) +
                     StringLookup.ih4WVJWrA5((398711541 >> 5) ^ 12511139)
                     );
                 }
                 if (Display.Address == 3)
                 {
-                    infoS += (
+                    contactText += (
                         WrapTextWithFontNoExtra(Fonts[2], Display.AddressText) +
                         StringLookup.ih4WVJWrA5((-1110849766 << 1) ^ 2073261888)
                         );
@@ -492,7 +492,7 @@ namespace Reporting
                     );
                 stringBuilder.Append(
                     StringLookup.ih4WVJWrA5(-1579754775 ^ -1579848933) +
-                    infoS +
+                    contactText +
                      StringLookup.ih4WVJWrA5(unchecked(2020658070 + 602214195) ^ -1672141849)
                     );
 

@@ -91,7 +91,7 @@ namespace Reporting
             // adding or removing rows.
             builder.Append(StringTable.StringLookup.GetString(-96870236 >> 6 ^ -1565012));
             builder.Append(StringTable.StringLookup.GetString(-667575656 ^ -667589878));
-            return ((object)builder).ToString();
+            return builder.ToString();
         }
         /// <summary>
         /// Builds the invoice block. It uses the same font and size selection as BuildReportHeader,
@@ -168,7 +168,7 @@ namespace Reporting
             // Closes the info cell and table opened above, whichever optional parts were written.
             builder.Append(StringTable.StringLookup.GetString(-920909373 ^ -920850195));
             builder.Append(StringTable.StringLookup.GetString(1270331091 ^ 1270304577));
-            return ((object)builder).ToString();
+            return builder.ToString();
         }
         /// <summary>
         /// Returns an empty string for registered copies. Otherwise it builds a notice showing the
@@ -192,7 +192,7 @@ namespace Reporting
                 builder.Append(StringTable.StringLookup.GetString(259677092 ^ 259695062));
                 builder.Append(StringTable.StringLookup.GetString(unchecked(-645857343 - -585478121) ^ -60402394));
             }
-            return ((object)builder).ToString();
+            return builder.ToString();
         }
         /// <summary>
         /// The footer has no size choice. It always uses font slots 10 to 14 and LogoSizeFish, so
@@ -229,7 +229,7 @@ namespace Reporting
             builder.Append(StringTable.StringLookup.GetString(unchecked(-(-2105827888)) ^ 2105841808));
             builder.Append(StringTable.StringLookup.GetString(-667575656 ^ -667590058) + displayText + StringTable.StringLookup.GetString(128162586 ^ 128148020));
             builder.Append(StringTable.StringLookup.GetString(-529548214 ^ 437134599 ^ -94281505));
-            return ((object)builder).ToString();
+            return builder.ToString();
         }
     }
 }

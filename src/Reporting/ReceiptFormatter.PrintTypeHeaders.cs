@@ -13,15 +13,15 @@ namespace Reporting {
             // non-empty. A null tel, mobile or address throws on Trim, so callers pass empty
             // strings instead.
             if (tel.Trim() != "" && ValdaLor.Code.Utils.DisplayData.FactorTel == 2) {
-                text += tel.Trim() + (" - " + "Tel") + " - ";
+                text += tel.Trim() + " - Tel - ";
             }
 
             if (mobile.Trim() != "" && ValdaLor.Code.Utils.DisplayData.FactorMobile == 2) {
-                text += mobile.Trim() + (" - " + "Mobile") + " - ";
+                text += mobile.Trim() + " - Mobile - ";
             }
 
             if (address.Trim() != "" && ValdaLor.Code.Utils.DisplayData.FactorAddress == 2) {
-                text += address.Trim() + (" - " + "Address") + " - ";
+                text += address.Trim() + " - Address - ";
             }
 
             if (text != "") {
@@ -32,26 +32,21 @@ namespace Reporting {
                 text = text.Substring(0, text.Length - 3);
             }
 
-            string result;
             // Thermal titles never get the " Rpt" suffix. A4 and A5 titles get it only when at
             // least one contact part was included; otherwise the bare title is returned.
             if (printType == ValdaLor.Code.PrintTypes.Thermal) {
                 if (text == "") {
-                    result = title;
-                } else {
-                    result = title + (" " + "of") + " " + text;
+                    return title;
                 }
 
-                return result;
+                return title + " of " + text;
             }
 
             if (text == "") {
-                result = title;
-                return result;
+                return title;
             }
 
-            result = title + (" " + "of") + " " + text + " " + "Rpt";
-            return result;
+            return title + " of " + text + " Rpt";
         }
 
         /// <summary>
@@ -65,9 +60,9 @@ namespace Reporting {
             // uses 0–4, A5 uses 5–9 and Thermal uses 10–14. The configured list therefore needs at
             // least 15 entries.
             fonts = new System.Drawing.Font[5];
-            string text = "";
-            string text2 = "";
-            string text3 = "";
+            string titleWidth = "";
+            string logoSize = "";
+            string cellWidth = "";
 
             switch (printType) {
                 case ValdaLor.Code.PrintTypes.A4:
@@ -76,9 +71,9 @@ namespace Reporting {
                     fonts[2] = displayData.Fonts[2];
                     fonts[3] = displayData.Fonts[3];
                     fonts[4] = displayData.Fonts[4];
-                    text = "150";
-                    text2 = displayData.LogoSizeA4;
-                    text3 = "980px";
+                    titleWidth = "150";
+                    logoSize = displayData.LogoSizeA4;
+                    cellWidth = "980px";
                     break;
                 case ValdaLor.Code.PrintTypes.A5:
                     fonts[0] = displayData.Fonts[5];
@@ -86,9 +81,9 @@ namespace Reporting {
                     fonts[2] = displayData.Fonts[7];
                     fonts[3] = displayData.Fonts[8];
                     fonts[4] = displayData.Fonts[9];
-                    text = "110";
-                    text2 = displayData.LogoSizeA5;
-                    text3 = "630px";
+                    titleWidth = "110";
+                    logoSize = displayData.LogoSizeA5;
+                    cellWidth = "630px";
                     break;
                 // Thermal leaves the title width and column width empty, because the thermal
                 // branch below never writes the title row that uses them.
@@ -98,13 +93,13 @@ namespace Reporting {
                     fonts[2] = displayData.Fonts[12];
                     fonts[3] = displayData.Fonts[13];
                     fonts[4] = displayData.Fonts[14];
-                    text2 = displayData.LogoSizeFish;
+                    logoSize = displayData.LogoSizeFish;
                     break;
             }
 
             // The logo size is passed along with the fonts. For Thermal it comes from
             // LogoSizeFish.
-            string displayText = BuildDisplayText(fonts, text2);
+            string displayText = BuildDisplayText(fonts, logoSize);
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
             stringBuilder.Append("<html>");
             stringBuilder.Append("<head>");
@@ -114,20 +109,20 @@ namespace Reporting {
             if (printType == ValdaLor.Code.PrintTypes.Thermal) {
                 stringBuilder.Append("<style>.a{width:" + displayData.Line + "px;border-color:#666;border-collapse:collapse;}");
                 stringBuilder.Append(".a tr td{border-width:1px;padding:5px;border-style:solid;}");
-                stringBuilder.Append(".b{margin:0px;}.c{text-align:center;}.d{static ;}");
+                stringBuilder.Append(".b{margin:0px;}.c{titleWidth-align:center;}.d{static ;}");
                 stringBuilder.Append("@page{margin:0px;size:80mm auto;}</style>");
-                stringBuilder.Append("<style type='text/css' media='print'>@page { margin: 0 0 0 0; size: 80mm auto; margin-top: 0mm; margin-bottom: 0mm; margin-left: 0mm; margin-right: 0mm;}</style>");
+                stringBuilder.Append("<style type='titleWidth/css' media='print'>@page { margin: 0 0 0 0; size: 80mm auto; margin-top: 0mm; margin-bottom: 0mm; margin-left: 0mm; margin-right: 0mm;}</style>");
             } else {
                 stringBuilder.Append("<style>.h{border-color:#666;background-color:" + displayData.BackColorEven + ";border-collapse:collapse;}");
                 stringBuilder.Append(".i{border-color:#666;background-color:" + displayData.BackColorOdd + ";border-collapse:collapse;}");
                 stringBuilder.Append(".j{width:" + displayData.Line + "px;border-color:#666;border-collapse:collapse;}");
                 stringBuilder.Append(".e{static;}");
                 stringBuilder.Append(".l{padding: 0px 2px 0px 2px;}");
-                stringBuilder.Append(".g{padding:0px 5px 0px 0px;text-align:left;vertical-align:middle;}");
-                stringBuilder.Append(".b{margin:0px;}.c{text-align:center;}");
+                stringBuilder.Append(".g{padding:0px 5px 0px 0px;titleWidth-align:left;vertical-align:middle;}");
+                stringBuilder.Append(".b{margin:0px;}.c{titleWidth-align:center;}");
                 stringBuilder.Append(".m{height:9mm;padding:0px 1px 0px 1px;background-color:" + displayData.BackColorHeader + ";border-bottom-width:0px;}");
                 stringBuilder.Append(".n{height:9mm;padding:0px 1px 0px 1px;background-color:" + displayData.BackColorHeader + ";border-width:0px;}");
-                stringBuilder.Append(".o{padding:0px 5px 0px 0px;text-align:center;vertical-align:middle;background-color:" + displayData.BackColorTitle + ";}");
+                stringBuilder.Append(".o{padding:0px 5px 0px 0px;titleWidth-align:center;vertical-align:middle;background-color:" + displayData.BackColorTitle + ";}");
                 stringBuilder.Append(".p{height:9mm;padding:0px 1px 0px 1px;background-color:" + displayData.BackColorTitle + ";border-color:#666666;border-bottom-width:0px;}");
                 stringBuilder.Append(".q{padding:0px 0px 0px 5px!important;}");
                 stringBuilder.Append(".r{height:9mm;padding:0px 0px 0px 5px;background-color:" + displayData.BackColorHeader + ";border-width:0px;border-color:#666666;}");
@@ -142,19 +137,19 @@ namespace Reporting {
                 stringBuilder.Append("<table class='a'>");
                 stringBuilder.Append("<tr><td class='c'>" + displayText + "</td></tr>");
             } else {
-                // The label text depends only on PrintDateColor, and value 1 selects the Gregorian
+                // The label titleWidth depends only on PrintDateColor, and value 1 selects the Gregorian
                 // label. The date and time values themselves are appended only when PrintDate is
                 // 2.
-                string text4 = "Print Date Farsi";
+                string dateLabel = "Print Date Farsi";
 
                 if (displayData.PrintDateColor == 1) {
-                    text4 = "Print Date Gregorian";
+                    dateLabel = "Print Date Gregorian";
                 }
 
                 stringBuilder.Append("<table class='j'>");
-                stringBuilder.Append("<tr><td style='width:" + text3 + "'><div class='o' style='width:" + text + "mm'>" + ValdaLor.Code.Spec.SoftwareNameFaReport + "</div></td></tr>");
+                stringBuilder.Append("<tr><td style='width:" + cellWidth + "'><div class='o' style='width:" + titleWidth + "mm'>" + ValdaLor.Code.Spec.SoftwareNameFaReport + "</div></td></tr>");
                 stringBuilder.Append("<tr><td class='c'>" + displayText + "</td></tr>");
-                stringBuilder.Append("<tr><td style='width:" + text3 + "'><div class='i' style='width:" + text + "mm'>" + text4 + "</div>");
+                stringBuilder.Append("<tr><td style='width:" + cellWidth + "'><div class='i' style='width:" + titleWidth + "mm'>" + dateLabel + "</div>");
                 if (displayData.PrintDate == 2) {
                     // This div is never closed here; the closing td that follows ends it.
                     DateTime printTime = DateTime.Now;
@@ -169,23 +164,23 @@ namespace Reporting {
         }
 
         /// <summary>
-        /// The text value is a width in millimetres for each paper type: 700 for A4, 500 for A5 and
+        /// width is the width in millimetres for each paper type: 700 for A4, 500 for A5 and
         /// 240 for Thermal. It is written straight into the markup as "&lt;value&gt;mm" or passed
         /// to BuildSupportInfo.
         /// </summary>
         public static string BuildReportFooter(ValdaLor.Code.PrintTypes printType, System.Drawing.Font[] fonts) {
             ValdaLor.Code.DisplayInfo displayData = ValdaLor.Code.Utils.DisplayData;
             System.Text.StringBuilder stringBuilder = new System.Text.StringBuilder();
-            string text = "";
+            string width = "";
             switch (printType) {
                 case ValdaLor.Code.PrintTypes.A4:
-                    text = "700";
+                    width = "700";
                     break;
                 case ValdaLor.Code.PrintTypes.A5:
-                    text = "500";
+                    width = "500";
                     break;
                 case ValdaLor.Code.PrintTypes.Thermal:
-                    text = "240";
+                    width = "240";
                     break;
             }
 
@@ -194,30 +189,30 @@ namespace Reporting {
                 // by BuildContactLine applies to DisplayData.FactorTel and similar fields, which
                 // are separate settings.
                 if (displayData.Tel == 3 || displayData.Address == 3) {
-                    string text2 = "";
+                    string contactText = "";
                     if (displayData.Tel == 3) {
                         // fonts[1] styles the phone and fonts[2] styles the address, so the array
                         // passed in must hold at least three entries. Without the header's array
                         // this would throw.
-                        text2 = text2 + WrapTextWithFontNoExtra(fonts[1], PersianCalendarHelper.FormatNumberText(displayData.TelText)) + " - ";
+                        contactText = contactText + WrapTextWithFontNoExtra(fonts[1], PersianCalendarHelper.FormatNumberText(displayData.TelText)) + " - ";
                     }
 
                     if (displayData.Address == 3) {
-                        text2 = text2 + WrapTextWithFontNoExtra(fonts[2], displayData.AddressText) + "<br/>";
+                        contactText = contactText + WrapTextWithFontNoExtra(fonts[2], displayData.AddressText) + "<br/>";
                     }
 
                     stringBuilder.Append("<tr><td class='c'><div class='d b'>");
-                    stringBuilder.Append("<div class='k'>" + text2 + "</div>");
+                    stringBuilder.Append("<div class='k'>" + contactText + "</div>");
                     stringBuilder.Append("</div></td></tr>");
                 }
 
                 if (displayData.PrintDate == 2) {
-                    string text3 = "Print Date Farsi";
+                    string dateLabel = "Print Date Farsi";
                     if (displayData.PrintDateColor == 1) {
-                        text3 = "Print Date Gregorian";
+                        dateLabel = "Print Date Gregorian";
                     }
 
-                    stringBuilder.Append("<tr><td class='c'><div class='d b'><div class='k'>" + text3 + " " + text + "mm" + "</div>");
+                    stringBuilder.Append("<tr><td class='c'><div class='d b'><div class='k'>" + dateLabel + " " + width + "mm" + "</div>");
                     stringBuilder.Append("</div></td></tr><tr><td class='c'><div class='d b'>");
                     // The Thermal footer prints both a two-digit-year date and the
                     // display-formatted date for today, whereas the A4 and A5 header prints the
@@ -226,30 +221,30 @@ namespace Reporting {
                     stringBuilder.Append("</div></div></td></tr>");
                 }
 
-                stringBuilder.Append("<tr><td class='c'><div class='d'><div class='c k'>" + text + "mm</div>");
+                stringBuilder.Append("<tr><td class='c'><div class='d'><div class='c k'>" + width + "mm</div>");
                 stringBuilder.Append("<div class='b'>");
                 stringBuilder.Append("<div class='k'>" + ValdaLor.Code.Spec.SoftwareNameFaReport + "</div>");
                 stringBuilder.Append("</div>");
                 stringBuilder.Append("</div></td></tr>");
             } else {
                 if (displayData.Tel == 3 || displayData.Address == 3) {
-                    string text4 = "";
+                    string contactText = "";
                     if (displayData.Tel == 3) {
-                        text4 = text4 + WrapTextWithFontNoExtra(fonts[1], PersianCalendarHelper.FormatNumberText(displayData.TelText)) + " - ";
+                        contactText = contactText + WrapTextWithFontNoExtra(fonts[1], PersianCalendarHelper.FormatNumberText(displayData.TelText)) + " - ";
                     }
 
                     if (displayData.Address == 3) {
-                        text4 = text4 + WrapTextWithFontNoExtra(fonts[2], displayData.AddressText) + "<br/>";
+                        contactText = contactText + WrapTextWithFontNoExtra(fonts[2], displayData.AddressText) + "<br/>";
                     }
 
                     // A colspan of 10 lets the contact row span the report's data columns on A4
                     // and A5.
                     stringBuilder.Append("<tr><td colspan='10' class='c'><div class='d b'>");
-                    stringBuilder.Append("<div>" + text4 + "</div>");
+                    stringBuilder.Append("<div>" + contactText + "</div>");
                     stringBuilder.Append("</div></td></tr>");
                 }
 
-                stringBuilder.Append(BuildSupportInfo(text));
+                stringBuilder.Append(BuildSupportInfo(width));
             }
 
             // This closes the tbody and table opened by BuildReportHeader.

@@ -7,12 +7,12 @@ using Formatting;
 namespace Reporting {
     internal partial class ReceiptFormatter {
         /// <summary>
-        /// Builds the whole report page as one HTML string. qtnHn holds row labels and qtnEn the
+        /// Builds the whole report page as one HTML string. labels holds row labels and values the
         /// matching values, both indexed 0 to 7, or 0 to 10 when extended rows are present; qtnTn
-        /// and qtnPn are not read here. absPath is shown as the title and is also checked for
+        /// and qtnPn are not read here. title is shown at the top and is also checked for
         /// "Invoice" and "ServiceContract" to choose the signature layout.
         /// </summary>
-        public static string BuildPrintableReport(string absPath, List<string> qtnHn, List<string> qtnEn, List<string> qtnTn, List<string[]> qtnPn) {
+        public static string BuildPrintableReport(string title, List<string> labels, List<string> values, List<string> qtnTn, List<string[]> qtnPn) {
             ValdaLor.Code.DisplayInfo dispInfo = ValdaLor.Code.Utils.DisplayData;
             int moddedFishWidth = int.Parse(dispInfo.FishWidth);
             // Takes 6 off the configured width, for example a FishWidth of "80" becomes 74.
@@ -29,64 +29,64 @@ namespace Reporting {
             // around the "-ags@div@watermark-" marker, and whatever consumes the page must split
             // on that same pattern.
             page.Append("<div id='convertContainer' title=''><img class='watermark' src='" + moddedFishWidth + "-ags@div@watermark-" + FontToSizedString(fonts[4], moddedFishWidth) + "'/>");
-            page.Append("<hr style='margin-top:12px;margin-bottom:0px;' /><div class='centered'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(absPath)) + "</div>");
+            page.Append("<hr style='margin-top:12px;margin-bottom:0px;' /><div class='centered'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(title)) + "</div>");
             page.Append("<hr style='margin-top:0px;margin-bottom:5px;' />");
-            // Row 0 is printed only when its value is non-empty. Row 1 always prints, so qtnEn and
-            // qtnHn need at least 8 entries.
-            if ((qtnEn[0] != "")) {
-                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[0])) + "<br />");
-                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[0]) + "</b></div>");
+            // Row 0 is printed only when its value is non-empty. Row 1 always prints, so values and
+            // labels need at least 8 entries.
+            if ((values[0] != "")) {
+                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[0])) + "<br />");
+                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[0]) + "</b></div>");
                 page.Append("<div class='centered'></div><br /><hr />");
             }
-            page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[1])) + "<br />");
-            page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[1]) + "</b></div>");
+            page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[1])) + "<br />");
+            page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[1]) + "</b></div>");
             page.Append("<div class='centered'></div>");
             // Indexes 8, 9 and 10 are read once the count is above 8, so an extended list must
             // have at least 11 entries or these reads throw.
-            if ((qtnEn.Count > 8)) {
-                if ((qtnEn[8] != "")) {
-                    page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[8])) + "<br />");
-                    page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[8]) + "</b></div>");
+            if ((values.Count > 8)) {
+                if ((values[8] != "")) {
+                    page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[8])) + "<br />");
+                    page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[8]) + "</b></div>");
                     page.Append("<hr />");
                 }
-                if ((qtnEn[9] != "")) {
-                    page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[9])) + "<br />");
-                    page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[9]) + "</b></div>");
+                if ((values[9] != "")) {
+                    page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[9])) + "<br />");
+                    page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[9]) + "</b></div>");
                     page.Append("<hr />");
                 }
             }
-            if ((qtnEn[2] != "")) {
-                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[2])) + PersianCalendarHelper.FormatNumberText(qtnEn[2]) + "</div>");
+            if ((values[2] != "")) {
+                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[2])) + PersianCalendarHelper.FormatNumberText(values[2]) + "</div>");
                 page.Append("<br />");
             }
-            if ((qtnEn[3] != "")) {
-                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[3])) + "<br />");
-                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[3]) + "</b></div>");
+            if ((values[3] != "")) {
+                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[3])) + "<br />");
+                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[3]) + "</b></div>");
                 page.Append("<div class='centered'></div><br /><hr />");
                 // Rows 3 and 4 print as a pair, and only row 3's value decides whether either of
                 // them appears.
-                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[4])) + "<br />");
-                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[4]) + "</b></div>");
+                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[4])) + "<br />");
+                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[4]) + "</b></div>");
                 page.Append("<div class='centered'></div><br /><hr />");
             }
-            if ((qtnEn.Count > 8)) {
-                if (qtnEn[10] != "") {
-                    page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[10])) + "<br />");
-                    page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[10]) + "</b></div>");
+            if ((values.Count > 8)) {
+                if (values[10] != "") {
+                    page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[10])) + "<br />");
+                    page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[10]) + "</b></div>");
                     page.Append("<hr />");
                 }
             }
-            page.Append("<br /><br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[5])) + "<br />");
+            page.Append("<br /><br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[5])) + "<br />");
             // Unlike the other values, the row 5 value is wrapped in the label font.
-            page.Append("<b style='font-size:9pt;direction:ltr;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnEn[5])) + "</b></div>");
+            page.Append("<b style='font-size:9pt;direction:ltr;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(values[5])) + "</b></div>");
             page.Append("<div class='centered'></div>");
-            page.Append("<br /><br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[6])) + "<br />");
-            page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[6]) + "</b></div>");
+            page.Append("<br /><br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[6])) + "<br />");
+            page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[6]) + "</b></div>");
             page.Append("<hr />");
-            if ((qtnEn[7] != "")) {
-                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(qtnHn[7])) + "<br />");
+            if ((values[7] != "")) {
+                page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], PersianCalendarHelper.FormatNumberText(labels[7])) + "<br />");
                 // Underscores in the row 7 value become line breaks.
-                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(qtnEn[7].Replace("_", "\r\n")) + "</b></div>");
+                page.Append("<b style='font-size:9pt;direction:ltr;'>" + PersianCalendarHelper.FormatNumberText(values[7].Replace("_", "\r\n")) + "</b></div>");
                 page.Append("<hr />");
             }
             if ((dispInfo.FactorConstDesc == 2)) {
@@ -96,50 +96,50 @@ namespace Reporting {
                 }
             }
             if ((dispInfo.FactorSign == 2)) {
-                string watermarked = "<b style='font-size:9pt;color:gray;'>";
+                string signContent = "<b style='font-size:9pt;color:gray;'>";
                 // The signature image replaces the grey bold opening tag but is still followed by
                 // the closing "</b>" added below. Service contracts never get the image.
                 if (((dispInfo.FactorSignPic == 2)
-                            && !absPath.Contains("ServiceContract"))) {
+                            && !title.Contains("ServiceContract"))) {
                     // The image width is 40% of the adjusted width, for example 74 * 0.4 = 29.6.
                     // This uses the current culture's decimal separator.
-                    watermarked = ("<img class='watermark' src='" + ((moddedFishWidth * 0.4).ToString() + ("-ags@div@watermarkSign-" + (ValdaLor.Code.Spec.CurrentDirectory + "Temp/silverlogo.gif'/>"))));
+                    signContent = ("<img class='watermark' src='" + ((moddedFishWidth * 0.4).ToString() + ("-ags@div@watermarkSign-" + (ValdaLor.Code.Spec.CurrentDirectory + "Temp/silverlogo.gif'/>"))));
                 }
                 // Invoices and service contracts put the image under the first name. Other reports
                 // put it under the second name when there are two or more.
-                if ((absPath.Contains("Invoice")
-                            || absPath.Contains("ServiceContract"))) {
+                if ((title.Contains("Invoice")
+                            || title.Contains("ServiceContract"))) {
                     if ((dispInfo.SignCount == 1)) {
                         // SignList is read at even indexes 0, 2, 4 and 6 only, so for SignCount n
                         // it needs at least 2n - 1 entries. Any SignCount outside 1 to 4 prints no
                         // signature block.
                         page.Append("<br />" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0])
-                                        + ("<br />" + (watermarked + "</b><br /><br /><br />")));
+                                        + ("<br />" + (signContent + "</b><br /><br /><br />")));
                     } else if ((dispInfo.SignCount == 2)) {
                         page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0])
-                                        + ("<br />" + (watermarked + ("</b></div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + "</div><div class='centered'></div><br />")))));
+                                        + ("<br />" + (signContent + ("</b></div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + "</div><div class='centered'></div><br />")))));
                     } else if ((dispInfo.SignCount == 3)) {
                         page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0])
-                                        + ("<br />" + (watermarked + ("</b></div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + "</div><div class='centered'></div><br />")))));
+                                        + ("<br />" + (signContent + ("</b></div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + "</div><div class='centered'></div><br />")))));
                         page.Append("<div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[4]) + "</div><div class='centered'></div><br />");
                     } else if ((dispInfo.SignCount == 4)) {
                         page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0])
-                                        + ("<br />" + (watermarked + ("</b></div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + "</div><div class='centered'></div><br />")))));
+                                        + ("<br />" + (signContent + ("</b></div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + "</div><div class='centered'></div><br />")))));
                         page.Append("<div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[4])
                                         + ("</div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[6]) + "</div><div class='centered'></div><br />")));
                     }
                 } else if ((dispInfo.SignCount == 1)) {
-                    page.Append("<br />" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0]) + ("<br />" + (watermarked + "</b><br /><br /><br />")));
+                    page.Append("<br />" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0]) + ("<br />" + (signContent + "</b><br /><br /><br />")));
                 } else if ((dispInfo.SignCount == 2)) {
                     page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0]) + ("</div><div style='float:left;'>"
-                                    + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + ("<br />" + (watermarked + "</b></div><div class='centered'></div><br />")))));
+                                    + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + ("<br />" + (signContent + "</b></div><div class='centered'></div><br />")))));
                 } else if ((dispInfo.SignCount == 3)) {
                     page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0]) + ("</div><div style='float:left;'>"
-                                    + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + ("<br />" + (watermarked + "</b></div><div class='centered'></div><br />")))));
+                                    + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + ("<br />" + (signContent + "</b></div><div class='centered'></div><br />")))));
                     page.Append("<div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[4]) + "</div><div class='centered'></div><br />");
                 } else if ((dispInfo.SignCount == 4)) {
                     page.Append("<br /><div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[0]) + ("</div><div style='float:left;'>"
-                                    + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + ("<br />" + (watermarked + "</b></div><div class='centered'></div><br />")))));
+                                    + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[2]) + ("<br />" + (signContent + "</b></div><div class='centered'></div><br />")))));
                     page.Append("<div style='float:right;'>" + WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[4])
                                     + ("</div><div style='float:left;'>" + (WrapTextWithFontNoExtra(fonts[3], dispInfo.SignList[6]) + "</div><div class='centered'></div><br />")));
                 }

@@ -11,7 +11,6 @@ namespace Reporting
 {
     partial class ReceiptFormatter    
     {
-        // Methods 
         private static string BuildDisplayText(Font[] fonts, string logoValue)
         {
             // Name, Logo, Tel and Address are mode codes. In this method, 2 means "print in the
@@ -289,9 +288,9 @@ namespace Reporting
         /// <summary>
         /// This is the same as FormatTableWithExtras with no sub-header row.
         /// </summary>
-        public static string FormatTable(string title, List<string> headers, List<string[]> rows, string[] footer, bool headerFlag)
+        public static string FormatTable(string title, List<string> headers, List<string[]> rows, string[] footer, bool isA4)
         {
-            return FormatTableWithExtras(title, headers, rows, footer, headerFlag, null);
+            return FormatTableWithExtras(title, headers, rows, footer, isA4, null);
         }
 
         /// <summary>
@@ -299,7 +298,7 @@ namespace Reporting
         /// rows, optional summary row, footer contacts and support info. headers.Count sets the
         /// column count used by every spanning cell.
         /// </summary>
-        public static string FormatTableWithExtras(string title, List<string> headers, List<string[]> rows, string[] footer, bool headerFlag, string[] subHeader)
+        public static string FormatTableWithExtras(string title, List<string> headers, List<string[]> rows, string[] footer, bool isA4, string[] subHeader)
         {
             Code.DisplayInfo dataInfo = Code.Utils.DisplayData;
             StringBuilder builder = new StringBuilder();
@@ -308,7 +307,7 @@ namespace Reporting
             // BuildReportHeader fills fonts and supportKey as out values. Font index 3 is used for
             // table text and index 4 is passed to FontToString, so the array needs at least five
             // entries.
-            builder.Append(BuildReportHeader(headerFlag, out fonts, out supportKey));
+            builder.Append(BuildReportHeader(isA4, out fonts, out supportKey));
             int count = headers.Count;
             builder.Append(
                 StringLookup.ih4WVJWrA5(unchecked(-(1238957526)) ^ -1238893670) 

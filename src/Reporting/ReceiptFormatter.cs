@@ -112,12 +112,11 @@ namespace Reporting
         public static System.Drawing.Font ParseFont(string text)
         {
             System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.InvariantCulture;
-            string value = text;
-            if (value == null)
+            if (text == null)
             {
                 return null;
             }
-            string trimmed = value.Trim();
+            string trimmed = text.Trim();
             if (trimmed.Length == 0)
             {
                 return null;
@@ -251,7 +250,7 @@ namespace Reporting
             return new System.Drawing.Font(fontName, fontSize, fontStyle, unit);
         }
 
-        private static string GetClosingMarkup()
+        private static string GetLineBreakMarkup()
         {
             return "<br>";
         }
@@ -261,7 +260,7 @@ namespace Reporting
         /// size. Landscape uses Fonts 5–9, the A5 logo size and fixed millimetre padding.
         /// display.Fonts therefore needs at least 10 entries.
         /// </summary>
-        public static string BuildReportHeader2(bool portrait, out System.Drawing.Font[] fonts, out string pageStyle)
+        public static string BuildPageHeader(bool portrait, out System.Drawing.Font[] fonts, out string pageStyle)
         {
             ValdaLor.Code.DisplayInfo display = ValdaLor.Code.Utils.DisplayData;
             fonts = new System.Drawing.Font[5];
@@ -320,7 +319,7 @@ namespace Reporting
                 dateTag = "span";
             }
             html.Append("<div class=\"page\">");
-            html.Append(GetClosingMarkup());
+            html.Append(GetLineBreakMarkup());
             html.Append("<div class=\"header\">");
             html.Append("<div class=\"header-logo\">");
             html.Append("<div class=\"header-info\" style=\"" + padding + "\">" + title + " " + ValdaLor.Code.Spec.SoftwareNameFaReport + "</div>");
@@ -342,7 +341,7 @@ namespace Reporting
 
         /// <summary>
         /// Returns only the style sheet. The fonts and the class name follow the same portrait and
-        /// landscape choice as BuildReportHeader2. The landscape class value holds two class names.
+        /// landscape choice as BuildPageHeader. The landscape class value holds two class names.
         /// </summary>
         public static string BuildColorStyleSheet(bool portrait, out System.Drawing.Font[] fonts, out string cssClass)
         {
