@@ -79,7 +79,7 @@ namespace DataAccess
         /// </summary>
         public static bool CheckRecordExists(string table, string field, string value, string field2, string value2, string field3, string value3, string excludeField, int excludeId, bool keepOpen)
         {
-            bool flag = false;
+            bool exists = false;
             string cmdText = "select * from " + table + " where " + field + " = @" + field;
             // The second condition is used only when both its name and its value are non-null. The
             // same test guards its parameter below, so placeholders and parameters stay in step.
@@ -119,7 +119,7 @@ namespace DataAccess
                 OleDbDataReader reader = command.ExecuteReader();
                 if (reader.HasRows)
                 {
-                    flag = true;
+                    exists = true;
                 }
                 reader.Close();
             }
@@ -130,7 +130,7 @@ namespace DataAccess
                     ServerConnection.Close();
                 }
             }
-            return flag;
+            return exists;
         }
 
         public static bool HasRecord(string table, string field, string value, string field2, string value2, string excludeField, int excludeId)
@@ -153,7 +153,7 @@ namespace DataAccess
         /// </summary>
         public static bool QueryRecordExists(string table, string field, string value, string field2, string value2, string field3, string value3, string excludeField, int excludeId, bool keepOpen)
         {
-            bool flag = false;
+            bool exists = false;
             string cmdText = "select * from " + table + " where " + field + " = @" + field;
             if ((field2 != null) && (value2 != null))
             {
@@ -186,7 +186,7 @@ namespace DataAccess
                 OleDbDataReader reader = command.ExecuteReader();
                 if (reader.HasRows)
                 {
-                    flag = true;
+                    exists = true;
                 }
                 reader.Close();
             }
@@ -197,7 +197,7 @@ namespace DataAccess
                     ServerConnection.Close();
                 }
             }
-            return flag;
+            return exists;
         }
 
         private static void AddParameter(OleDbCommand command, DBQueryField field)
@@ -284,9 +284,9 @@ namespace DataAccess
                 }
             }
             OleDbCommand command = new OleDbCommand(string.Concat(new object[] { "insert into ", table, " (", columns.Substring(2), ") Values (", values.Substring(2), ")" }), ServerConnection);
-            foreach (DBQueryField field2 in fields)
+            foreach (DBQueryField field in fields)
             {
-                AddParameter(command, field2);
+                AddParameter(command, field);
             }
             command.ExecuteNonQuery();
         }
@@ -353,7 +353,7 @@ namespace DataAccess
         /// Deletes the rows matching every condition, joined with "and", and returns how many were
         /// deleted. Conditions must not be empty, or Substring(4) throws.
         /// </summary>
-        public static int UpdateTableRecord(string table, List<DBQueryField> conditions)
+        public static int DeleteRecords(string table, List<DBQueryField> conditions)
         {
             string where = "";
             foreach (DBQueryField field in conditions)
@@ -363,9 +363,9 @@ namespace DataAccess
             string cmdText = "delete from " + table + " Where " + where.Substring(4);
             Utils.OpenConnection();
             OleDbCommand command = new OleDbCommand(cmdText, ServerConnection);
-            foreach (DBQueryField field2 in conditions)
+            foreach (DBQueryField field in conditions)
             {
-                AddParameter(command, field2);
+                AddParameter(command, field);
             }
             int affected = command.ExecuteNonQuery();
             ServerConnection.Close();
@@ -606,7 +606,7 @@ namespace DataAccess
             return true;
         }
 
-        public static string ReadSingleString()
+        public static string ReadNetVersion()
         {
             Utils.OpenConnection();
             OleDbCommand command = new OleDbCommand("select NetVer from Syst", ServerConnection);
@@ -744,7 +744,7 @@ namespace DataAccess
             return SMSSections.Pay;
         }
 
-        public static bool InsertAndCheck(string table, string goodsId, int orderNo)
+        public static bool HasGoodsInOrder(string table, string goodsId, int orderNo)
         {
             // Keeps the previous connection state so it can be restored afterwards, leaving an
             // already open connection open.
