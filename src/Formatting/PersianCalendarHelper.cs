@@ -29,7 +29,7 @@ namespace Formatting
 			string month = pcalender.GetMonth(date).ToString();
 			string day = pcalender.GetDayOfMonth(date).ToString();
 
-			return day + "/" + TensDigitsToWords(month) + "/" + year;
+			return day + "/" + GetPersianMonthName(month) + "/" + year;
 		}
 
 		public static string FormatPersianDateNumeric(DateTime date)
@@ -55,7 +55,7 @@ namespace Formatting
 		public static string SpellHundredsNumber(int num)
 		{
 			int lenNum = num / 100;
-			return ConvertTwoDigitsToWords(((int)(num % 100)).ToString()) + "/" + lenNum.ToString();
+			return ConvertTwoDigitsToWords((num % 100).ToString()) + "/" + lenNum.ToString();
 		}
 
 		/// <summary>
@@ -65,7 +65,7 @@ namespace Formatting
 		public static string SpellTensNumber(int num)
 		{
 			int lenNum = num / 10;
-			return UnitDigitToWords(((int)(num % 10)).ToString()) + "/" + lenNum.ToString();
+			return UnitDigitToWords((num % 10).ToString()) + "/" + lenNum.ToString();
 		}
 
 		/// <summary>
@@ -75,7 +75,7 @@ namespace Formatting
 		public static string SpellHundredsWithTens(int num)
 		{
 			int lenNum = num / 100;
-			return TensDigitsToWords(((int)(num % 100)).ToString()) + "/" + lenNum.ToString();
+			return GetPersianMonthName((num % 100).ToString()) + "/" + lenNum.ToString();
 		}
 
 		/// <summary>
@@ -84,7 +84,7 @@ namespace Formatting
 		public static string SpellTensWithUnits(int num)
 		{
 			int lenNum = num / 10;
-			return HundredsDigitToWords(((int)(num % 10)).ToString()) + "/" + lenNum.ToString();
+			return DigitToOrdinal((num % 10).ToString()) + "/" + lenNum.ToString();
 		}
 
 		/// <summary>
@@ -166,7 +166,7 @@ namespace Formatting
 			return Return;
 		}
 
-		public static string HundredsDigitToWords(string num)
+		public static string DigitToOrdinal(string num)
 		{
 			string Return = "";
 			switch (num)
@@ -191,7 +191,7 @@ namespace Formatting
 		/// این فانکشن فارسی حروف همه ماه های شمسی را باز می گرداند
 		/// </summary>
 		/// <param name="month">شماره یک ماه</param>
-		public static string TensDigitsToWords(string month)
+		public static string GetPersianMonthName(string month)
 		{
 			if (month == "1" || month == "01")
 				return "فروردین";
@@ -416,7 +416,7 @@ namespace Formatting
 			string day = pcalender.GetDayOfMonth(date).ToString();
 			year = ConvertNumberToWords(year).Replace("14", "۱۴");
 			day = ConvertNumberToWords(day);
-			month = TensDigitsToWords(month);
+			month = GetPersianMonthName(month);
 
 			return day + "/" + month + "/" + year;
 		}
@@ -501,10 +501,10 @@ namespace Formatting
 		}
 
 		/// <summary>
-		/// Despite its name, this maps a single hundreds digit to its Persian word. "0", and
-		/// anything unmatched, gives an empty string.
+		/// Maps a single hundreds digit to its Persian word. "0", and anything unmatched, gives an
+		/// empty string.
 		/// </summary>
-		public static string PersianMonthNameToCode(string Str)
+		public static string HundredsDigitToWords(string Str)
 		{
 			string Return = "";
 			switch (Str)
@@ -780,7 +780,7 @@ namespace Formatting
 			string strtext = "";
 			if (str.Substring(1, 2) != "00" && str.Substring(0, 1) != "0")
 				strtext = " و ";
-			return PersianMonthNameToCode(str.Substring(0, 1)) + strtext + ConvertNumberGroupToWords(str.Substring(1, 2));
+			return HundredsDigitToWords(str.Substring(0, 1)) + strtext + ConvertNumberGroupToWords(str.Substring(1, 2));
 		}
 
 		public static string ConvertNumberToWords(string AmountString)
@@ -839,7 +839,7 @@ namespace Formatting
 			// Decimal places (a negative FormatMoney) keep the fraction for DecimalPart below.
 			if (DisplayData.FormatMoney >= 0)
 				Amount = (long)Math.Round(Amount);
-			long Amount2;
+			long WholeAmount;
 			string Str = "";
 			int DecimalPlace = DisplayData.FormatMoney;
 			if (Amount < 0)
@@ -849,10 +849,10 @@ namespace Formatting
 			}
 			if (DecimalPlace < 0)
 			{
-				Amount2 = (long)(Math.Floor(Amount));
+				WholeAmount = (long)(Math.Floor(Amount));
 				long DecimalPart = (long)(Math.Round((Amount - Math.Floor(Amount)) * Math.Pow(10, DecimalPlace * -1), 0));
 				while (DecimalPart % 10 == 0 && DecimalPart != 0) { DecimalPart = DecimalPart / 10; DecimalPlace = DecimalPlace + 1; }
-				Str = Str + ConvertNumberToWords(Amount2.ToString());
+				Str = Str + ConvertNumberToWords(WholeAmount.ToString());
 				if (DecimalPart > 0)
 				{
 					Str = Str + " و " + ConvertNumberToWords(DecimalPart.ToString());
@@ -879,8 +879,8 @@ namespace Formatting
 			}
 			else
 			{
-				Amount2 = (long)(Math.Round(Amount / Math.Pow(10, DecimalPlace), 0) * Math.Pow(10, DecimalPlace));
-				Str = Str + ConvertNumberToWords(Amount2.ToString());
+				WholeAmount = (long)(Math.Round(Amount / Math.Pow(10, DecimalPlace), 0) * Math.Pow(10, DecimalPlace));
+				Str = Str + ConvertNumberToWords(WholeAmount.ToString());
 			}
 
 			return Str;
@@ -965,8 +965,7 @@ namespace Formatting
 		public static int GetPersianYear(DateTime date)
 		{
 			PersianCalendar theCalendar = new PersianCalendar();
-			int year = theCalendar.GetYear(date);
-			return year;
+			return theCalendar.GetYear(date);
 		}
 
 		public static int GetPersianMonth(DateTime date)

@@ -12,10 +12,10 @@ namespace Transliteration
     class TextDateConverter
     {
         /// <summary>
-        /// Maps a single character to its word. Both the first branch and any unmatched input give
+        /// Maps a single hundreds digit to its word. Both the first branch and any unmatched input give
         /// an empty string, so callers cannot tell an unknown character from the empty case.
         /// </summary>
-        public string MapSingleLetter(string input)
+        public string HundredsDigitToWords(string input)
         {
             string result="";
             if (input == StringTable.StringLookup.GetString(1630362966 ^ 1630395336))
@@ -70,7 +70,7 @@ namespace Transliteration
         /// and any input longer than two characters, falls to the final else and returns an empty
         /// string. Because the comparisons use ==, matching is ordinal and case-sensitive.
         /// </summary>
-        public string TransliterateTwoLetters(string input)
+        public string TwoDigitsToWords(string input)
         {
             string result = "";
             // Empty input returns an empty string before the padding step, so it never reaches the
@@ -495,12 +495,12 @@ namespace Transliteration
             
         }
         /// <summary>
-        /// Spells out a three-digit group: the hundreds digit goes through MapSingleLetter and the
-        /// last two digits through TransliterateTwoLetters. Input of length 1 or 2 is padded on the
+        /// Spells out a three-digit group: the hundreds digit goes through HundredsDigitToWords and the
+        /// last two digits through TwoDigitsToWords. Input of length 1 or 2 is padded on the
         /// left to three. Input longer than three is not rejected. Only characters 0 to 2 are read,
         /// and the rest are ignored.
         /// </summary>
-        public string TransliterateThreeLetters(string input)
+        public string ThreeDigitsToWords(string input)
         {
             if (input.Length == 0)
             {
@@ -526,7 +526,7 @@ namespace Transliteration
                 {
                     result = StringTable.StringLookup.GetString(1634455419 ^ 1634407129);
                 }
-                return MapSingleLetter(input.Substring(0, 1)) + result + TransliterateTwoLetters(input.Substring(1, 2));
+                return HundredsDigitToWords(input.Substring(0, 1)) + result + TwoDigitsToWords(input.Substring(1, 2));
             }
             return "";
         }
@@ -535,7 +535,7 @@ namespace Transliteration
         /// groups. Each non-empty group is followed by its scale word from the table. A null input
         /// throws on the Length check.
         /// </summary>
-        public string TransliterateNumberText(string input)
+        public string NumberToWords(string input)
         {
             string result = "";
             // Empty input returns its own table string rather than an empty result.
@@ -615,7 +615,7 @@ namespace Transliteration
             // empty-group value.
             if (input.Substring(0, 3) != StringTable.StringLookup.GetString(unchecked(-1172604777 - 1397305812) ^ 1725134011))
             {
-                result = result + TransliterateThreeLetters(input.Substring(0, 3)) + StringTable.StringLookup.GetString(~-268296001 ^ 268233968);
+                result = result + ThreeDigitsToWords(input.Substring(0, 3)) + StringTable.StringLookup.GetString(~-268296001 ^ 268233968);
                 // The joining word is added only if something non-empty follows. The rest of the
                 // string (offset 3, length 12) must differ from its empty value, and so must the
                 // next group.
@@ -628,7 +628,7 @@ namespace Transliteration
             // appends a scale word, so a higher group with nothing beneath it keeps its wording.
             if (input.Substring(3, 3) != StringTable.StringLookup.GetString(-1354925913 ^ -1355003169))
             {
-                result = result + TransliterateThreeLetters(input.Substring(3, 3)) + StringTable.StringLookup.GetString(602295913 ^ 602373551);
+                result = result + ThreeDigitsToWords(input.Substring(3, 3)) + StringTable.StringLookup.GetString(602295913 ^ 602373551);
                 // Substring(6, 9) covers everything below this group, and a connector is appended
                 // only when some lower digit is present.
                 if (input.Substring(6, 9) != StringTable.StringLookup.GetString(unchecked(-524828911 + -901011883) ^ -1425910152))
@@ -645,7 +645,7 @@ namespace Transliteration
             // 6).
             if (input.Substring(6, 3) != StringTable.StringLookup.GetString(1591458834 << 3 ^ -153300248))
             {
-                result = result + TransliterateThreeLetters(input.Substring(6, 3)) + StringTable.StringLookup.GetString(-712303697 << 4 ^ 1487964418);
+                result = result + ThreeDigitsToWords(input.Substring(6, 3)) + StringTable.StringLookup.GetString(-712303697 << 4 ^ 1487964418);
                 if (input.Substring(9, 6) != StringTable.StringLookup.GetString(-1950072872 ^ -1950020478))
                 {
                     result = result + StringTable.StringLookup.GetString(1009264865 >> 4 ^ 63156528);
@@ -654,7 +654,7 @@ namespace Transliteration
             // Offset 9 group. Only the last group (offset 12) decides whether a connector follows.
             if (input.Substring(9, 3) != StringTable.StringLookup.GetString(unchecked(-(1818679957)) ^ -1818749165))
             {
-                result = result + TransliterateThreeLetters(input.Substring(9, 3)) + StringTable.StringLookup.GetString(-1202438737 ^ -1202385377);
+                result = result + ThreeDigitsToWords(input.Substring(9, 3)) + StringTable.StringLookup.GetString(-1202438737 ^ -1202385377);
                 if ((input.Substring(12, 3) != StringTable.StringLookup.GetString(198223183 ^ 198285111)))
                 {
                     result = result + StringTable.StringLookup.GetString(602295913 ^ 602373591);
@@ -663,7 +663,7 @@ namespace Transliteration
             // The lowest group carries no scale word and no connector.
             if (input.Substring(12, 3) != StringTable.StringLookup.GetString(114088075 ^ 114158323))
             {
-                result = result + TransliterateThreeLetters(input.Substring(12, 3));
+                result = result + ThreeDigitsToWords(input.Substring(12, 3));
             }
 
             // The trailing check cuts exactly two characters, so the suffix string it compares
@@ -679,7 +679,7 @@ namespace Transliteration
         /// recognised, and anything else, including an unpadded "5", returns the final fallback
         /// string instead of throwing.
         /// </summary>
-        public string MapDigitPair(string input)
+        public string MonthName(string input)
         {
             if (input == StringTable.StringLookup.GetString(-712303697 << 4 ^ 1488005462))
             {
@@ -746,7 +746,7 @@ namespace Transliteration
             // separator(7), day(8-9). The separator characters are never checked. Any
             // ten-character string is sliced the same way, and a one-digit month or day has to be
             // zero-padded by the caller to keep these offsets valid.
-            string result = TransliterateNumberText(input.Substring(8, 2)) + StringTable.StringLookup.GetString(-1627071229 ^ -1627098461) + MapDigitPair(input.Substring(5, 2)) + StringTable.StringLookup.GetString(-740307672 ^ -740334968) + TransliterateNumberText(input.Substring(2, 2));
+            string result = NumberToWords(input.Substring(8, 2)) + StringTable.StringLookup.GetString(-1627071229 ^ -1627098461) + MonthName(input.Substring(5, 2)) + StringTable.StringLookup.GetString(-740307672 ^ -740334968) + NumberToWords(input.Substring(2, 2));
             // The four-digit year is parsed only to choose the form. Years above 1399 are spelled
             // out in full from all four digits, and earlier years from their last two digits only.
             // For example, "1402/05/17" uses "1402" and "1398/05/17" uses "98". int.Parse throws
@@ -755,7 +755,7 @@ namespace Transliteration
             // error text.
             if (int.Parse(input.Substring(0, 4)) > 1399)
             {
-                result = TransliterateNumberText(input.Substring(8, 2)) + StringTable.StringLookup.GetString(~-268296001 ^ 268267744) + MapDigitPair(input.Substring(5, 2)) + StringTable.StringLookup.GetString(unchecked(-(-1146267432)) ^ 1146226824) + TransliterateNumberText(input.Substring(0, 4));
+                result = NumberToWords(input.Substring(8, 2)) + StringTable.StringLookup.GetString(~-268296001 ^ 268267744) + MonthName(input.Substring(5, 2)) + StringTable.StringLookup.GetString(unchecked(-(-1146267432)) ^ 1146226824) + NumberToWords(input.Substring(0, 4));
             }
             return result;
         }
