@@ -72,7 +72,7 @@ namespace ValdaLor.Forms
             listView1.UpdateCurrency();
 
             // DateLanguage 1 switches both date pickers away from the Persian format.
-            if (DisplayData.DateLanguage == 1)
+            if (DisplayData.DateLanguage == (int)DateLanguages.English)
             {
                 faDateFrom.UsePersianFormat = false;
                 faDateTo.UsePersianFormat = false;

@@ -250,8 +250,8 @@ namespace ValdaLor.Forms
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Name = "MainSettingsForm";
       this.Text = "تنظیمات نرم افزار";
-      this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.readIds_FormClosed);
-      this.Load += new System.EventHandler(this.Form1_Load);
+      this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainSettingsForm_FormClosed);
+      this.Load += new System.EventHandler(this.MainSettingsForm_Load);
       this.tabControl1.ResumeLayout(false);
       this.tabPage1.ResumeLayout(false);
       this.tabPage2.ResumeLayout(false);

@@ -20,13 +20,13 @@ namespace ValdaLor.Forms
     {
       InitializeComponent();
 
-      currentpage = index;
+      startPage = index;
       // Settings are read before Load so that each settings control's Init and the preview
       // builders see the stored values.
       Info.Read();
     }
 
-    private void Form1_Load(object sender, EventArgs e)
+    private void MainSettingsForm_Load(object sender, EventArgs e)
     {
       // With a local database, every tab gets its controls initialised. PrintSettings and
       // SMSSettings take no form reference.
@@ -73,7 +73,7 @@ namespace ValdaLor.Forms
 
       // The index passed to the constructor selects the starting tab. It must be valid for the
       // pages that remain after the removals above.
-      tabControl1.SelectedIndex = currentpage;
+      tabControl1.SelectedIndex = startPage;
     }
 
     private void btnOK_Click(object sender, EventArgs e)
@@ -92,34 +92,34 @@ namespace ValdaLor.Forms
     /// <summary>
     /// NumberLanguage 1 means Latin digits. Any other value produces Persian digits.
     /// </summary>
-    private string LocalizeDigits(string c)
+    private string LocalizeDigits(string text)
     {
       if (Info.NumberLanguage == 1)
-        return PersianCalendarHelper.ToEnglishDigits(c);
+        return PersianCalendarHelper.ToEnglishDigits(text);
       else
-        return PersianCalendarHelper.ToPersianDigits(c);
+        return PersianCalendarHelper.ToPersianDigits(text);
     }
     /// <summary>
     /// Like LocalizeDigits, but it also swaps the decimal mark. Latin output uses '.', Persian
     /// output uses '/'. For example, "12.5" becomes "۱۲/۵" in Persian mode.
     /// </summary>
-    private string LocalizeNumber(string c)
+    private string LocalizeNumber(string text)
     {
       if (Info.NumberLanguage == 1)
-        return PersianCalendarHelper.ToEnglishDigits(c).Replace('/', '.');
+        return PersianCalendarHelper.ToEnglishDigits(text).Replace('/', '.');
       else
-        return PersianCalendarHelper.ToPersianDigits(c).Replace('.', '/');
+        return PersianCalendarHelper.ToPersianDigits(text).Replace('.', '/');
     }
     /// <summary>
     /// DateLanguage 1 gives a Gregorian date. Any other value gives a numeric Persian calendar
     /// date. The Gregorian date is written with '/' whatever the current culture.
     /// </summary>
-    private string FormatDate(DateTime c)
+    private string FormatDate(DateTime date)
     {
-      if (Info.DateLanguage == 1)
-        return c.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
+      if (Info.DateLanguage == (int)DateLanguages.English)
+        return date.ToString("yyyy/MM/dd", CultureInfo.InvariantCulture);
       else
-        return PersianCalendarHelper.FormatPersianDateNumeric(c);
+        return PersianCalendarHelper.FormatPersianDateNumeric(date);
     }
     /// <summary>
     /// 0 is the A4 invoice, 1 is the A5 pro-forma layout and 2 is the thermal receipt. Any other
@@ -127,20 +127,20 @@ namespace ValdaLor.Forms
     /// </summary>
     public string PrintMethod(int page)
     {
-      if (page == 0)
+      if (page == (int)PrintTypes.A4)
         return PrintA4(0);
-      if (page == 1)
+      if (page == (int)PrintTypes.A5)
         return PrintA4(1);
-      else if (page == 2)
+      else if (page == (int)PrintTypes.Thermal)
         return PrintFish();
       else
         return PrintA4(0);
     }
     /// <summary>
-    /// c selects the layout. 0 uses fonts 0–4 and the A4 logo size. 1 uses fonts 5–9, the A5 logo
+    /// layout selects the layout. 0 uses fonts 0–4 and the A4 logo size. 1 uses fonts 5–9, the A5 logo
     /// size and right-aligned support info. Info.Fonts must therefore hold at least ten entries.
     /// </summary>
-    string PrintA4(int c)
+    string PrintA4(int layout)
     {
       Font[] fonts = new Font[]
       {
@@ -152,9 +152,9 @@ namespace ValdaLor.Forms
       };
       var c0 = "Voucher";
       var c1 = "left";
-      var LogoSize = Info.LogoSizeA4;
+      var logoSize = Info.LogoSizeA4;
       var invoiceType = "فاکتور فروش";
-      if (c == 1)
+      if (layout == 1)
       {
         fonts = new Font[]
        {
@@ -166,7 +166,7 @@ namespace ValdaLor.Forms
        };
         c0 = "KnH";
         c1 = "right";
-        LogoSize = Info.LogoSizeA5;
+        logoSize = Info.LogoSizeA5;
         invoiceType = "پیش فاکتور";
       }
       // The last column header is rewritten on every call with the current currency. Because it
@@ -175,7 +175,7 @@ namespace ValdaLor.Forms
       InvoiceMiddleColumnNames[InvoiceMiddleColumnNames.Length - 1] = "تخفیف ردیف(" + displaySettings1.GetCurrency() + ")";
       var columnCount = InvoiceMiddleColumnNames.Length;
 
-      var companyHtml = CreateCompanyHtml(fonts, LogoSize);
+      var companyHtml = CreateCompanyHtml(fonts, logoSize);
 
       var lineHtml = displaySettings1.GetLineHtml();
 
@@ -238,37 +238,37 @@ namespace ValdaLor.Forms
         sb.Append("");
       }
       // The label in cell 0 spans the columns not taken by non-empty value cells. For example,
-      // with 5 columns and only index 2 filled, x is 1 and the label spans 4. If the values fill
+      // with 5 columns and only index 2 filled, filledCount is 1 and the label spans 4. If the values fill
       // every column, the row is omitted.
       if (InvoiceOtherLastRow != null)
       {
-        int x = 0;
+        int filledCount = 0;
         for (int i = 1; i < InvoiceOtherLastRow.Length; i++)
         {
           if (InvoiceOtherLastRow[i] != "")
-            x++;
+            filledCount++;
         }
-        if (columnCount - x > 0)
+        if (columnCount - filledCount > 0)
         {
-          sb.Append("" + (columnCount - x) + "" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(InvoiceOtherLastRow[0])) + "");
+          sb.Append("" + (columnCount - filledCount) + "" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(InvoiceOtherLastRow[0])) + "");
           for (int i = 1; i < InvoiceOtherLastRow.Length; i++)
           {
             if (InvoiceOtherLastRow[i] != "")
             {
-              var num2 = InvoiceOtherLastRow[i];
+              var cellText = InvoiceOtherLastRow[i];
               // Index 1 and index 2 are formatted with different flags, matching product columns 3
               // and 4. Other indices are written as they are.
               if (i == 1)
               {
                 double myNumber = double.Parse(InvoiceOtherLastRow[i], CultureInfo.InvariantCulture);
-                num2 = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, false, Info));
+                cellText = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, false, Info));
               }
               else if (i == 2)
               {
                 double myNumber = double.Parse(InvoiceOtherLastRow[i], CultureInfo.InvariantCulture);
-                num2 = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, true, Info));
+                cellText = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, true, Info));
               }
-              sb.Append("" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(num2)) + "");
+              sb.Append("" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(cellText)) + "");
             }
           }
           sb.Append("");
@@ -298,7 +298,7 @@ namespace ValdaLor.Forms
     /// has no logo, 2 puts the logo before the name, 3 puts it after, 4 and 5 use a side-by-side
     /// block with the contact lines grouped. Any other Logo value yields an empty header.
     /// </summary>
-    string CreateCompanyHtml(Font[] fonts, string LogoSize)
+    string CreateCompanyHtml(Font[] fonts, string logoSize)
     {
       string html = "";
       if (Info.Name == 2)
@@ -313,7 +313,7 @@ namespace ValdaLor.Forms
               html = html + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[2], Info.AddressText) + "";
             break;
           case 2:
-            html = html + "" + LogoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
+            html = html + "" + logoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
             html = html + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[0], LocalizeDigits(Info.NameText)) + "";
             if (Info.Tel == 2)
               html = html + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[1], LocalizeDigits(Info.TelText)) + "";
@@ -322,7 +322,7 @@ namespace ValdaLor.Forms
             break;
           case 3:
             html = html + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[0], LocalizeDigits(Info.NameText)) + "";
-            html = html + "" + LogoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
+            html = html + "" + logoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
             if (Info.Tel == 2)
               html = html + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[1], LocalizeDigits(Info.TelText)) + "";
             if (Info.Address == 2)
@@ -331,14 +331,14 @@ namespace ValdaLor.Forms
           case 4:
             html += "";
             html = html + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[0], LocalizeDigits(Info.NameText)) + "";
-            html = html + "" + LogoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
+            html = html + "" + logoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
             html += "";
             html += CreateContactHtml(fonts);
             html += "";
             break;
           case 5:
             html += "";
-            html = html + "" + LogoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
+            html = html + "" + logoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
             html = html + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[0], LocalizeDigits(Info.NameText)) + "";
             html += "";
             html += CreateContactHtml(fonts);
@@ -349,7 +349,7 @@ namespace ValdaLor.Forms
       }
       // If the name is hidden, the logo is still emitted for every Logo value except 1.
       if (Info.Logo != 1)
-        html = html + "" + LogoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
+        html = html + "" + logoSize + "" + ValdaLor.Code.Spec.CurrentDirectory + "";
       if (Info.Tel == 2)
         html = html + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[1], LocalizeDigits(Info.TelText)) + "";
       if (Info.Address == 2)
@@ -396,11 +396,11 @@ namespace ValdaLor.Forms
         Info.Fonts[14],
       };
       var c0 = "Voucher";
-      var LogoSize = Info.LogoSizeFish;
+      var logoSize = Info.LogoSizeFish;
       InvoiceMiddleColumnNames[InvoiceMiddleColumnNames.Length - 1] = "تخفیف ردیف(" + displaySettings1.GetCurrency() + ")";
       var columnCount = InvoiceMiddleColumnNames.Length;
 
-      var companyHtml = CreateCompanyHtml(fonts, LogoSize);
+      var companyHtml = CreateCompanyHtml(fonts, logoSize);
 
       var lineHtml = displaySettings1.GetLineHtml();
 
@@ -454,31 +454,31 @@ namespace ValdaLor.Forms
       // count of non-empty value cells.
       if (InvoiceOtherLastRow != null)
       {
-        int x = 0;
+        int filledCount = 0;
         for (int i = 1; i < InvoiceOtherLastRow.Length; i++)
         {
           if (InvoiceOtherLastRow[i] != "")
-            x++;
+            filledCount++;
         }
-        if (columnCount - x > 0)
+        if (columnCount - filledCount > 0)
         {
-          sb.Append("" + (columnCount - x) + "" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(InvoiceOtherLastRow[0])) + "");
+          sb.Append("" + (columnCount - filledCount) + "" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(InvoiceOtherLastRow[0])) + "");
           for (int i = 1; i < InvoiceOtherLastRow.Length; i++)
           {
             if (InvoiceOtherLastRow[i] != "")
             {
-              var num2 = InvoiceOtherLastRow[i];
+              var cellText = InvoiceOtherLastRow[i];
               if (i == 1)
               {
                 double myNumber = double.Parse(InvoiceOtherLastRow[i], CultureInfo.InvariantCulture);
-                num2 = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, false, Info));
+                cellText = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, false, Info));
               }
               else if (i == 2)
               {
                 double myNumber = double.Parse(InvoiceOtherLastRow[i], CultureInfo.InvariantCulture);
-                num2 = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, true, Info));
+                cellText = LocalizeNumber(ValdaLor.Code.Utils.ToNumberString(myNumber, true, Info));
               }
-              sb.Append("" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(num2)) + "");
+              sb.Append("" + columnCellAttributes + "" + ReceiptFormatter.WrapTextWithFontNoExtra(fonts[3], LocalizeDigits(cellText)) + "");
             }
           }
           sb.Append("");
@@ -530,7 +530,7 @@ namespace ValdaLor.Forms
     /// This is the FormClosed handler wired in the designer. The saved settings are read anew and
     /// the main window's background, toolbar icons and font are refreshed to reflect them.
     /// </summary>
-    private void readIds_FormClosed(object sender, FormClosedEventArgs e)
+    private void MainSettingsForm_FormClosed(object sender, FormClosedEventArgs e)
     {
       ValdaLor.Code.Utils.ReadDisplayInfo();
       Launcher.Program.MainWindow.SetBackground();

@@ -10,12 +10,12 @@ namespace ValdaLor.Forms
     {
         public static string Empty = "";
         public static string Today = "امروز";
-        public static string TheWeek = "هفته جاری";
-        public static string TheMonth = "ماه جاری";
-        public static string TheLunarMonth = "سال جاری";
-        public static string TheYear = "از یک تاریخ به بعد";
-        public static string TheLunarYear = "تا یک تاریخ";
-        public static string TheSeason = "بازه دلخواه";
+        public static string ThisWeek = "هفته جاری";
+        public static string ThisMonth = "ماه جاری";
+        public static string ThisYear = "سال جاری";
+        public static string FromDate = "از یک تاریخ به بعد";
+        public static string UntilDate = "تا یک تاریخ";
+        public static string CustomRange = "بازه دلخواه";
 
         public static string Row = "ردیف";
         public static string ReportForm = "گزارش";

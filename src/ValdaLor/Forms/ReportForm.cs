@@ -51,17 +51,17 @@ namespace ValdaLor.Forms
 
                     R.Today,
 
-                    R.TheWeek,
+                    R.ThisWeek,
 
-                    R.TheMonth,
+                    R.ThisMonth,
 
-                    R.TheLunarMonth,
+                    R.ThisYear,
 
-                    R.TheYear,
+                    R.FromDate,
 
-                    R.TheLunarYear,
+                    R.UntilDate,
 
-                    R.TheSeason
+                    R.CustomRange
 
                 });
 
@@ -211,7 +211,7 @@ namespace ValdaLor.Forms
 
             // Set Date Format
 
-            if (Utils.DisplayData.DateLanguage == 1)
+            if (Utils.DisplayData.DateLanguage == (int)DateLanguages.English)
 
             {
 
@@ -235,9 +235,8 @@ namespace ValdaLor.Forms
 
 
 
-            // Index 3 is TheMonth in the list built by the constructor, so the report opens on the
-            // current month.
-            cmbInterval.SelectedIndex = 3;
+            // The report opens on the current month.
+            cmbInterval.SelectedIndex = (int)DateIntervals.ThisMonth;
 
 
 

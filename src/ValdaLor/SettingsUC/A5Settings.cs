@@ -1,3 +1,4 @@
+using ValdaLor.Code;
 using ValdaLor.Forms;
 
 namespace ValdaLor.SettingsUC
@@ -18,7 +19,7 @@ namespace ValdaLor.SettingsUC
                 int index = 5 + i;
                 AddFont(FontCaptions[i], Info.Fonts[index], f => Info.Fonts[index] = f);
             }
-            AddPreview(() => form.PrintMethod(1));
+            AddPreview(() => form.PrintMethod((int)PrintTypes.A5));
         }
     }
 }

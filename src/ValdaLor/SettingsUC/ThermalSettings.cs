@@ -1,3 +1,4 @@
+using ValdaLor.Code;
 using ValdaLor.Forms;
 
 namespace ValdaLor.SettingsUC
@@ -19,7 +20,7 @@ namespace ValdaLor.SettingsUC
                 int index = 10 + i;
                 AddFont(FontCaptions[i], Info.Fonts[index], f => Info.Fonts[index] = f);
             }
-            AddPreview(() => form.PrintMethod(2));
+            AddPreview(() => form.PrintMethod((int)PrintTypes.Thermal));
         }
     }
 }

@@ -2,7 +2,7 @@ namespace ValdaLor.Forms
 {
   public partial class MainSettingsForm
   {
-    int currentpage;
+    int startPage;
     public ValdaLor.Code.DisplayInfo Info = new ValdaLor.Code.DisplayInfo();
     /// <summary>
     /// The last entry is overwritten with a currency-specific header before each preview is built.
