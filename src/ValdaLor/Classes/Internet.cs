@@ -17,26 +17,26 @@ namespace ValdaLor.Classes
             {
                 return false;
             }
-            string value = ipParts[0];
-            string value2 = "0";
+            string address = ipParts[0];
+            string portText = "0";
             if (ipParts.Length == 2)
             {
-                value2 = ipParts[1];
+                portText = ipParts[1];
             }
-            string[] parts = value.Split('.');
+            string[] parts = address.Split('.');
             if (parts.Length != 4)
             {
                 return false;
             }
             // Each octet is only checked for one to three digits, so values such as 999 still
             // pass.
-            if (!System.Text.RegularExpressions.Regex.IsMatch(value, @"^\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}$"))
+            if (!System.Text.RegularExpressions.Regex.IsMatch(address, @"^\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}$"))
             {
                 return false;
             }
 
             ushort port;
-            if (!ushort.TryParse(value2, out port))
+            if (!ushort.TryParse(portText, out port))
             {
                 return false;
             }

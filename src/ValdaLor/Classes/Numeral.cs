@@ -154,9 +154,7 @@ namespace ValdaLor.Classes
                 sum += (i % 2 == 0) ? (n) : (3 * n);
             }
 
-            int checksum = (int)(Math.Ceiling(sum / 10) * 10 - sum);
-
-            return checksum;
+            return (int)(Math.Ceiling(sum / 10) * 10 - sum);
         }
 
         /// <summary>

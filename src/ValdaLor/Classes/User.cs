@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using ValdaLor.Code;
 using DataAccess;
 using UiHelpers;
-using System.Data.Common;
 
 namespace ValdaLor.Classes
 {
@@ -63,7 +62,7 @@ namespace ValdaLor.Classes
             }
             finally
             {
-                ((DbConnection)DbHelper.ServerConnection).Close();
+                DbHelper.ServerConnection.Close();
             }
             return list;
         }
@@ -96,7 +95,7 @@ namespace ValdaLor.Classes
             }
             finally
             {
-                ((DbConnection)DbHelper.ServerConnection).Close();
+                DbHelper.ServerConnection.Close();
             }
             return item;
         }
@@ -125,7 +124,7 @@ namespace ValdaLor.Classes
                 cmd.Parameters.AddWithValue("@Site", i);
                 cmd.ExecuteNonQuery();
             }
-            ((DbConnection)DbHelper.ServerConnection).Close();
+            DbHelper.ServerConnection.Close();
         }
         public static int Update(User item)
         {
@@ -152,14 +151,14 @@ namespace ValdaLor.Classes
                 DbHelper.ExecuteCommand("DELETE FROM Users WHERE ID=" + id.ToString());
                 DbHelper.ExecuteCommand("DELETE FROM UserAccess WHERE UserID=" + id.ToString());
             }
-            ((DbConnection)DbHelper.ServerConnection).Close();
+            DbHelper.ServerConnection.Close();
             return state;
         }
         public static void DeleteAccessList(int id)
         {
             Utils.OpenConnection();
             DbHelper.ExecuteCommand("DELETE FROM UserAccess WHERE UserID=" + id.ToString());
-            ((DbConnection)DbHelper.ServerConnection).Close();
+            DbHelper.ServerConnection.Close();
         }
         public static bool CheckDuplicate(int id, string name)
         {

@@ -205,14 +205,14 @@ namespace ValdaLor.Code
             string[] printers = new string[] { "Microsoft Print to PDF", "Microsoft XPS Document Writer", "DOCUWRITER.COM", "PDFCreator" };
             PrinterSettings ps = new PrinterSettings();
             string defaultPrinter = ps.PrinterName;
-            int writenPrintn = -1;
+            int printerIndex = -1;
             // The array order is the order of preference, and the first printer found wins.
             for (int i = 0; i < printers.Length; i++)
             {
                 oPrinter = ExistPrinter(printers[i]);
                 if (oPrinter != null)
                 {
-                    writenPrintn = i;
+                    printerIndex = i;
                     break;
                 }
             }
@@ -226,7 +226,7 @@ namespace ValdaLor.Code
             else
             {
                 oPrinter.InvokeMethod("SetDefaultPrinter", null, null);
-                ps.PrinterName = printers[writenPrintn];
+                ps.PrinterName = printers[printerIndex];
                 wb.Print();
                 // A failure to restore the old default is ignored, because the print itself has
                 // already been sent.
@@ -258,11 +258,11 @@ namespace ValdaLor.Code
         {
             if (fa)
             {
-                SolF(index, ref from, ref to);
+                SetPersianDates(index, ref from, ref to);
             }
             else
             {
-                SolG(index, ref from, ref to);
+                SetGregorianDates(index, ref from, ref to);
             }
         }
         /// <summary>
@@ -270,7 +270,7 @@ namespace ValdaLor.Code
         /// Custom intervals keep the caller's dates where needed, and any other index leaves both
         /// values untouched.
         /// </summary>
-        private static void SolF(int n, ref DateTime? dFrom, ref DateTime? dTo)
+        private static void SetPersianDates(int n, ref DateTime? dFrom, ref DateTime? dTo)
         {
             // شمسی          
             PersianCalendar pc = new PersianCalendar();
@@ -331,9 +331,9 @@ namespace ValdaLor.Code
         }
 
         /// <summary>
-        /// Gregorian counterpart of SolF, with the same rules per interval.
+        /// Gregorian counterpart of SetPersianDates, with the same rules per interval.
         /// </summary>
-        private static void SolG(int n, ref DateTime? dFrom, ref DateTime? dTo)
+        private static void SetGregorianDates(int n, ref DateTime? dFrom, ref DateTime? dTo)
         {
             // میلادی               
             int year = DateTime.Today.Year;
@@ -572,13 +572,13 @@ namespace ValdaLor.Code
         {
             try
             {
-                FileInfo path1 = new FileInfo(path);
-                if ((path1.Exists))
+                FileInfo file = new FileInfo(path);
+                if ((file.Exists))
                 {
-                    path1.Delete();
-                    path1 = new FileInfo(path);
+                    file.Delete();
+                    file = new FileInfo(path);
                 }
-                using (ExcelPackage package = new ExcelPackage(path1))
+                using (ExcelPackage package = new ExcelPackage(file))
                 {
                     ExcelWorksheet worksheet = package.Workbook.Worksheets.Add("Sheet1");
                     for (int i = 0; (i < headers.Count); i += 1)
@@ -656,13 +656,13 @@ namespace ValdaLor.Code
         {
             try
             {
-                FileInfo path1 = new FileInfo(path);
-                if ((path1.Exists))
+                FileInfo file = new FileInfo(path);
+                if ((file.Exists))
                 {
-                    path1.Delete();
-                    path1 = new FileInfo(path);
+                    file.Delete();
+                    file = new FileInfo(path);
                 }
-                using (ExcelPackage package = new ExcelPackage(path1))
+                using (ExcelPackage package = new ExcelPackage(file))
                 {
                     ExcelWorksheet worksheet = package.Workbook.Worksheets.Add("sheet1");
                     for (int i = 0; (i < headers.Count); i += 1)
@@ -827,7 +827,6 @@ namespace ValdaLor.Code
         {
             int format = money ? info.FormatMoney : info.FormatValue;
             string str = "";
-            double value1 = value;
             if (format <= 0)
             {
                 for (int i = 0; i < (format * (-1)); i++)
@@ -839,10 +838,10 @@ namespace ValdaLor.Code
             else
             {
                 str = "#";
-                value1 = Math.Round(value1 / Math.Pow(10, format), 0) * (Math.Pow(10, format));
+                value = Math.Round(value / Math.Pow(10, format), 0) * (Math.Pow(10, format));
             }
             if (!money) str = str.Replace(",", "");
-            return PersianCalendarHelper.FormatNumberForDisplay(value1.ToString(str + ";" + str + ";''"));
+            return PersianCalendarHelper.FormatNumberForDisplay(value.ToString(str + ";" + str + ";''"));
         }
 
         public static string ToNumberStringList(double value, bool money)
@@ -858,7 +857,6 @@ namespace ValdaLor.Code
         {
             int format = money ? DisplayData.FormatMoney : DisplayData.FormatValue;
             string str = "";
-            double value1 = value;
             if (format <= 0)
             {
                 for (int i = 0; i < (format * (-1)); i++)
@@ -870,11 +868,11 @@ namespace ValdaLor.Code
             else
             {
                 str = "#";
-                value1 = Math.Round(value1 / Math.Pow(10, format), 0) * (Math.Pow(10, format));
+                value = Math.Round(value / Math.Pow(10, format), 0) * (Math.Pow(10, format));
             }
             if (!money) str = str.Replace(",", "");
-            if (leftNegative) return value1.ToString(str);
-            else return value1.ToString(str + ";-" + str + ";''");
+            if (leftNegative) return value.ToString(str);
+            else return value.ToString(str + ";-" + str + ";''");
         }
         #endregion
 

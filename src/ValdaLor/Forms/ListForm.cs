@@ -14,25 +14,25 @@ namespace ValdaLor.Forms
 {
     public class ListForm : LocalForm
     {
-        private bool Activatenable;
-        private bool Displaydate;
-        private bool Displaypass;
+        private bool activateEnable;
+        private bool displayDate;
+        private bool displayPass;
         private IContainer components;
 
         [DefaultValue(false)]
         public new bool ActivateEnable
         {
-            get { return Activatenable; }
-            set { Activatenable = value; }
+            get { return activateEnable; }
+            set { activateEnable = value; }
         }
 
         [DefaultValue(false)]
         public bool DisplayDate
         {
-            get { return Displaydate; }
+            get { return displayDate; }
             set
             {
-                Displaydate = value;
+                displayDate = value;
                 // Shows or hides all the date-range controls together as one group.
                 lblDateFrom.Visible = separator2.Visible = faDateFrom.Visible = faDateTo.Visible = lblDateTo.Visible = lblInterval.Visible = cmbInterval.Visible = value;
             }
@@ -41,8 +41,8 @@ namespace ValdaLor.Forms
         [DefaultValue(false)]
         public bool DisplayPass
         {
-            get { return Displaypass; }
-            set { Displaypass = value; }
+            get { return displayPass; }
+            set { displayPass = value; }
         }
 
         public ListForm()
@@ -85,7 +85,7 @@ namespace ValdaLor.Forms
             ControlTools.SetFormFont(form);
             if (DisplayData.ToolbarImageSize == 1)
             {
-                ToolStrip tsFilter = ToolStrip();
+                ToolStrip tsFilter = FindFilterToolStrip();
                 if (tsFilter != null)
                     ControlTools.SetToolStripImage(tsFilter);
             }
@@ -182,7 +182,7 @@ namespace ValdaLor.Forms
         {
         }
 
-        private void FillList(ListView lst)
+        private void AutoSizeColumns(ListView lst)
         {
             // Hides the list, adds an empty trailing column, and briefly sets the virtual size to
             // the column count so that header-size autosizing runs over every column. The list
@@ -225,7 +225,7 @@ namespace ValdaLor.Forms
 
         private void btnResize_Click(object sender, EventArgs e)
         {
-            FillList(listView1);
+            AutoSizeColumns(listView1);
         }
 
 
@@ -339,7 +339,7 @@ namespace ValdaLor.Forms
             // Finds the preset whose computed range equals the picked dates; indexes 1..7 match
             // the seven preset entries after "بازه تاریخ". If none matches, idx stays 0 and the
             // combo shows the custom range entry.
-            for (int i = 1; i < 8; i++)
+            for (int i = 1; i < Intervals.Length; i++)
             {
                 DateTime? f = dtf, t = dtt;
                 SetDates(Intervals[i], ref f, ref t);
@@ -402,7 +402,7 @@ namespace ValdaLor.Forms
 
         private void btnCollapse_Click(object sender, EventArgs e)
         {
-            ToolStrip tsFilter = ToolStrip();
+            ToolStrip tsFilter = FindFilterToolStrip();
             if (tsFilter == null)
                 return;
             if (tsFilter.Visible)
@@ -421,7 +421,7 @@ namespace ValdaLor.Forms
         /// Finds a derived form's filter strip in panel1 by name, ignoring case. It returns null
         /// when there is none, and callers must check for null.
         /// </summary>
-        private ToolStrip ToolStrip()
+        private ToolStrip FindFilterToolStrip()
         {
             for (int i = 0; i < panel1.Controls.Count; i++)
             {
@@ -457,7 +457,7 @@ namespace ValdaLor.Forms
             // resized on the resize button.
             if (DisplayData.AutoSizeList != 2)
             {
-                FillList(listView1);
+                AutoSizeColumns(listView1);
             }
         }
 

@@ -500,15 +500,15 @@ namespace ValdaLor.Forms
 
             {
 
-                DateTime? defultFromDate = DateTime.Today;
+                DateTime? fromDate = DateTime.Today;
 
-                DateTime? defultToDate = DateTime.Today;
+                DateTime? toDate = DateTime.Today;
 
-                Utils.SetDates(cmbInterval.SelectedIndex, ref defultFromDate, ref defultToDate);
+                Utils.SetDates(cmbInterval.SelectedIndex, ref fromDate, ref toDate);
 
-                faDateFrom.Value = defultFromDate;
+                faDateFrom.Value = fromDate;
 
-                faDateTo.Value = defultToDate;
+                faDateTo.Value = toDate;
 
             }
 
@@ -526,39 +526,39 @@ namespace ValdaLor.Forms
 
 
 
-            DateTime? ddf = null;
+            DateTime? presetFrom = null;
 
-            DateTime? ddt = null;
+            DateTime? presetTo = null;
 
             // Dates are compared by day only, because the presets are built from DateTime.Today. A
             // time part would keep any preset from matching.
-            DateTime? df = faDateFrom.Value != null ? faDateFrom.Value.Value.Date : faDateFrom.Value;
+            DateTime? fromDate = faDateFrom.Value != null ? faDateFrom.Value.Value.Date : faDateFrom.Value;
 
-            DateTime? dt = faDateTo.Value != null ? faDateTo.Value.Value.Date : faDateTo.Value;
+            DateTime? toDate = faDateTo.Value != null ? faDateTo.Value.Value.Date : faDateTo.Value;
 
             int index = 0;
 
             // Tries each preset 1 to 7 on the current From/To dates and keeps the first one that
             // reproduces both exactly. If none matches, index stays 0, the empty entry.
-            for (int di = 1; di < 8; di++)
+            for (int preset = 1; preset < 8; preset++)
 
 
 
             {
 
-                ddf = df;
+                presetFrom = fromDate;
 
-                ddt = dt;
+                presetTo = toDate;
 
-                Utils.SetDates(di, ref ddf, ref ddt);
+                Utils.SetDates(preset, ref presetFrom, ref presetTo);
 
-                if (ddf == df && ddt == dt)
+                if (presetFrom == fromDate && presetTo == toDate)
 
 
 
                 {
 
-                    index = di;
+                    index = preset;
 
                     break;
 
