@@ -500,20 +500,20 @@ namespace EasyPassword
                                  string groupName = row.Values[1].ToString().Trim();
                                  Group group = groups.Find(g => g.Name == groupName);
 
-                                 // A group name that is not found is created with type 2 and added
+                                 // A group name that is not found is created with the Account type and added
                                  // to the list, so later rows with the same name reuse it instead
                                  // of creating it again.
                                  if (group == null)
                                  {
                                      group = new Group(j, groupName)
                                      {
-                                         TypeInfo = new InfoType(2, "")
+                                         TypeInfo = new InfoType((int)InfoTypes.Account, "")
                                      };
                                      Group.InsertPartial(group);
                                      groups.Add(group);
                                      j++;
                                  }
-                                 else if (group.TypeInfo.ID != 2)
+                                 else if (group.TypeInfo.ID != (int)InfoTypes.Account)
                                  {
                                      row.AddResult = AddDBResult.Fail;
                                      row.Desc = "گروه موردنظر از تایپ حساب نمی‌باشد";
@@ -528,7 +528,7 @@ namespace EasyPassword
                                  {
                                      GroupInfo = new Group(group.ID, groupName)
                                      {
-                                         TypeInfo = new InfoType(2, "")
+                                         TypeInfo = new InfoType((int)InfoTypes.Account, "")
                                      },
                                      Owner = row.Values[2].ToString(),
                                      BankName = row.Values[3].ToString(),

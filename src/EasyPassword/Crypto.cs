@@ -587,13 +587,13 @@ namespace EasyPassword
                         // the local list and reused by later rows with the same name.
                         g2 = new Group(groupID, groupName)
                         {
-                            TypeInfo = new InfoType(4, "")
+                            TypeInfo = new InfoType((int)InfoTypes.Crypto, "")
                         };
                         Group.InsertPartial(g2);
                         groupList.Add(g2);
                         groupID++;
                     }
-                    else if (g2.TypeInfo.ID != 4)
+                    else if (g2.TypeInfo.ID != (int)InfoTypes.Crypto)
                     {
                         row.AddResult = AddDBResult.Fail;
                         row.Desc = "分组的类型不同";
@@ -603,7 +603,7 @@ namespace EasyPassword
                     {
                         GroupInfo = new Group(g2.ID, groupName)
                         {
-                            TypeInfo = new InfoType(4, "")
+                            TypeInfo = new InfoType((int)InfoTypes.Crypto, "")
                         },
                         Username = row.Values[2].ToString(),
                         Password = row.Values[3].ToString(),

@@ -328,12 +328,12 @@ namespace EasyPassword
                         Group group = groups.Find(g => g.Name == groupName);
                         if (group == null)
                         {
-                            group = new Group(id1, groupName) { TypeInfo = new InfoType(1, "") };
+                            group = new Group(id1, groupName) { TypeInfo = new InfoType((int)InfoTypes.Login, "") };
                             Group.InsertPartial(group);
                             groups.Add(group);
                             id1++;
                         }
-                        else if (group.TypeInfo.ID != 1)
+                        else if (group.TypeInfo.ID != (int)InfoTypes.Login)
                         {
                             row.AddResult = AddDBResult.Fail;
                             row.Desc = "分类类型不匹配";
@@ -341,7 +341,7 @@ namespace EasyPassword
                         }
                         Login obj = new Login(0, name)
                         {
-                            GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType(1, "") },
+                            GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Login, "") },
                             Url = row.Values[2].ToString(),
                             Username = row.Values[3].ToString(),
                             Password = row.Values[4].ToString(),

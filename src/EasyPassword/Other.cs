@@ -371,12 +371,12 @@ namespace EasyPassword
                         // A missing group is created on the spot so the entry can refer to its ID.
                         // It is added to groupList so later rows with the same group name reuse
                         // it.
-                        group = new Group(newGroupID, groupName) { TypeInfo = new InfoType(6, "") };
+                        group = new Group(newGroupID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Other, "") };
                         Group.InsertPartial(group);
                         groupList.Add(group);
                         newGroupID++;
                     }
-                    else if (group.TypeInfo.ID != 6)
+                    else if (group.TypeInfo.ID != (int)InfoTypes.Other)
                     {
                         row.AddResult = ValdaLor.Forms.AddDBResult.Fail;
                         row.Desc = "已经存在同名的网站分组。";
@@ -384,7 +384,7 @@ namespace EasyPassword
                     }
                     Other info = new Other(0, name) 
                     {
-                        GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType(6, "") },
+                        GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Other, "") },
                         Info1 = row.Values[2].ToString(),
                         Info2 = row.Values[3].ToString(),
                         Info3 = row.Values[4].ToString(),

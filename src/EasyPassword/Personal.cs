@@ -303,21 +303,21 @@ namespace EasyPassword
 
                         string groupName = row.Values[1].ToString().Trim();
                         var group = groups.Find(g => g.Name == groupName);
-                        // An unknown group name creates a group of type 5 and adds it to the
+                        // An unknown group name creates a group of the Personal type and adds it to the
                         // cached list, so later rows with the same name reuse it instead of
                         // inserting it again.
                         if (group == null)
                         {
-                            group = new Group(groupID, groupName) { TypeInfo = new InfoType(5, "") };
+                            group = new Group(groupID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Personal, "") };
                             Group.InsertPartial(group);
                             groups.Add(group);
                             groupID++;
                         }
                         else
                         {
-                            // A group that already exists must be of type 5 to be used for people.
+                            // A group that already exists must be of the Personal type to be used for people.
                             // Otherwise the row gets a failure result and a message, and is skipped.
-                            if (group.TypeInfo.ID != 5)
+                            if (group.TypeInfo.ID != (int)InfoTypes.Personal)
                             {
                                 row.AddResult = AddDBResult.Fail;
                                 row.Desc = "این گروه در کدینگ گروه‌های شخص تعریف شده است";
@@ -330,7 +330,7 @@ namespace EasyPassword
                         // writes whatever ID it holds.
                         var obj = new Personal(0, pcode)
                         {
-                            GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType(5, "") },
+                            GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Personal, "") },
                             FirstName = row.Values[2].ToString(),
                             LastName = row.Values[3].ToString(),
                             FatherName = row.Values[4].ToString(),

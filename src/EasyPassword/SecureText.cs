@@ -280,18 +280,18 @@ namespace EasyPassword
                     Group g = groupList.Find(p => p.Name == gn);
                     if (g == null)
                     {
-                        // A group name not yet known is created with type 3 and added to
+                        // A group name not yet known is created with the Text type and added to
                         // groupList, so later rows with the same group name reuse it instead of
                         // inserting it again.
-                        g = new Group(gi, gn) { TypeInfo = new InfoType(3, "") };
+                        g = new Group(gi, gn) { TypeInfo = new InfoType((int)InfoTypes.Text, "") };
                         Group.InsertPartial(g);
                         groupList.Add(g);
                         gi++;
                     }
-                    else if (g.TypeInfo.ID != 3) { item.AddResult = AddDBResult.Fail; item.Desc = "已存在相同或相反的记录"; continue; }
-                    // The entry only carries the group ID; the type 3 set here is not written,
+                    else if (g.TypeInfo.ID != (int)InfoTypes.Text) { item.AddResult = AddDBResult.Fail; item.Desc = "已存在相同或相反的记录"; continue; }
+                    // The entry only carries the group ID; the Text type set here is not written,
                     // since GetParameters stores only GroupInfo.ID.
-                    SecureText a = new SecureText(0, n) { GroupInfo = new Group(g.ID, gn) { TypeInfo = new InfoType(3, "") }, Content = item.Values[2].ToString(), Desc = item.Values[3].ToString() };
+                    SecureText a = new SecureText(0, n) { GroupInfo = new Group(g.ID, gn) { TypeInfo = new InfoType((int)InfoTypes.Text, "") }, Content = item.Values[2].ToString(), Desc = item.Values[3].ToString() };
                     if (i.ID == 0)
                     {
                         a.ID = id;

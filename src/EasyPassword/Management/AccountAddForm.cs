@@ -86,9 +86,9 @@ namespace EasyPassword.Management
         {
             InitializeComponent();
 
-            // VDate defaults to Persian format in InitializeComponent. Only EnterDateLanguage == 1
+            // VDate defaults to Persian format in InitializeComponent. Only an English EnterDateLanguage
             // switches it off.
-            if (DisplayData.EnterDateLanguage == 1)
+            if (DisplayData.EnterDateLanguage == (int)ValdaLor.Code.DateLanguages.English)
             {
                 VDate.UsePersianFormat = false;
             }
@@ -112,7 +112,7 @@ namespace EasyPassword.Management
         {
             // The group list is kept in a field because okButton_Click reads the selected group
             // from it by index, not from the combo items.
-            _groupList = Group.GetList(2);
+            _groupList = Group.GetList((int)InfoTypes.Account);
             UiHelpers.ComboBoxHelper.BindComboBox<Group>(_groupList, ref Groups);
 
             if (_id != 0)
@@ -195,14 +195,14 @@ namespace EasyPassword.Management
 
         private void addGroupButton_Click(object c, EventArgs e)
         {
-            using (var form = new GroupAddForm(0, 2))
+            using (var form = new GroupAddForm(0, (int)InfoTypes.Account))
             {
                 if (form.ShowDialog() == DialogResult.OK)
                 {
-                    _groupList = Group.GetList(2);
+                    _groupList = Group.GetList((int)InfoTypes.Account);
                     UiHelpers.ComboBoxHelper.BindComboBox<Group>(_groupList, ref Groups);
                     // After rebinding, the last item is selected on the assumption that the newly
-                    // added group comes last in Group.GetList(2).
+                    // added group comes last in Group.GetList((int)InfoTypes.Account).
                     Groups.SelectedIndex = Groups.Items.Count - 1;
                 }
             }

@@ -75,7 +75,7 @@ namespace EasyPassword.Management
             toolStrip3.Items.Insert(0, groupCombox);
             toolStrip3.Items.Insert(0, groupLabel);
 
-            _listGroup = Group.GetList(2);
+            _listGroup = Group.GetList((int)InfoTypes.Account);
             _listGroup.Add2ComboBox(ref groupCombox);
             // Builds typed aspect getters for the columns, so it must run after
             // InitializeComponent has set each column's AspectName.
@@ -135,9 +135,9 @@ namespace EasyPassword.Management
         {
             if (!btn_Delete.Enabled) return;
             var id = ((Account)listView1.SelectedObjects[0]).ID;
-            // && short-circuits, so the confirmation box appears only when CanDelete returns 0;
+            // && short-circuits, so the confirmation box appears only when CanDelete returns OK;
             // otherwise nothing is deleted and no message is shown here.
-            if (Account.CanDelete(id) == 0 && MessageBoxFa.Show("确认删除吗？", "确认", MessageBoxFaButtons.YesNo,
+            if (Account.CanDelete(id) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("确认删除吗？", "确认", MessageBoxFaButtons.YesNo,
                     MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Account.Delete(id, false);

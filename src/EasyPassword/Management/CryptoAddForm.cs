@@ -88,9 +88,9 @@ namespace EasyPassword.Management
 
         private void CryptoAddForm_Load(object c, EventArgs e)
         {
-            // Category 4 must match the one passed to GroupAddForm in addGroupButton_Click, or a
+            // The kind must match the one passed to GroupAddForm in addGroupButton_Click, or a
             // newly created group would not appear in this list.
-            groups = Group.GetList(4);
+            groups = Group.GetList((int)InfoTypes.Crypto);
             UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
             if (id != 0)
             {
@@ -169,10 +169,10 @@ namespace EasyPassword.Management
 
         private void addGroupButton_Click(object c, EventArgs e)
         {
-            var d = new GroupAddForm(0, 4);
+            var d = new GroupAddForm(0, (int)InfoTypes.Crypto);
             if (d.ShowDialog() == DialogResult.OK)
             {
-                groups = Group.GetList(4);
+                groups = Group.GetList((int)InfoTypes.Crypto);
                 UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
                 // Relies on GetList returning the newly added group as the last item.
                 groupComboBox.SelectedIndex = groupComboBox.Items.Count - 1;

@@ -74,7 +74,7 @@ namespace EasyPassword.Management
             // combo box.
             toolStrip3.Items.Insert(0, comGroup);
             toolStrip3.Items.Insert(0, toolStripLabel1);
-            _groupSource = Group.GetList(4);
+            _groupSource = Group.GetList((int)InfoTypes.Crypto);
             // 绑定项目分类到工具栏
             UiHelpers.ComboBoxHelper.BindToolStripComboBox<Group>(_groupSource, ref comGroup);
             #endregion

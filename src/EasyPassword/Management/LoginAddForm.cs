@@ -62,7 +62,7 @@ namespace EasyPassword.Management
 
         private void LoginAddForm_Load(object c, EventArgs e)
         {
-            groups = Group.GetList(1);
+            groups = Group.GetList((int)InfoTypes.Login);
             UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
             if (_id != 0)
             {
@@ -120,10 +120,10 @@ namespace EasyPassword.Management
 
         private void addGroupButton_Click(object c, EventArgs e)
         {
-            var d = new GroupAddForm(0, 1);
+            var d = new GroupAddForm(0, (int)InfoTypes.Login);
             if (d.ShowDialog() == DialogResult.OK)
             {
-                groups = Group.GetList(1);
+                groups = Group.GetList((int)InfoTypes.Login);
                 UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
                 groupComboBox.SelectedIndex = groupComboBox.Items.Count - 1;
             }

@@ -41,7 +41,7 @@ namespace EasyPassword.Management
             // box.
             toolStrip3.Items.Insert(0, groupsCmbox);
             toolStrip3.Items.Insert(0, groupsLabel);
-            gList = Group.GetList(1);
+            gList = Group.GetList((int)InfoTypes.Login);
             UiHelpers.ComboBoxHelper.Fill(gList, ref groupsCmbox);
 
             TypedObjectListView<Login> oList = new TypedObjectListView<Login>(listView1);
@@ -98,10 +98,9 @@ namespace EasyPassword.Management
         {
             if (!deleteButton.Enabled) return;
             Login item = (Login)listView1.SelectedObjects[0];
-            // A non-zero result from CanDelete stops the delete silently, before the confirmation
+            // A result other than OK from CanDelete stops the delete silently, before the confirmation
             // prompt is shown.
-            int logins = (int)Login.CanDelete(item.ID);
-            if (logins != 0)
+            if (Login.CanDelete(item.ID) != ValdaLor.Classes.DeleteStates.OK)
                 return;
             if (MessageBoxFa.Show("确定要删除该密码记录？", "删除密码", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information)
                 == MBFDialogResult.Yes)

@@ -67,8 +67,8 @@ namespace EasyPassword.Management
 
         private void OtherAddForm_Load(object c, EventArgs e)
         {
-            // Category 6 must match the one passed to GroupAddForm in addGroupButton_Click.
-            groups = Group.GetList(6);
+            // The kind must match the one passed to GroupAddForm in addGroupButton_Click.
+            groups = Group.GetList((int)InfoTypes.Other);
             UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
             if (id != 0)
             {
@@ -135,10 +135,10 @@ namespace EasyPassword.Management
 
         private void addGroupButton_Click(object c, EventArgs e)
         {
-            var d = new GroupAddForm(0, 6);
+            var d = new GroupAddForm(0, (int)InfoTypes.Other);
             if (d.ShowDialog() == DialogResult.OK)
             {
-                groups = Group.GetList(6);
+                groups = Group.GetList((int)InfoTypes.Other);
                 UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
                 // Relies on GetList returning the newly added group as the last item.
                 groupComboBox.SelectedIndex = groupComboBox.Items.Count - 1;

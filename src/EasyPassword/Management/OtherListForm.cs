@@ -52,7 +52,7 @@ namespace EasyPassword.Management
 			// box.
 			this.toolStrip3.Items.Insert(0, cmbType);
 			this.toolStrip3.Items.Insert(0, toolStripLabel1);
-			this.groups = Group.GetList(6);
+			this.groups = Group.GetList((int)InfoTypes.Other);
 			UiHelpers.ComboBoxHelper.FillComboBox<Group>(this.groups, ref this.cmbType);
 			new TypedObjectListView<Other>(this.listView1).GenerateAspectGetters();
 			this.Init(this);
@@ -107,9 +107,9 @@ namespace EasyPassword.Management
 				return;
 			}
 			int id = ((Other)this.listView1.SelectedObjects[0]).ID;
-			// The confirmation is shown only when CanDelete returns 0; any other result skips
+			// The confirmation is shown only when CanDelete returns OK; any other result skips
 			// deletion without asking.
-			if (Other.CanDelete(id) == 0 && MessageBoxFa.Show("确定要删除所选数据吗?", "操作提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
+			if (Other.CanDelete(id) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("确定要删除所选数据吗?", "操作提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
 			{
 				Other.Delete(id, false);
 				ValdaLor.Classes.Log.InsertDelete("سایر اطلاعات", ((Other)this.listView1.SelectedObjects[0]).Name, id);

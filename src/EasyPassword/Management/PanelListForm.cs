@@ -106,22 +106,22 @@ namespace EasyPassword.Management
                 // A kind ID outside 1 to 6 leaves f null, and nothing opens.
                 switch (panel.GroupInfo.TypeInfo.ID)
                 {
-                    case 1:
+                    case (int)InfoTypes.Login:
                         f = new LoginAddForm(panel.ID);
                         break;
-                    case 2:
+                    case (int)InfoTypes.Account:
                         f = new AccountAddForm(panel.ID);
                         break;
-                    case 3:
+                    case (int)InfoTypes.Text:
                         f = new SecureTextAddForm(panel.ID);
                         break;
-                    case 4:
+                    case (int)InfoTypes.Crypto:
                         f = new CryptoAddForm(panel.ID);
                         break;
-                    case 5:
+                    case (int)InfoTypes.Personal:
                         f = new PersonalAddForm(panel.ID);
                         break;
-                    case 6:
+                    case (int)InfoTypes.Other:
                         f = new OtherAddForm(panel.ID);
                         break;
                 }
@@ -149,22 +149,22 @@ namespace EasyPassword.Management
             // For a kind ID outside 1 to 6 nothing is deleted, but the list still reloads.
             switch (panel.GroupInfo.TypeInfo.ID)
             {
-                case 1:
+                case (int)InfoTypes.Login:
                     Login.Delete(panel.ID, false);
                     break;
-                case 2:
+                case (int)InfoTypes.Account:
                     Account.Delete(panel.ID, false);
                     break;
-                case 3:
+                case (int)InfoTypes.Text:
                     SecureText.Delete(panel.ID, false);
                     break;
-                case 4:
+                case (int)InfoTypes.Crypto:
                     Crypto.Delete(panel.ID, false);
                     break;
-                case 5:
+                case (int)InfoTypes.Personal:
                     Personal.Delete(panel.ID, false);
                     break;
-                case 6:
+                case (int)InfoTypes.Other:
                     Other.Delete(panel.ID, false);
                     break;
             }

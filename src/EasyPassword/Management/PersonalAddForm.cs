@@ -32,7 +32,7 @@ namespace EasyPassword.Management
             InitializeComponent();
             // When the date language setting is 1, the birthday editor drops the Persian format
             // the designer sets.
-            if (ValdaLor.Code.Utils.DisplayData.EnterDateLanguage == 1)
+            if (ValdaLor.Code.Utils.DisplayData.EnterDateLanguage == (int)ValdaLor.Code.DateLanguages.English)
             {
                 this.EDT_Birthday.UsePersianFormat = false;
             }
@@ -47,7 +47,7 @@ namespace EasyPassword.Management
         {
             //Group ********
             // Populate From Group Management
-            _groups = Group.GetList(5);
+            _groups = Group.GetList((int)InfoTypes.Personal);
             UiHelpers.ComboBoxHelper.BindComboBox<Group>(_groups, ref CBX_Group);
 
             //******** Group
@@ -182,12 +182,12 @@ namespace EasyPassword.Management
 
         private void BTN_AddGroup_Click(object sender, EventArgs e)
         {
-            Framework.GroupAddForm frm = new Framework.GroupAddForm(0, 5);
+            Framework.GroupAddForm frm = new Framework.GroupAddForm(0, (int)InfoTypes.Personal);
             if (frm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 // Reloads the group list after a group is added and selects the last item, assumed
                 // to be the new one.
-                _groups = Group.GetList(5);
+                _groups = Group.GetList((int)InfoTypes.Personal);
                 UiHelpers.ComboBoxHelper.BindComboBox<Group>(_groups, ref CBX_Group);
                 CBX_Group.SelectedIndex = (CBX_Group.Items.Count - 1);
             }

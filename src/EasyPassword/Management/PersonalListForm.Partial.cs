@@ -442,7 +442,7 @@ namespace EasyPassword.Management
             this.toolStrip3.Items.Insert(0, this.cboGroups);
             this.toolStrip3.Items.Insert(0, this.lblGroups);
 			
-			_LstGroups = Group.GetList(5);
+			_LstGroups = Group.GetList((int)InfoTypes.Personal);
 			
             UiHelpers.ComboBoxHelper.FillComboBox<Group>(_LstGroups, ref this.cboGroups);
 
@@ -492,9 +492,9 @@ namespace EasyPassword.Management
 			
             int Id = ((Personal)listView1.SelectedObjects[0]).ID;
 
-            // The question is shown only when CanDelete returns 0. Any other result leaves the
+            // The question is shown only when CanDelete returns OK. Any other result leaves the
             // person in place without a message.
-            if ((int)Personal.CanDelete(Id) == 0 && ValdaLor.Controls.MessageBoxFa.Show("هل تريد حذف هذا العنصر ؟","سؤال",ValdaLor.Controls.MessageBoxFaButtons.YesNo,ValdaLor.Controls.MessageBoxFaIcon.Information ) == ValdaLor.Controls.MBFDialogResult.Yes)
+            if (Personal.CanDelete(Id) == ValdaLor.Classes.DeleteStates.OK && ValdaLor.Controls.MessageBoxFa.Show("هل تريد حذف هذا العنصر ؟","سؤال",ValdaLor.Controls.MessageBoxFaButtons.YesNo,ValdaLor.Controls.MessageBoxFaIcon.Information ) == ValdaLor.Controls.MBFDialogResult.Yes)
 			{
                 Personal.Delete(Id, false);
                 ValdaLor.Classes.Log.InsertDelete("شخصی", ((Personal)listView1.SelectedObjects[0]).Name, Id);

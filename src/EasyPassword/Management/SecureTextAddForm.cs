@@ -47,8 +47,8 @@ namespace EasyPassword.Management
 
         private void SecureTextAddForm_Load(object c, EventArgs e)
         {
-            // Category 3 must match the one passed to GroupAddForm in addGroupButton_Click.
-            groups = Group.GetList(3);
+            // The kind must match the one passed to GroupAddForm in addGroupButton_Click.
+            groups = Group.GetList((int)InfoTypes.Text);
             UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
             if (id != 0)
             {
@@ -99,10 +99,10 @@ namespace EasyPassword.Management
 
         private void addGroupButton_Click(object c, EventArgs e)
         {
-            var d = new GroupAddForm(0, 3);
+            var d = new GroupAddForm(0, (int)InfoTypes.Text);
             if (d.ShowDialog() == DialogResult.OK)
             {
-                groups = Group.GetList(3);
+                groups = Group.GetList((int)InfoTypes.Text);
                 UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
                 // Relies on GetList returning the newly added group as the last item.
                 groupComboBox.SelectedIndex = groupComboBox.Items.Count - 1;

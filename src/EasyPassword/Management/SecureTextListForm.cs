@@ -39,7 +39,7 @@ namespace EasyPassword.Management {
 			// Both items go in at index 0, so the label, inserted last, ends up left of the combo
 			// box and ahead of the base filter strip's search items.
 			base.toolStrip3.Items.Insert(0, toolStripLabel5);
-			groupsList = Group.GetList(3);
+			groupsList = Group.GetList((int)InfoTypes.Text);
 			ComboBoxHelper.AddComboData(groupsList, ref txtGroup);
 			new TypedObjectListView<SecureText>(listView1).GenerateAspectGetters();
 			Init(this);

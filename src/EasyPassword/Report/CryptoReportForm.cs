@@ -22,7 +22,7 @@ namespace EasyPassword.Report
         {
             this.InitializeComponent();
             // The combo is filled from this list, so SelectedIndex indexes it directly.
-            groups = Group.GetList(new int?(4));
+            groups = Group.GetList((int)InfoTypes.Crypto);
             ComboBoxHelper.FillComboBox<EasyPassword.Group>(this.groups, ref this.cbxGroup);
             FillCheckedList(Crypto.SortItems);
             Init(this);

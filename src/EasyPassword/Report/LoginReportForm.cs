@@ -27,7 +27,7 @@ namespace EasyPassword.Report
             this.InitializeComponent();
             // Only groups fetched with kind 1 appear; the combo is filled from this list, so
             // SelectedIndex indexes it directly.
-            groups  = Group.GetList(new int?(1));
+            groups  = Group.GetList((int)InfoTypes.Login);
             global::UiHelpers.ComboBoxHelper.FillComboBox<EasyPassword.Group>(this.groups, ref this.cbxGroup);
             FillCheckedList(Login.SortItems);
             Init(this);

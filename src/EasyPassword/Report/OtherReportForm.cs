@@ -27,7 +27,7 @@ namespace EasyPassword.Report
             this.InitializeComponent();
             // Only groups fetched with kind 6 are offered here; each combo index maps straight
             // onto this list.
-            groups = Group.GetList(new int?(6));
+            groups = Group.GetList((int)InfoTypes.Other);
             global::UiHelpers.ComboBoxHelper.FillComboBox<EasyPassword.Group>(this.groups, ref this.cbxGroup);
             FillCheckedList(Other.SortItems);
             Init(this);

@@ -22,7 +22,7 @@ namespace EasyPassword.Report
         {
             this.InitializeComponent();
             // The combo is filled from this list, so SelectedIndex indexes it directly.
-            groups = Group.GetList(new int?(5));
+            groups = Group.GetList((int)InfoTypes.Personal);
             ComboBoxHelper.FillComboBox<EasyPassword.Group>(this.groups, ref this.cbxGroup);
             FillCheckedList(Personal.SortItems);
             Init(this);

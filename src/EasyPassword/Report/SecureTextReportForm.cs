@@ -28,7 +28,7 @@ namespace EasyPassword.Report
             this.InitializeComponent();
             // The group list order must match the combo items, because a selected index is used
             // directly to index this list.
-            groups = Group.GetList(new int?(3));
+            groups = Group.GetList((int)InfoTypes.Text);
             global::UiHelpers.ComboBoxHelper.FillComboBox<EasyPassword.Group>(this.groups, ref this.cbxGroup);
             FillCheckedList(SecureText.SortItems);
             Init(this);
