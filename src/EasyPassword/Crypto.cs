@@ -308,14 +308,14 @@ namespace EasyPassword
         {
             List<Crypto> list = new List<Crypto>();
             Utils.OpenConnection();
-            // The Left Join brings in g_name for ReadMe. sort is appended as-is after Order By, so
+            // The Left Join brings in g_name for GetEntity. sort is appended as-is after Order By, so
             // it must be a column expression such as the SortItems entries; asc false adds Desc.
             try
             {
                 OleDbDataReader dr = new OleDbCommand("Select * From item i Left Join group_tb g On g.g_id = i.g_id " + (groupID.HasValue ? "Where i.g_id=" + groupID : "") + " Order By " + sort + (asc ? "" : " Desc"), DbHelper.ServerConnection).ExecuteReader();
                 while (dr.Read())
                 {
-                    list.Add(ReadMe(dr));
+                    list.Add(GetEntity(dr));
                 }
                 // The connection is closed after all rows have been read into the list.
                 dr.Close();
@@ -334,12 +334,12 @@ namespace EasyPassword
         {
             Crypto item = null;
             Utils.OpenConnection();
-            // The same group join as GetList, so ReadMe finds g_name here too.
+            // The same group join as GetList, so GetEntity finds g_name here too.
             OleDbDataReader dr = new OleDbCommand("Select * From item i Left Join group_tb g On g.g_id = i.g_id Where i.i_id=" + id, DbHelper.ServerConnection).ExecuteReader();
             // Only the first matching row is used; null is returned when no record has this ID.
             if (dr.Read())
             {
-                item = ReadMe(dr);
+                item = GetEntity(dr);
             }
             dr.Close();
             DbHelper.ServerConnection.Close();
@@ -431,7 +431,7 @@ namespace EasyPassword
         /// 读取数据
         /// <param name="dr">数据读取接口</param>
         /// </summary>
-        private static Crypto ReadMe(OleDbDataReader dr)
+        private static Crypto GetEntity(OleDbDataReader dr)
         {
             // Password, 2FA and recovery phrases are stored encrypted and are decrypted here with
             // the same KEY that SetParameters uses to encrypt them, so changing KEY makes existing
@@ -464,8 +464,8 @@ namespace EasyPassword
         /// 取得参数对象集合
         /// </summary>
         /// <param name="c">数据资料</param>
-        /// <param name="Is編輯">是否编辑</param>
-        private static List<DBQueryField> SetParameters(Crypto c, bool Is編輯)
+        /// <param name="edit">是否编辑</param>
+        private static List<DBQueryField> SetParameters(Crypto c, bool edit)
         {
             // The same parameter list serves both insert and update: an insert stamps reg_time and
             // an update edit_time with the current time; user_id is the current user for both.
@@ -489,7 +489,7 @@ namespace EasyPassword
                     new DBQueryField("i_dai", c.Dai, DBDataType.String),
                     new DBQueryField("i_tag", c.Tag, DBDataType.String),
                     new DBQueryField("i_desc", c.Desc, DBDataType.String),
-                    new DBQueryField(Is編輯 ? "edit_time" : "reg_time", DateTime.Now, DBDataType.DateTime),
+                    new DBQueryField(edit ? "edit_time" : "reg_time", DateTime.Now, DBDataType.DateTime),
                     new DBQueryField("user_id", User.CurrentUser.ID, DBDataType.Integer)
                 };
         }

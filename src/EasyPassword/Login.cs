@@ -297,8 +297,7 @@ namespace EasyPassword
 
         public static DeleteStates CanDelete(int id)
         {
-            DeleteStates code = DeleteStates.OK;
-            return code;
+            return DeleteStates.OK;
         }
 
         public static void ImportExcel()
@@ -307,7 +306,7 @@ namespace EasyPassword
             {
                 { "名称", "分类", "地址", "用户名", "密码", "电子邮箱", "电话号码", "说明" },
                 { "示例名称", "示例分类", "示例地址", "", "", "", "", "" },
-            }, delegate(List<ExcelRow> rows, bool ignored)
+            }, delegate(List<ExcelRow> rows, bool edit)
             {
                 List<Login> items = GetList();
                 int id = items.Count == 0 ? 1 : items.Max(g => g.ID) + 1;
@@ -357,7 +356,7 @@ namespace EasyPassword
                             id++;
                             row.AddResult = AddDBResult.Insert;
                         }
-                        else if (ignored)
+                        else if (edit)
                         {
                             obj.ID = item.ID;
                             UpdatePartial(obj);

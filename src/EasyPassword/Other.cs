@@ -289,8 +289,7 @@ namespace EasyPassword
         public static DeleteStates CanDelete(int id)
         {
             // Every entry can currently be deleted; nothing refers to these rows.
-            DeleteStates state = DeleteStates.OK;
-            return state;
+            return DeleteStates.OK;
         }
         public static SortItem[] SortItems = new[]
         {

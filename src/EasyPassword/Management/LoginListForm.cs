@@ -44,8 +44,7 @@ namespace EasyPassword.Management
             gList = Group.GetList((int)InfoTypes.Login);
             UiHelpers.ComboBoxHelper.Fill(gList, ref groupsCmbox);
 
-            TypedObjectListView<Login> oList = new TypedObjectListView<Login>(listView1);
-            oList.GenerateAspectGetters();
+            new TypedObjectListView<Login>(listView1).GenerateAspectGetters();
 
             Init(this);
 
@@ -141,7 +140,7 @@ namespace EasyPassword.Management
 
         private void listView1_FormatRow(object sender, FormatRowEventArgs e)
         {
-            if ((object)e.Model == null) return;
+            if (e.Model == null) return;
             // Even rows keep the list's back colour and odd rows take AlternateRowBackColor, e.g.
             // row 3 gets the alternate colour.
             e.Item.BackColor = (e.RowIndex % 2) == 0 ? listView1.BackColor : listView1.AlternateRowBackColor;

@@ -17,32 +17,32 @@ namespace EasyPassword.Management
 		private ToolStripButton tsBtnDelete;
 		private ToolStripSeparator toolStripSeparator1;
 		private ToolStripButton tsBtnExcel;
-		private OLVColumn remarkOlvColumn;
-		private OLVColumn phoneOlvColumn;
-		private OLVColumn timesOlvColumn;
-		private OLVColumn patternOlvColumn;
-		private OLVColumn passwordOlvColumn;
-		private OLVColumn qqOlvColumn;
-		private OLVColumn qqPasswordOlvColumn;
-		private OLVColumn hotmailOlvColumn;
-		private OLVColumn hotmailPasswordOlvColumn;
-		private OLVColumn googleOlvColumn;
-		private OLVColumn googlePasswordOlvColumn;
-		private OLVColumn emailOlvColumn;
+		private OLVColumn nameOlvColumn;
+		private OLVColumn groupOlvColumn;
+		private OLVColumn info1OlvColumn;
+		private OLVColumn descOlvColumn;
+		private OLVColumn info2OlvColumn;
+		private OLVColumn info3OlvColumn;
+		private OLVColumn info4OlvColumn;
+		private OLVColumn info5OlvColumn;
+		private OLVColumn info6OlvColumn;
+		private OLVColumn info7OlvColumn;
+		private OLVColumn info8OlvColumn;
+		private OLVColumn info9OlvColumn;
 		private ToolStripLabel toolStripLabel1 = new ToolStripLabel
 					{
 					Name = "toolStripLabel1",
 					Size = new System.Drawing.Size(58, 22),
 					Text = "分组名称"
 					};
-		private EasyCompletionToolStripComboBox cmbType = new EasyCompletionToolStripComboBox()
+		private EasyCompletionToolStripComboBox cmbGroup = new EasyCompletionToolStripComboBox()
 		{
 			FlatStyle = FlatStyle.Standard,
 			Font = new System.Drawing.Font("宋体", 9F),
 			HighlightMatches = false,
 			Margin = new System.Windows.Forms.Padding(5, 0, 1, 0),
 			MatchingMethod = StringMatchingMethod.UseRegexs,
-			Name = "cmbType",
+			Name = "cmbGroup",
 			Size = new System.Drawing.Size(170, 25)
 				};
 		public OtherListForm()
@@ -50,10 +50,10 @@ namespace EasyPassword.Management
 			InitializeComponent();
 			// Both inserts go at index 0, so the label inserted second ends up before the combo
 			// box.
-			this.toolStrip3.Items.Insert(0, cmbType);
+			this.toolStrip3.Items.Insert(0, cmbGroup);
 			this.toolStrip3.Items.Insert(0, toolStripLabel1);
 			this.groups = Group.GetList((int)InfoTypes.Other);
-			UiHelpers.ComboBoxHelper.FillComboBox<Group>(this.groups, ref this.cmbType);
+			UiHelpers.ComboBoxHelper.FillComboBox<Group>(this.groups, ref this.cmbGroup);
 			new TypedObjectListView<Other>(this.listView1).GenerateAspectGetters();
 			this.Init(this);
 		}
@@ -62,7 +62,7 @@ namespace EasyPassword.Management
 			// A negative SelectedIndex means no group is chosen, so a null group ID is passed and
 			// the list is not narrowed to one group; otherwise the index maps straight into
 			// groups, which must stay in the same order as the combo items.
-			int? groupId = (cmbType.SelectedIndex < 0) ? null : (int?)this.groups[cmbType.SelectedIndex].ID;
+			int? groupId = (cmbGroup.SelectedIndex < 0) ? null : (int?)this.groups[cmbGroup.SelectedIndex].ID;
 			this.others = Other.GetList(groupId);
 			listView1.SetObjects(others);
 			statusCount.Text = Formatting.PersianCalendarHelper.FormatNumberForDisplay(others.Count.ToString());
@@ -165,18 +165,18 @@ namespace EasyPassword.Management
 			this.tsBtnDelete = new ToolStripButton();
 			this.toolStripSeparator1 = new ToolStripSeparator();
 			this.tsBtnExcel = new ToolStripButton();
-			this.remarkOlvColumn = new OLVColumn();
-			this.phoneOlvColumn = new OLVColumn();
-			this.timesOlvColumn = new OLVColumn();
-			this.patternOlvColumn = new OLVColumn();
-			this.passwordOlvColumn = new OLVColumn();
-			this.qqOlvColumn = new OLVColumn();
-			this.qqPasswordOlvColumn = new OLVColumn();
-			this.hotmailOlvColumn = new OLVColumn();
-			this.hotmailPasswordOlvColumn = new OLVColumn();
-			this.googleOlvColumn = new OLVColumn();
-			this.googlePasswordOlvColumn = new OLVColumn();
-			this.emailOlvColumn = new OLVColumn();
+			this.nameOlvColumn = new OLVColumn();
+			this.groupOlvColumn = new OLVColumn();
+			this.info1OlvColumn = new OLVColumn();
+			this.descOlvColumn = new OLVColumn();
+			this.info2OlvColumn = new OLVColumn();
+			this.info3OlvColumn = new OLVColumn();
+			this.info4OlvColumn = new OLVColumn();
+			this.info5OlvColumn = new OLVColumn();
+			this.info6OlvColumn = new OLVColumn();
+			this.info7OlvColumn = new OLVColumn();
+			this.info8OlvColumn = new OLVColumn();
+			this.info9OlvColumn = new OLVColumn();
 			this.panel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.listView1)).BeginInit();
 			this.toolStrip1.SuspendLayout();
@@ -187,33 +187,33 @@ namespace EasyPassword.Management
 			this.panel1.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
 			this.panel1.Size = new System.Drawing.Size(941, 69);
 			this.panel2.Size = new System.Drawing.Size(5, 379);
-			this.listView1.AllColumns.Add(this.remarkOlvColumn);
-			this.listView1.AllColumns.Add(this.phoneOlvColumn);
-			this.listView1.AllColumns.Add(this.timesOlvColumn);
-			this.listView1.AllColumns.Add(this.passwordOlvColumn);
-			this.listView1.AllColumns.Add(this.qqOlvColumn);
-			this.listView1.AllColumns.Add(this.qqPasswordOlvColumn);
-			this.listView1.AllColumns.Add(this.hotmailOlvColumn);
-			this.listView1.AllColumns.Add(this.hotmailPasswordOlvColumn);
-			this.listView1.AllColumns.Add(this.googleOlvColumn);
-			this.listView1.AllColumns.Add(this.googlePasswordOlvColumn);
-			this.listView1.AllColumns.Add(this.emailOlvColumn);
-			this.listView1.AllColumns.Add(this.patternOlvColumn);
+			this.listView1.AllColumns.Add(this.nameOlvColumn);
+			this.listView1.AllColumns.Add(this.groupOlvColumn);
+			this.listView1.AllColumns.Add(this.info1OlvColumn);
+			this.listView1.AllColumns.Add(this.info2OlvColumn);
+			this.listView1.AllColumns.Add(this.info3OlvColumn);
+			this.listView1.AllColumns.Add(this.info4OlvColumn);
+			this.listView1.AllColumns.Add(this.info5OlvColumn);
+			this.listView1.AllColumns.Add(this.info6OlvColumn);
+			this.listView1.AllColumns.Add(this.info7OlvColumn);
+			this.listView1.AllColumns.Add(this.info8OlvColumn);
+			this.listView1.AllColumns.Add(this.info9OlvColumn);
+			this.listView1.AllColumns.Add(this.descOlvColumn);
 			this.listView1.CellEditActivation = ObjectListView.CellEditActivateMode.SingleClick;
 			this.listView1.Columns.AddRange(new ColumnHeader[]
 			{
-				this.remarkOlvColumn,
-				this.phoneOlvColumn,
-				this.timesOlvColumn,
-				this.passwordOlvColumn,
-				this.qqOlvColumn,
-				this.qqPasswordOlvColumn,
-				this.hotmailOlvColumn,
-				this.hotmailPasswordOlvColumn,
-				this.googleOlvColumn,
-				this.googlePasswordOlvColumn,
-				this.emailOlvColumn,
-				this.patternOlvColumn
+				this.nameOlvColumn,
+				this.groupOlvColumn,
+				this.info1OlvColumn,
+				this.info2OlvColumn,
+				this.info3OlvColumn,
+				this.info4OlvColumn,
+				this.info5OlvColumn,
+				this.info6OlvColumn,
+				this.info7OlvColumn,
+				this.info8OlvColumn,
+				this.info9OlvColumn,
+				this.descOlvColumn
 			});
 			this.listView1.HeaderUsesThemes = true;
 			this.listView1.Location = new System.Drawing.Point(5, 94);
@@ -278,42 +278,42 @@ namespace EasyPassword.Management
 			this.tsBtnExcel.TextImageRelation = TextImageRelation.ImageAboveText;
 			this.tsBtnExcel.ToolTipText = "导入Excel(&X)";
 			this.tsBtnExcel.Click += new System.EventHandler(this.btnExcel_Click);
-			this.remarkOlvColumn.AspectName = "Name";
-			this.remarkOlvColumn.Text = "名称";
-			this.remarkOlvColumn.Width = 100;
-			this.phoneOlvColumn.AspectName = "GroupInfo.Name";
-			this.phoneOlvColumn.Text = "分组";
-			this.phoneOlvColumn.Width = 100;
-			this.timesOlvColumn.AspectName = "Info1";
-			this.timesOlvColumn.Text = "信息一";
-			this.timesOlvColumn.Width = 80;
-			this.patternOlvColumn.AspectName = "Desc";
-			this.patternOlvColumn.Text = "备注";
-			this.patternOlvColumn.Width = 250;
-			this.passwordOlvColumn.AspectName = "Info2";
-			this.passwordOlvColumn.Text = "信息二";
-			this.passwordOlvColumn.Width = 80;
-			this.qqOlvColumn.AspectName = "Info3";
-			this.qqOlvColumn.Text = "信息三";
-			this.qqOlvColumn.Width = 80;
-			this.qqPasswordOlvColumn.AspectName = "Info4";
-			this.qqPasswordOlvColumn.Text = "信息四";
-			this.qqPasswordOlvColumn.Width = 80;
-			this.hotmailOlvColumn.AspectName = "Info5";
-			this.hotmailOlvColumn.Text = "信息五";
-			this.hotmailOlvColumn.Width = 80;
-			this.hotmailPasswordOlvColumn.AspectName = "Info6";
-			this.hotmailPasswordOlvColumn.Text = "信息六";
-			this.hotmailPasswordOlvColumn.Width = 80;
-			this.googleOlvColumn.AspectName = "Info7";
-			this.googleOlvColumn.Text = "信息七";
-			this.googleOlvColumn.Width = 80;
-			this.googlePasswordOlvColumn.AspectName = "Info8";
-			this.googlePasswordOlvColumn.Text = "信息八";
-			this.googlePasswordOlvColumn.Width = 80;
-			this.emailOlvColumn.AspectName = "Info9";
-			this.emailOlvColumn.Text = "信息九";
-			this.emailOlvColumn.Width = 150;
+			this.nameOlvColumn.AspectName = "Name";
+			this.nameOlvColumn.Text = "名称";
+			this.nameOlvColumn.Width = 100;
+			this.groupOlvColumn.AspectName = "GroupInfo.Name";
+			this.groupOlvColumn.Text = "分组";
+			this.groupOlvColumn.Width = 100;
+			this.info1OlvColumn.AspectName = "Info1";
+			this.info1OlvColumn.Text = "信息一";
+			this.info1OlvColumn.Width = 80;
+			this.descOlvColumn.AspectName = "Desc";
+			this.descOlvColumn.Text = "备注";
+			this.descOlvColumn.Width = 250;
+			this.info2OlvColumn.AspectName = "Info2";
+			this.info2OlvColumn.Text = "信息二";
+			this.info2OlvColumn.Width = 80;
+			this.info3OlvColumn.AspectName = "Info3";
+			this.info3OlvColumn.Text = "信息三";
+			this.info3OlvColumn.Width = 80;
+			this.info4OlvColumn.AspectName = "Info4";
+			this.info4OlvColumn.Text = "信息四";
+			this.info4OlvColumn.Width = 80;
+			this.info5OlvColumn.AspectName = "Info5";
+			this.info5OlvColumn.Text = "信息五";
+			this.info5OlvColumn.Width = 80;
+			this.info6OlvColumn.AspectName = "Info6";
+			this.info6OlvColumn.Text = "信息六";
+			this.info6OlvColumn.Width = 80;
+			this.info7OlvColumn.AspectName = "Info7";
+			this.info7OlvColumn.Text = "信息七";
+			this.info7OlvColumn.Width = 80;
+			this.info8OlvColumn.AspectName = "Info8";
+			this.info8OlvColumn.Text = "信息八";
+			this.info8OlvColumn.Width = 80;
+			this.info9OlvColumn.AspectName = "Info9";
+			this.info9OlvColumn.Text = "信息九";
+			this.info9OlvColumn.Width = 150;
 			base.ActivateEnable = true;
 			base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			base.AutoScaleMode = AutoScaleMode.Font;

@@ -11,14 +11,14 @@ namespace EasyPassword.Management {
 		private List<SecureText> modelsList;
 		private List<Group> groupsList;
 		private IContainer components;
-		private ToolStrip toolStrip3;		
-		private EasyCompletionToolStripComboBox txtGroup = new EasyCompletionToolStripComboBox {
+		private ToolStrip toolStrip1;		
+		private EasyCompletionToolStripComboBox cmbGroup = new EasyCompletionToolStripComboBox {
 			FlatStyle = FlatStyle.Standard,
 			Font = new System.Drawing.Font("Droid Arabic Kufi", 9F),
 			HighlightMatches = false,
 			Margin = new Padding(5, 0, 1, 0),
 			MatchingMethod = StringMatchingMethod.UseRegexs,
-			Name = "txtGroup",
+			Name = "cmbGroup",
 			Size = new System.Drawing.Size(170, 25)
 		};
 		private ToolStripLabel toolStripLabel5 = new ToolStripLabel { Name = "toolStripLabel5", Size = new System.Drawing.Size(58, 22), Text = "الفـلا ـ تر" };
@@ -28,19 +28,19 @@ namespace EasyPassword.Management {
 		private ToolStripSeparator toolStripSeparator2;
 		private ToolStripButton btnExcel;
 		private OLVColumn clmnTitle;
-		private OLVColumn clmnUsername;
-		private OLVColumn clmnPassword;
+		private OLVColumn clmnDescription;
+		private OLVColumn clmnContent;
 		private OLVColumn clmnGroup;
 		private ToolStripButton btnData;
 
 		public SecureTextListForm() {
 			InitializeComponent();
-			base.toolStrip3.Items.Insert(0, txtGroup);
+			base.toolStrip3.Items.Insert(0, cmbGroup);
 			// Both items go in at index 0, so the label, inserted last, ends up left of the combo
 			// box and ahead of the base filter strip's search items.
 			base.toolStrip3.Items.Insert(0, toolStripLabel5);
 			groupsList = Group.GetList((int)InfoTypes.Text);
-			ComboBoxHelper.AddComboData(groupsList, ref txtGroup);
+			ComboBoxHelper.AddComboData(groupsList, ref cmbGroup);
 			new TypedObjectListView<SecureText>(listView1).GenerateAspectGetters();
 			Init(this);
 			// When ShowPercent is anything other than 2, passwords start out visible and the
@@ -55,7 +55,7 @@ namespace EasyPassword.Management {
 			// A negative SelectedIndex means no group is chosen, so null lists every entry.
 			// Otherwise the index is used directly into groupsList, which relies on the combo
 			// items being in the same order as groupsList.
-			var groupID = this.txtGroup.SelectedIndex < 0 ? null : (int?)this.groupsList[this.txtGroup.SelectedIndex].ID;
+			var groupID = this.cmbGroup.SelectedIndex < 0 ? null : (int?)this.groupsList[this.cmbGroup.SelectedIndex].ID;
 			this.modelsList = SecureText.GetList(groupID);				
 			this.listView1.SetObjects(this.modelsList);
 			this.statusCount.Text = Formatting.PersianCalendarHelper.FormatNumberForDisplay(this.modelsList.Count.ToString());
@@ -82,10 +82,10 @@ namespace EasyPassword.Management {
 		protected override void btnDelete_Click(object sender, EventArgs e) {
 			if(!this.btnDelete.Enabled) { return;}
 			// Same selection requirement as edit, guarded by btnDelete.Enabled above.
-			var id = (this.listView1).SelectedObjects[0] as SecureText;
-			if(SecureText.CanDelete(id.ID) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("هل أنت متأكد من حذف الحساب ؟", "تأكيد الحذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes) {
-				SecureText.Delete(id.ID, false);
-				ValdaLor.Classes.Log.InsertDelete("متن رمز", id.Name, id.ID);
+			var item = (this.listView1).SelectedObjects[0] as SecureText;
+			if(SecureText.CanDelete(item.ID) == ValdaLor.Classes.DeleteStates.OK && MessageBoxFa.Show("هل أنت متأكد من حذف الحساب ؟", "تأكيد الحذف", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes) {
+				SecureText.Delete(item.ID, false);
+				ValdaLor.Classes.Log.InsertDelete("متن رمز", item.Name, item.ID);
 				this.FillMethod();
 			}
 		}
@@ -132,7 +132,7 @@ namespace EasyPassword.Management {
 		
 		private void InitializeComponent() {
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(SecureTextListForm));
-			this.toolStrip3 = new ToolStrip();
+			this.toolStrip1 = new ToolStrip();
 			this.btnAdd = new ToolStripButton();
 			this.btnEdit = new ToolStripButton();
 			this.btnDelete = new ToolStripButton();
@@ -140,28 +140,28 @@ namespace EasyPassword.Management {
 			this.btnExcel = new ToolStripButton();
 			this.btnData = new ToolStripButton();
 			this.clmnTitle = new OLVColumn();
-			this.clmnUsername = new OLVColumn();
-			this.clmnPassword = new OLVColumn();
+			this.clmnDescription = new OLVColumn();
+			this.clmnContent = new OLVColumn();
 			this.clmnGroup = new OLVColumn();
 			this.panel1.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.listView1)).BeginInit();
-			this.toolStrip3.SuspendLayout();
+			this.toolStrip1.SuspendLayout();
 			this.SuspendLayout();
 			this.panel1.AutoSize = true;
-			this.panel1.Controls.Add(this.toolStrip3);
+			this.panel1.Controls.Add(this.toolStrip1);
 			this.panel1.Location = new System.Drawing.Point(5, 0);
 			this.panel1.Margin = new Padding(4, 5, 4, 5);
 			this.panel1.Size = new System.Drawing.Size(941, 69);
 			this.panel2.Size = new System.Drawing.Size(5, 379);
 			this.listView1.AllColumns.Add(this.clmnTitle);
-			this.listView1.AllColumns.Add(this.clmnUsername);
-			this.listView1.AllColumns.Add(this.clmnPassword);
+			this.listView1.AllColumns.Add(this.clmnDescription);
+			this.listView1.AllColumns.Add(this.clmnContent);
 			this.listView1.AllColumns.Add(this.clmnGroup);
 			this.listView1.CellEditActivation = ObjectListView.CellEditActivateMode.SingleClick;
 			this.listView1.Columns.AddRange(new ColumnHeader[] {
 			this.clmnTitle,
-			this.clmnUsername,
-			this.clmnPassword,
+			this.clmnDescription,
+			this.clmnContent,
 			this.clmnGroup});
 			this.listView1.HeaderUsesThemes = true;
 			this.listView1.Location = new System.Drawing.Point(5, 94);
@@ -169,21 +169,21 @@ namespace EasyPassword.Management {
 			this.listView1.Size = new System.Drawing.Size(941, 263);
 			this.listView1.CellEditFinishing += this.listView1_CellEditFinishing;
 			this.listView1.FormatRow += this.listView1_FormatRow;
-			this.toolStrip3.Font = new System.Drawing.Font("Droid Arabic Kufi", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.toolStrip3.ImageScalingSize = new System.Drawing.Size(24, 24);
-			this.toolStrip3.Items.AddRange(new ToolStripItem[] {
+			this.toolStrip1.Font = new System.Drawing.Font("Droid Arabic Kufi", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.toolStrip1.ImageScalingSize = new System.Drawing.Size(24, 24);
+			this.toolStrip1.Items.AddRange(new ToolStripItem[] {
 			this.btnAdd,
 			this.btnEdit,
 			this.btnDelete,
 			this.toolStripSeparator2,
 			this.btnExcel,
 			this.btnData});
-			this.toolStrip3.Location = new System.Drawing.Point(0, 0);
-			this.toolStrip3.Name = "toolStrip3";
-			this.toolStrip3.Padding = new Padding(0, 0, 2, 0);
-			this.toolStrip3.Size = new System.Drawing.Size(941, 69);
-			this.toolStrip3.TabIndex = 0;
-			this.toolStrip3.Text = "toolStrip3";
+			this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+			this.toolStrip1.Name = "toolStrip1";
+			this.toolStrip1.Padding = new Padding(0, 0, 2, 0);
+			this.toolStrip1.Size = new System.Drawing.Size(941, 69);
+			this.toolStrip1.TabIndex = 0;
+			this.toolStrip1.Text = "toolStrip1";
 			this.btnAdd.Image = Properties.Resources.FolderAdd_48;
 			this.btnAdd.ImageScaling = ToolStripItemImageScaling.None;
 			this.btnAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
@@ -237,13 +237,13 @@ namespace EasyPassword.Management {
 			this.clmnTitle.AspectName = "Name";
 			this.clmnTitle.Text = "العنوان";
 			this.clmnTitle.Width = 100;
-			this.clmnUsername.AspectName = "Desc";
-			this.clmnUsername.Text = "الوصف";
-			this.clmnUsername.Width = 100;
-			this.clmnPassword.AspectName = "Content";
-			this.clmnPassword.Tag = "Password";
-			this.clmnPassword.Text = "المحتوى";
-			this.clmnPassword.Width = 250;
+			this.clmnDescription.AspectName = "Desc";
+			this.clmnDescription.Text = "الوصف";
+			this.clmnDescription.Width = 100;
+			this.clmnContent.AspectName = "Content";
+			this.clmnContent.Tag = "Password";
+			this.clmnContent.Text = "المحتوى";
+			this.clmnContent.Width = 250;
 			this.clmnGroup.AspectName = "GroupInfo.Name";
 			this.clmnGroup.Text = "المجموعة";
 			this.clmnGroup.Width = 250;
@@ -259,8 +259,8 @@ namespace EasyPassword.Management {
 			this.panel1.ResumeLayout(false);
 			this.panel1.PerformLayout();
 			((System.ComponentModel.ISupportInitialize)(this.listView1)).EndInit();
-			this.toolStrip3.ResumeLayout(false);
-			this.toolStrip3.PerformLayout();
+			this.toolStrip1.ResumeLayout(false);
+			this.toolStrip1.PerformLayout();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -58,7 +58,7 @@ namespace EasyPassword.Report
             string title = StringLookup.Get(307668) + groupName;
             if (cbxGroup.SelectedIndex >= 0)
             {
-                groupID = new System.Nullable<int>(groups[this.cbxGroup.SelectedIndex].ID);
+                groupID = groups[this.cbxGroup.SelectedIndex].ID;
             }
             System.Int32 i = 0;
 

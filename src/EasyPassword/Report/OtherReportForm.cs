@@ -58,7 +58,7 @@ namespace EasyPassword.Report
             var title = StringLookup.Get(307604) + groupName;
             if (cbxGroup.SelectedIndex >= 0)
             {
-                groupID = new System.Nullable<int>(this.groups[  this.cbxGroup.SelectedIndex].ID);
+                groupID = this.groups[this.cbxGroup.SelectedIndex].ID;
             }
             System.Int32 i = 0;
 

@@ -59,7 +59,7 @@ namespace EasyPassword.Report
             var title = StringLookup.Get(307478) + groupName;
             if (cbxGroup.SelectedIndex >= 0)
             {
-                groupID = new System.Nullable<int>(groups[  cbxGroup.SelectedIndex].ID);
+                groupID = groups[cbxGroup.SelectedIndex].ID;
             }
             System.Int32 i = 0;
 

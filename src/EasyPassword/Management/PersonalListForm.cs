@@ -34,8 +34,8 @@ namespace EasyPassword.Management
         private OLVColumn olvColumnLastName;
         private OLVColumn olvColumnFirstName;
         private OLVColumn olvColumn3;
-        private OLVColumn olvColumnUsername;
-        private OLVColumn olvColumnPassword;
+        private OLVColumn olvColumnGroup;
+        private OLVColumn olvColumnFatherName;
         private OLVColumn olvColumnDescription;
         private OLVColumn olvColumn14;
         private OLVColumn olvColumn6;
@@ -78,8 +78,8 @@ namespace EasyPassword.Management
             this.olvColumnLastName = new ValdaLor.Controls.OLVColumn();
             this.olvColumnFirstName = new ValdaLor.Controls.OLVColumn();
             this.olvColumn3 = new ValdaLor.Controls.OLVColumn();
-            this.olvColumnUsername = new ValdaLor.Controls.OLVColumn();
-            this.olvColumnPassword = new ValdaLor.Controls.OLVColumn();
+            this.olvColumnGroup = new ValdaLor.Controls.OLVColumn();
+            this.olvColumnFatherName = new ValdaLor.Controls.OLVColumn();
             this.olvColumnDescription = new ValdaLor.Controls.OLVColumn();
             this.olvColumn14 = new ValdaLor.Controls.OLVColumn();
             this.olvColumn6 = new ValdaLor.Controls.OLVColumn();
@@ -122,8 +122,8 @@ namespace EasyPassword.Management
             this.listView1.AllColumns.Add(this.olvColumnLastName);
             this.listView1.AllColumns.Add(this.olvColumnFirstName);
             this.listView1.AllColumns.Add(this.olvColumn3);
-            this.listView1.AllColumns.Add(this.olvColumnUsername);
-            this.listView1.AllColumns.Add(this.olvColumnPassword);
+            this.listView1.AllColumns.Add(this.olvColumnGroup);
+            this.listView1.AllColumns.Add(this.olvColumnFatherName);
             this.listView1.AllColumns.Add(this.olvColumnDescription);
             this.listView1.AllColumns.Add(this.olvColumn14);
             this.listView1.AllColumns.Add(this.olvColumn16);
@@ -149,8 +149,8 @@ namespace EasyPassword.Management
             this.olvColumnLastName,
             this.olvColumnFirstName,
             this.olvColumn3,
-            this.olvColumnUsername,
-            this.olvColumnPassword,
+            this.olvColumnGroup,
+            this.olvColumnFatherName,
             this.olvColumnDescription,
             this.olvColumn14,
             this.olvColumn16,
@@ -282,17 +282,17 @@ namespace EasyPassword.Management
             this.olvColumn3.Text = "الاسم";
             this.olvColumn3.Width = 100;
             // 
-            // olvColumnUsername
+            // olvColumnGroup
             // 
-            this.olvColumnUsername.AspectName = "GroupInfo.Name";
-            this.olvColumnUsername.Tag = "";
-            this.olvColumnUsername.Text = "گروه";
-            this.olvColumnUsername.Width = 100;
+            this.olvColumnGroup.AspectName = "GroupInfo.Name";
+            this.olvColumnGroup.Tag = "";
+            this.olvColumnGroup.Text = "گروه";
+            this.olvColumnGroup.Width = 100;
             // 
-            // olvColumnPassword
+            // olvColumnFatherName
             // 
-            this.olvColumnPassword.AspectName = "FatherName";
-            this.olvColumnPassword.Text = "نام پدر";
+            this.olvColumnFatherName.AspectName = "FatherName";
+            this.olvColumnFatherName.Text = "نام پدر";
             // 
             // olvColumnDescription
             // 
@@ -457,7 +457,7 @@ namespace EasyPassword.Management
         {
             // A SelectedIndex of -1 passes null as the group. Otherwise the index is used directly
             // into _LstGroups, so the combo items must stay in the same order as that list.
-            this.LstItems = Personal.GetList((this.cboGroups.SelectedIndex >= 0) ? new int?(Convert.ToInt32(this._LstGroups[this.cboGroups.SelectedIndex].ID)) : null);
+            this.LstItems = Personal.GetList((this.cboGroups.SelectedIndex >= 0) ? new int?(this._LstGroups[this.cboGroups.SelectedIndex].ID) : null);
             this.listView1.SetObjects(LstItems);
             // The count is formatted for display with the same helper used elsewhere.
             this.statusCount.Text = Formatting.PersianCalendarHelper.FormatNumberForDisplay(this.LstItems.Count.ToString());
