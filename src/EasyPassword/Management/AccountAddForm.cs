@@ -108,7 +108,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void AccountAddForm_Load(object c, EventArgs e)
+        private void AccountAddForm_Load(object sender, EventArgs e)
         {
             // The group list is kept in a field because okButton_Click reads the selected group
             // from it by index, not from the combo items.
@@ -144,7 +144,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void cancelButton_Click(object c, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             // Sets the result explicitly even though cancelButton also carries
             // DialogResult.Cancel, so the result is fixed before Close.
@@ -152,7 +152,7 @@ namespace EasyPassword.Management
             Close();
         }
 
-        private void okButton_Click(object c, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             // A failed validation returns before anything is built or saved, and the dialog stays
             // open.
@@ -193,7 +193,7 @@ namespace EasyPassword.Management
             Close();
         }
 
-        private void addGroupButton_Click(object c, EventArgs e)
+        private void addGroupButton_Click(object sender, EventArgs e)
         {
             using (var form = new GroupAddForm(0, (int)InfoTypes.Account))
             {
@@ -208,14 +208,14 @@ namespace EasyPassword.Management
             }
         }
 
-        private void showPasswordButton_Click(object c, EventArgs e)
+        private void showPasswordButton_Click(object sender, EventArgs e)
         {
             TextBox textBox = null;
 
             // Dispatch relies on control names, which InitializeComponent sets with nameof.
             // Renaming a button keeps it matched, but a new show button needs a case here, or
             // textBox stays null.
-            switch (((Control) c).Name)
+            switch (((Control) sender).Name)
             {
                 case nameof(showCardPass1Button):
                     textBox = CardPass1;
@@ -249,7 +249,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void VEasyPasswordExtender_ValidatePro(object c, ValidateProEventArgs e)
+        private void VEasyPasswordExtender_ValidatePro(object sender, ValidateProEventArgs e)
         {
             switch (e.Control.Name)
             {

@@ -86,7 +86,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void CryptoAddForm_Load(object c, EventArgs e)
+        private void CryptoAddForm_Load(object sender, EventArgs e)
         {
             // The kind must match the one passed to GroupAddForm in addGroupButton_Click, or a
             // newly created group would not appear in this list.
@@ -117,13 +117,13 @@ namespace EasyPassword.Management
             }
         }
 
-        private void cancelButton_Click(object c, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
 
-        private void okButton_Click(object c, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             if (!validator.Validate())
             {
@@ -167,7 +167,7 @@ namespace EasyPassword.Management
             Close();
         }
 
-        private void addGroupButton_Click(object c, EventArgs e)
+        private void addGroupButton_Click(object sender, EventArgs e)
         {
             var d = new GroupAddForm(0, (int)InfoTypes.Crypto);
             if (d.ShowDialog() == DialogResult.OK)
@@ -179,12 +179,12 @@ namespace EasyPassword.Management
             }
         }
 
-        private void showButton_Click(object c, EventArgs e)
+        private void showButton_Click(object sender, EventArgs e)
         {
             TextBox t = null;
             // Dispatches on the designer Name, so renaming one of these buttons means updating its
             // string here too.
-            switch (((Control) c).Name)
+            switch (((Control) sender).Name)
             {
                 case "showPasswordButton":
                     t = passwordTextBox;
@@ -202,7 +202,7 @@ namespace EasyPassword.Management
             t.PasswordChar = t.PasswordChar == '*' ? '\0' : '*';
         }
 
-        private void validator_ValidatePro(object c, ValidateProEventArgs e)
+        private void validator_ValidatePro(object sender, ValidateProEventArgs e)
         {
             switch (e.Control.Name)
             {

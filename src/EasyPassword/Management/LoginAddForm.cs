@@ -60,7 +60,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void LoginAddForm_Load(object c, EventArgs e)
+        private void LoginAddForm_Load(object sender, EventArgs e)
         {
             groups = Group.GetList((int)InfoTypes.Login);
             UiHelpers.ComboBoxHelper.BindComboBox(groups, ref groupComboBox);
@@ -79,13 +79,13 @@ namespace EasyPassword.Management
             }
         }
 
-        private void cancelButton_Click(object c, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
 
-        private void okButton_Click(object c, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             if (!validator.Validate())
             {
@@ -118,7 +118,7 @@ namespace EasyPassword.Management
             Close();
         }
 
-        private void addGroupButton_Click(object c, EventArgs e)
+        private void addGroupButton_Click(object sender, EventArgs e)
         {
             var d = new GroupAddForm(0, (int)InfoTypes.Login);
             if (d.ShowDialog() == DialogResult.OK)
@@ -129,12 +129,12 @@ namespace EasyPassword.Management
             }
         }
 
-        private void showPasswordButton_Click(object c, EventArgs e)
+        private void showPasswordButton_Click(object sender, EventArgs e)
         {
             passwordTextBox.PasswordChar = passwordTextBox.PasswordChar == '*' ? '\0' : '*';
         }
 
-        private void validator_ValidatePro(object c, ValidateProEventArgs e)
+        private void validator_ValidatePro(object sender, ValidateProEventArgs e)
         {
             switch (e.Control.Name)
             {

@@ -65,7 +65,7 @@ namespace EasyPassword.Management
             this.id = id;
         }
 
-        private void OtherAddForm_Load(object c, EventArgs e)
+        private void OtherAddForm_Load(object sender, EventArgs e)
         {
             // The kind must match the one passed to GroupAddForm in addGroupButton_Click.
             groups = Group.GetList((int)InfoTypes.Other);
@@ -89,13 +89,13 @@ namespace EasyPassword.Management
             }
         }
 
-        private void cancelButton_Click(object c, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
 
-        private void okButton_Click(object c, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             if (!validator.Validate())
             {
@@ -133,7 +133,7 @@ namespace EasyPassword.Management
             Close();
         }
 
-        private void addGroupButton_Click(object c, EventArgs e)
+        private void addGroupButton_Click(object sender, EventArgs e)
         {
             var d = new GroupAddForm(0, (int)InfoTypes.Other);
             if (d.ShowDialog() == DialogResult.OK)
@@ -145,7 +145,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void validator_ValidatePro(object c, ValidateProEventArgs e)
+        private void validator_ValidatePro(object sender, ValidateProEventArgs e)
         {
             switch (e.Control.Name)
             {

@@ -45,7 +45,7 @@ namespace EasyPassword.Management
             this.id = id;
         }
 
-        private void SecureTextAddForm_Load(object c, EventArgs e)
+        private void SecureTextAddForm_Load(object sender, EventArgs e)
         {
             // The kind must match the one passed to GroupAddForm in addGroupButton_Click.
             groups = Group.GetList((int)InfoTypes.Text);
@@ -61,13 +61,13 @@ namespace EasyPassword.Management
             }
         }
 
-        private void cancelButton_Click(object c, EventArgs e)
+        private void cancelButton_Click(object sender, EventArgs e)
         {
             DialogResult = DialogResult.Cancel;
             Close();
         }
 
-        private void okButton_Click(object c, EventArgs e)
+        private void okButton_Click(object sender, EventArgs e)
         {
             if (!validator.Validate())
             {
@@ -97,7 +97,7 @@ namespace EasyPassword.Management
             Close();
         }
 
-        private void addGroupButton_Click(object c, EventArgs e)
+        private void addGroupButton_Click(object sender, EventArgs e)
         {
             var d = new GroupAddForm(0, (int)InfoTypes.Text);
             if (d.ShowDialog() == DialogResult.OK)
@@ -109,7 +109,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void validator_ValidatePro(object c, ValidateProEventArgs e)
+        private void validator_ValidatePro(object sender, ValidateProEventArgs e)
         {
             switch (e.Control.Name)
             {

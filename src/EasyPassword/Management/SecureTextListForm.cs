@@ -94,7 +94,7 @@ namespace EasyPassword.Management {
 			if(this.btnExcel.Enabled) { SecureText.ImportExcel(); this.FillMethod(); }
 		}
 		
-		private void btnData_Click(object c, EventArgs e) {
+		private void btnData_Click(object sender, EventArgs e) {
 			this.DisplayPass = ! this.DisplayPass;
 			this.btnData.Text = this.DisplayPass ? "إخفاء كلمة المرور" : "إظهار كلمة المرور";
 			// The list is refilled so the password column is redrawn under the new DisplayPass
@@ -102,7 +102,7 @@ namespace EasyPassword.Management {
 			this.FillMethod();
 		}
 
-		private void SecureTextListForm_KeyDown(object c, KeyEventArgs e) {
+		private void SecureTextListForm_KeyDown(object sender, KeyEventArgs e) {
 			// The shared shortcuts run first (Ctrl+X imports there). After that, Ctrl+S toggles
 			// passwords.
 			CheckKeyDown(e);
@@ -112,13 +112,13 @@ namespace EasyPassword.Management {
 			}
 		}
 		
-		private void listView1_FormatRow(object c, FormatRowEventArgs e) {
+		private void listView1_FormatRow(object sender, FormatRowEventArgs e) {
 			if(e.Model == null) { return;}
 			// Even rows use the normal background and odd rows use the alternate one.
 			e.Item.BackColor = e.RowIndex % 2 == 0 ? this.listView1.BackColor : this.listView1.AlternateRowBackColor;
 		}
 
-		private void listView1_CellEditFinishing(object c, CellEditEventArgs e) { 
+		private void listView1_CellEditFinishing(object sender, CellEditEventArgs e) { 
 			// Any edit that changes the value is cancelled, so single-click editing lets a cell be
 			// opened and copied but never changed. The != here compares object references, not
 			// string contents.

@@ -58,20 +58,20 @@ namespace EasyPassword.Report
             {
                 i++;
                 // The row number, then one cell per Crypto.SortItems entry in its order; the
-                // checklist index m selects dataErx[m].
-                var dataErx = new string[] { i.ToString(), item.ID.ToString(), item.Name, item.GroupInfo.Name, item.Username, item.Password, item.Email, item.Mobile, item.Site, item.TwoFA, item.Phrases, item.USDT, item.BTC, item.BNB, item.ETH, item.Tron, item.USDC, item.Dai, ComboBoxHelper.FormatDate(item.RegTime) };
+                // checklist index m selects cells[m].
+                var cells = new string[] { i.ToString(), item.ID.ToString(), item.Name, item.GroupInfo.Name, item.Username, item.Password, item.Email, item.Mobile, item.Site, item.TwoFA, item.Phrases, item.USDT, item.BTC, item.BNB, item.ETH, item.Tron, item.USDC, item.Dai, ComboBoxHelper.FormatDate(item.RegTime) };
                 int j = 0;
                 // Only the checked cells, packed to the front in checklist order.
-                string[] data2 = new string[this.HeadersExcel.Count];
+                string[] checkedCells = new string[this.HeadersExcel.Count];
                 for (int m = 0; m < this.chkListItems.Items.Count; m++)
                 {
                     if (this.chkListItems.GetItemChecked(m))
                     {
-                        data2[j] = dataErx[m];
+                        checkedCells[j] = cells[m];
                         j++;
                     }
                 }
-                this.DataExcel.Add(data2);
+                this.DataExcel.Add(checkedCells);
             }
             this.webBrowser1.DocumentText = ReceiptFormatter.FormatTable(title, this.HeadersExcel, this.DataExcel, null, this.UseA4Paper);
         }

@@ -46,20 +46,20 @@ namespace EasyPassword.Report
                     continue;
                 i++;
                 // The row number, then one cell per Log.SortItems entry in its order; the
-                // checklist index m selects dataErx[m].
-                var dataErx = new string[] { i.ToString(), item.ID.ToString(), ComboBoxHelper.FormatDate(item.DateAndTime), item.Name, item.UserName };
+                // checklist index m selects cells[m].
+                var cells = new string[] { i.ToString(), item.ID.ToString(), ComboBoxHelper.FormatDate(item.DateAndTime), item.Name, item.UserName };
                 int j = 0;
                 // Only the checked cells, packed to the front in checklist order.
-                string[] data2 = new string[this.HeadersExcel.Count];
+                string[] checkedCells = new string[this.HeadersExcel.Count];
                 for (int m = 0; m < this.chkListItems.Items.Count; m++)
                 {
                     if (this.chkListItems.GetItemChecked(m))
                     {
-                        data2[j] = dataErx[m];
+                        checkedCells[j] = cells[m];
                         j++;
                     }
                 }
-                this.DataExcel.Add(data2);
+                this.DataExcel.Add(checkedCells);
             }
             this.webBrowser1.DocumentText = ReceiptFormatter.FormatTable(title, this.HeadersExcel, this.DataExcel, null, this.UseA4Paper);
         }

@@ -33,7 +33,7 @@ namespace EasyPassword.Report
             Init(this);
         }
 
-        private void LoginReportForm_Load(object c, System.EventArgs e)
+        private void LoginReportForm_Load(object sender, System.EventArgs e)
         {
             this.CreateReport();
         }
@@ -69,21 +69,21 @@ namespace EasyPassword.Report
             {
                 i++;
                 // Ten cells in Login.SortItems order, password included in plain text; the
-                // checklist index m selects dataErx[m], so both orders must stay aligned.
-                var dataErx = new string[] { i.ToString(),UiHelpers.ComboBoxHelper.FormatDate(item.RegTime),item.Name,item.GroupInfo.Name,  item.Url, item.Username, item.Password, item.Email, item.Mobile, item.Desc };
+                // checklist index m selects cells[m], so both orders must stay aligned.
+                var cells = new string[] { i.ToString(),UiHelpers.ComboBoxHelper.FormatDate(item.RegTime),item.Name,item.GroupInfo.Name,  item.Url, item.Username, item.Password, item.Email, item.Mobile, item.Desc };
                 System.Int32 j = 0;
                 // Checked cells are packed to the front; sized by HeadersExcel, which must count
                 // exactly the checked items.
-                string[] data2 = new string[this.HeadersExcel.Count];
+                string[] checkedCells = new string[this.HeadersExcel.Count];
                 for (System.Int32 m = 0; m < this.chkListItems.Items.Count; m++)
                 {
                     if (this.chkListItems.GetItemChecked(m))
                     {
-                        data2[j] = dataErx[m];
+                        checkedCells[j] = cells[m];
                         j++;
                     }
                 }
-                this.DataExcel.Add(data2);
+                this.DataExcel.Add(checkedCells);
             }
             this.webBrowser1.DocumentText = ReceiptFormatter.FormatTable(title, this.HeadersExcel, this.DataExcel, null, this.UseA4Paper);
         }

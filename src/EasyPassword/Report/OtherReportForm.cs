@@ -33,7 +33,7 @@ namespace EasyPassword.Report
             Init(this);
         }
 
-        private void OtherReportForm_Load(object c, System.EventArgs e)
+        private void OtherReportForm_Load(object sender, System.EventArgs e)
         {
             this.CreateReport();
         }
@@ -67,21 +67,21 @@ namespace EasyPassword.Report
             {
                 i++;
                 // Fourteen cells whose order must follow Other.SortItems; a checked item at index
-                // m copies dataErx[m], so reordering either side misplaces columns.
-                string[] dataErx = new string[] { i.ToString(), ComboBoxHelper.FormatDate(item.RegTime), item.Name,  item.GroupInfo.Name,item.Info1,  item.Info2, item.Info3,  item.Info4,  item.Info5,  item.Info6,  item.Info7, item.Info8, item.Info9,item.Desc  };
+                // m copies cells[m], so reordering either side misplaces columns.
+                string[] cells = new string[] { i.ToString(), ComboBoxHelper.FormatDate(item.RegTime), item.Name,  item.GroupInfo.Name,item.Info1,  item.Info2, item.Info3,  item.Info4,  item.Info5,  item.Info6,  item.Info7, item.Info8, item.Info9,item.Desc  };
                 System.Int32 j = 0;
                 // Filled left to right with only the checked cells; its length comes from
                 // HeadersExcel and assumes one header per checked item.
-                string[] data2 = new string[this.HeadersExcel.Count];
+                string[] checkedCells = new string[this.HeadersExcel.Count];
                 for (System.Int32 m = 0; m < this.chkListItems.Items.Count; m++)
                 {
                     if (this.chkListItems.GetItemChecked(m))
                     {
-                        data2[j] = dataErx[m];
+                        checkedCells[j] = cells[m];
                         j++;
                     }
                 }
-                this.DataExcel.Add(data2);
+                this.DataExcel.Add(checkedCells);
             }
             // Renders every row gathered in DataExcel, choosing the paper layout from UseA4Paper.
             this.webBrowser1.DocumentText = ReceiptFormatter.FormatTable(title, this.HeadersExcel, this.DataExcel, null, this.UseA4Paper);

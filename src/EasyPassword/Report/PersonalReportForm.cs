@@ -58,20 +58,20 @@ namespace EasyPassword.Report
             {
                 i++;
                 // The row number, then one cell per Personal.SortItems entry in its order; the
-                // checklist index m selects dataErx[m].
-                var dataErx = new string[] { i.ToString(), item.GroupInfo.Name, item.Name, item.Birthday == null ? "" : ComboBoxHelper.FormatDate(item.Birthday.Value), item.LastName, item.FatherName, item.FirstName, item.Address, item.Blood, item.Insurance, item.BankName, item.Email, item.Fax, item.Mobile, item.Tel, item.Economic, item.Marital, item.Sex, item.PostalCode, item.LicenceNo, item.NationalCode, item.BankNumber, item.ShSh, item.BankCard, item.BankShaba, ComboBoxHelper.FormatDate(item.RegTime), ComboBoxHelper.FormatDate(item.EditTime) };
+                // checklist index m selects cells[m].
+                var cells = new string[] { i.ToString(), item.GroupInfo.Name, item.Name, item.Birthday == null ? "" : ComboBoxHelper.FormatDate(item.Birthday.Value), item.LastName, item.FatherName, item.FirstName, item.Address, item.Blood, item.Insurance, item.BankName, item.Email, item.Fax, item.Mobile, item.Tel, item.Economic, item.Marital, item.Sex, item.PostalCode, item.LicenceNo, item.NationalCode, item.BankNumber, item.ShSh, item.BankCard, item.BankShaba, ComboBoxHelper.FormatDate(item.RegTime), ComboBoxHelper.FormatDate(item.EditTime) };
                 int j = 0;
                 // Only the checked cells, packed to the front in checklist order.
-                string[] data2 = new string[this.HeadersExcel.Count];
+                string[] checkedCells = new string[this.HeadersExcel.Count];
                 for (int m = 0; m < this.chkListItems.Items.Count; m++)
                 {
                     if (this.chkListItems.GetItemChecked(m))
                     {
-                        data2[j] = dataErx[m];
+                        checkedCells[j] = cells[m];
                         j++;
                     }
                 }
-                this.DataExcel.Add(data2);
+                this.DataExcel.Add(checkedCells);
             }
             this.webBrowser1.DocumentText = ReceiptFormatter.FormatTable(title, this.HeadersExcel, this.DataExcel, null, this.UseA4Paper);
         }

@@ -34,7 +34,7 @@ namespace EasyPassword.Report
             Init(this);
         }
 
-        private void SecureTextReportForm_Load(object c, System.EventArgs e)
+        private void SecureTextReportForm_Load(object sender, System.EventArgs e)
         {
             this.CreateReport();
         }
@@ -68,21 +68,21 @@ namespace EasyPassword.Report
             {
                 i++;
                 // The order of this array must match SecureText.SortItems, because checklist index
-                // m picks dataErx[m]; adding a column means changing both together.
-                var dataErx = new string[] { i.ToString(), item.ID.ToString(), item.Name, ComboBoxHelper.FormatDate(item.RegTime), ComboBoxHelper.FormatDate(item.EditTime), item.GroupInfo.Name };
+                // m picks cells[m]; adding a column means changing both together.
+                var cells = new string[] { i.ToString(), item.ID.ToString(), item.Name, ComboBoxHelper.FormatDate(item.RegTime), ComboBoxHelper.FormatDate(item.EditTime), item.GroupInfo.Name };
                 System.Int32 j = 0;
                 // The array is sized from HeadersExcel, so the number of checked items must equal
                 // the header count or the copy overruns or leaves nulls.
-                string[] data2 = new string[this.HeadersExcel.Count];
+                string[] checkedCells = new string[this.HeadersExcel.Count];
                 for (System.Int32 m = 0; m < this.chkListItems.Items.Count; m++)
                 {
                     if (this.chkListItems.GetItemChecked(m))
                     {
-                        data2[j] = dataErx[m];
+                        checkedCells[j] = cells[m];
                         j++;
                     }
                 }
-                this.DataExcel.Add(data2);
+                this.DataExcel.Add(checkedCells);
             }
             // The whole accumulated DataExcel is rendered as one HTML table into the embedded
             // browser.
