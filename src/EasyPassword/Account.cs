@@ -470,11 +470,11 @@ namespace EasyPassword
                          // Import picks new ids itself: the highest existing id plus one, or 1
                          // when the table is empty. For example, ids 3 and 7 give 8, then 9 for
                          // the next inserted row.
-                         int i = accounts.Count == 0 ? 1 : accounts.Max(g => g.ID) + 1;
+                         int nextAccountId = accounts.Count == 0 ? 1 : accounts.Max(g => g.ID) + 1;
 
                          List<Group> groups = Group.GetList();
                          // Group ids are numbered the same way, separately from account ids.
-                         int j = groups.Count == 0 ? 1 : groups.Max(g => g.ID) + 1;
+                         int nextGroupId = groups.Count == 0 ? 1 : groups.Max(g => g.ID) + 1;
                          #endregion
 
                          #region DB
@@ -505,13 +505,13 @@ namespace EasyPassword
                                  // of creating it again.
                                  if (group == null)
                                  {
-                                     group = new Group(j, groupName)
+                                     group = new Group(nextGroupId, groupName)
                                      {
                                          TypeInfo = new InfoType((int)InfoTypes.Account, "")
                                      };
                                      Group.InsertPartial(group);
                                      groups.Add(group);
-                                     j++;
+                                     nextGroupId++;
                                  }
                                  else if (group.TypeInfo.ID != (int)InfoTypes.Account)
                                  {
@@ -524,7 +524,7 @@ namespace EasyPassword
                                  #region Save
                                  // The record is built with ID 0. The real id is assigned below,
                                  // depending on whether this is an add or an update.
-                                 Account a = new Account(0, accountName)
+                                 Account imported = new Account(0, accountName)
                                  {
                                      GroupInfo = new Group(group.ID, groupName)
                                      {
@@ -550,27 +550,27 @@ namespace EasyPassword
                                      Desc = row.Values[19].ToString()
                                  };
                                  // A date equal to today's date is stored as no expiry date.
-                                 if (a.Validate == DateTime.Today)
-                                     a.Validate = null;
+                                 if (imported.Validate == DateTime.Today)
+                                     imported.Validate = null;
 
                                  // An unknown name is always inserted. A known name is updated
                                  // only when the wizard's edit flag is set, and otherwise the row
                                  // is reported as ignored.
                                  if (account.ID == 0)//add
                                  {
-                                     a.ID = i;
-                                     InsertPartial(a);
+                                     imported.ID = nextAccountId;
+                                     InsertPartial(imported);
                                      // The new account is added to the list so a repeated name
                                      // later in the sheet counts as existing.
-                                     accounts.Add(a);
-                                     i++;
+                                     accounts.Add(imported);
+                                     nextAccountId++;
 
                                      row.AddResult = AddDBResult.Insert;
                                  }
                                  else if (edit)
                                  {
-                                     a.ID = account.ID;
-                                     UpdatePartial(a);
+                                     imported.ID = account.ID;
+                                     UpdatePartial(imported);
 
                                      row.AddResult = AddDBResult.Update;
                                  }

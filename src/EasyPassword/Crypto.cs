@@ -571,29 +571,29 @@ namespace EasyPassword
                     // An existing record is matched by exact name against the list loaded before
                     // the loop. Rows inserted earlier in the same import are added to that list,
                     // so a repeated name later in the file is treated as existing.
-                    Crypto i = list.Find(p => p.Name == itemName);
-                    if (i == null)
+                    Crypto existing = list.Find(p => p.Name == itemName);
+                    if (existing == null)
                     {
                         // An ID of 0 marks the row as new; the branch below relies on this to
                         // choose between insert and update.
-                        i = new Crypto(0, "");
+                        existing = new Crypto(0, "");
                     }
 
                     string groupName = row.Values[0].ToString().Trim();
-                    var g2 = groupList.Find(g => g.Name == groupName);
-                    if (g2 == null)
+                    var group = groupList.Find(g => g.Name == groupName);
+                    if (group == null)
                     {
                         // A group name not yet known is created here with the ID counter, added to
                         // the local list and reused by later rows with the same name.
-                        g2 = new Group(groupID, groupName)
+                        group = new Group(groupID, groupName)
                         {
                             TypeInfo = new InfoType((int)InfoTypes.Crypto, "")
                         };
-                        Group.InsertPartial(g2);
-                        groupList.Add(g2);
+                        Group.InsertPartial(group);
+                        groupList.Add(group);
                         groupID++;
                     }
-                    else if (g2.TypeInfo.ID != (int)InfoTypes.Crypto)
+                    else if (group.TypeInfo.ID != (int)InfoTypes.Crypto)
                     {
                         row.AddResult = AddDBResult.Fail;
                         row.Desc = "分组的类型不同";
@@ -601,7 +601,7 @@ namespace EasyPassword
                     }
                     var item = new Crypto(0, itemName)
                     {
-                        GroupInfo = new Group(g2.ID, groupName)
+                        GroupInfo = new Group(group.ID, groupName)
                         {
                             TypeInfo = new InfoType((int)InfoTypes.Crypto, "")
                         },
@@ -623,7 +623,7 @@ namespace EasyPassword
                     };
                     // When isUpdate is false, rows whose name already exists are left untouched
                     // and reported as Ignored.
-                    if (i.ID == 0)
+                    if (existing.ID == 0)
                     {//新增
                         item.ID = itemID;
                         InsertPartial(item);
@@ -635,7 +635,7 @@ namespace EasyPassword
                     {//修改
                         // The update keeps the existing record's ID, so it replaces every field of
                         // that record with the row's values.
-                        item.ID = i.ID;
+                        item.ID = existing.ID;
                         Crypto.UpdatePartial(item);
                         row.AddResult = AddDBResult.Update;
                     }

@@ -309,9 +309,9 @@ namespace EasyPassword
             }, delegate(List<ExcelRow> rows, bool edit)
             {
                 List<Login> items = GetList();
-                int id = items.Count == 0 ? 1 : items.Max(g => g.ID) + 1;
+                int nextId = items.Count == 0 ? 1 : items.Max(g => g.ID) + 1;
                 List<Group> groups = Group.GetList();
-                int id1 = groups.Count == 0 ? 1 : groups.Max(g => g.ID) + 1;
+                int nextGroupId = groups.Count == 0 ? 1 : groups.Max(g => g.ID) + 1;
                 Utils.OpenConnection();
                 foreach (ExcelRow row in rows.Where(t => t.IsValid))
                 {
@@ -327,10 +327,10 @@ namespace EasyPassword
                         Group group = groups.Find(g => g.Name == groupName);
                         if (group == null)
                         {
-                            group = new Group(id1, groupName) { TypeInfo = new InfoType((int)InfoTypes.Login, "") };
+                            group = new Group(nextGroupId, groupName) { TypeInfo = new InfoType((int)InfoTypes.Login, "") };
                             Group.InsertPartial(group);
                             groups.Add(group);
-                            id1++;
+                            nextGroupId++;
                         }
                         else if (group.TypeInfo.ID != (int)InfoTypes.Login)
                         {
@@ -338,7 +338,7 @@ namespace EasyPassword
                             row.Desc = "分类类型不匹配";
                             continue;
                         }
-                        Login obj = new Login(0, name)
+                        Login imported = new Login(0, name)
                         {
                             GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Login, "") },
                             Url = row.Values[2].ToString(),
@@ -350,16 +350,16 @@ namespace EasyPassword
                         };
                         if (item.ID == 0)
                         {
-                            obj.ID = id;
-                            InsertPartial(obj);
-                            items.Add(obj);
-                            id++;
+                            imported.ID = nextId;
+                            InsertPartial(imported);
+                            items.Add(imported);
+                            nextId++;
                             row.AddResult = AddDBResult.Insert;
                         }
                         else if (edit)
                         {
-                            obj.ID = item.ID;
-                            UpdatePartial(obj);
+                            imported.ID = item.ID;
+                            UpdatePartial(imported);
                             row.AddResult = AddDBResult.Update;
                         }
                         else

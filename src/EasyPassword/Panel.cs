@@ -164,7 +164,7 @@ namespace EasyPassword
             // Only the sort name is spliced in after IsSafeSortName passes; anything else,
             // including null, sorts by ID. The groupID and id values are ints, so their text holds
             // only digits and a sign.
-            OleDbDataReader hdp = new OleDbCommand("select * from tb_Panel" +
+            OleDbDataReader reader = new OleDbCommand("select * from tb_Panel" +
                 (groupID.HasValue ? (" where GroupID=" + groupID.ToString())
                 : "") +
                 " order by " +
@@ -173,14 +173,14 @@ namespace EasyPassword
                 , DbHelper.ServerConnection).ExecuteReader();
 
             // An empty result returns an empty list, never null.
-            while (hdp.Read())
+            while (reader.Read())
             {
-                list.Add(Convert(hdp));
+                list.Add(Convert(reader));
             }
 
             // The list is built fully before the reader and the connection close, so callers never
             // see a half-read result.
-            hdp.Close();
+            reader.Close();
             DbHelper.ServerConnection.Close();
 
             return list;
@@ -222,13 +222,13 @@ namespace EasyPassword
             Utils.OpenConnection();
             try
             {
-                OleDbDataReader hdp = new OleDbCommand("select * from tb_Panel where ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
+                OleDbDataReader reader = new OleDbCommand("select * from tb_Panel where ID=" + id.ToString(), DbHelper.ServerConnection).ExecuteReader();
                 // Only the first row is read; if no row has this ID the method returns null.
-                if (hdp.Read())
+                if (reader.Read())
                 {
-                    panel = Convert(hdp);
+                    panel = Convert(reader);
                 }
-                hdp.Close();
+                reader.Close();
             }
             finally
             {

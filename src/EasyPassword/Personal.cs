@@ -167,7 +167,7 @@ namespace EasyPassword
         #region Helper Methods
         static Personal ReadRow(OleDbDataReader r)
         {
-            Personal Personal = new Personal(
+            Personal person = new Personal(
                 (int)r["ID"],
                 r["Name"].ToString())
             {
@@ -180,31 +180,31 @@ namespace EasyPassword
             };
             // Birthday is the only nullable column that is mapped back to null; the text columns
             // turn DBNull into an empty string.
-            Personal.Birthday = r["Birthday"] == DBNull.Value ? null : (DateTime?)r["Birthday"];
-            Personal.Sex = r["Sex"].ToString();
-            Personal.Marital = r["Marital"].ToString();
-            Personal.Tel = r["Tel"].ToString();
-            Personal.Mobile = r["Mobile"].ToString();
-            Personal.Fax = r["Fax"].ToString();
-            Personal.Email = r["Email"].ToString();
-            Personal.Address = r["Address"].ToString();
-            Personal.PostalCode = r["PostalCode"].ToString();
-            Personal.BankName = r["BankName"].ToString();
-            Personal.BankNumber = r["BankNumber"].ToString();
-            Personal.BankCard = r["BankCard"].ToString();
-            Personal.BankShaba = r["BankShaba"].ToString();
-            Personal.Economic = r["Economic"].ToString();
-            Personal.Insurance = r["Insurance"].ToString();
-            Personal.Blood = r["Blood"].ToString();
-            Personal.LicenceNo = r["LicenceNo"].ToString();
-            Personal.Desc = r["Description"].ToString();
+            person.Birthday = r["Birthday"] == DBNull.Value ? null : (DateTime?)r["Birthday"];
+            person.Sex = r["Sex"].ToString();
+            person.Marital = r["Marital"].ToString();
+            person.Tel = r["Tel"].ToString();
+            person.Mobile = r["Mobile"].ToString();
+            person.Fax = r["Fax"].ToString();
+            person.Email = r["Email"].ToString();
+            person.Address = r["Address"].ToString();
+            person.PostalCode = r["PostalCode"].ToString();
+            person.BankName = r["BankName"].ToString();
+            person.BankNumber = r["BankNumber"].ToString();
+            person.BankCard = r["BankCard"].ToString();
+            person.BankShaba = r["BankShaba"].ToString();
+            person.Economic = r["Economic"].ToString();
+            person.Insurance = r["Insurance"].ToString();
+            person.Blood = r["Blood"].ToString();
+            person.LicenceNo = r["LicenceNo"].ToString();
+            person.Desc = r["Description"].ToString();
             // RegTime and EditTime are cast directly, so a null in either column throws.
-            Personal.RegTime = (DateTime)r["RegTime"];
-            Personal.EditTime = (DateTime)r["EditTime"];
+            person.RegTime = (DateTime)r["RegTime"];
+            person.EditTime = (DateTime)r["EditTime"];
             // Only the user's ID is loaded; its name is left empty.
-            Personal.UserInfo = new User((int)r["User_ID"], "");
+            person.UserInfo = new User((int)r["User_ID"], "");
 
-            return Personal;
+            return person;
         }
 
         /// <summary>
@@ -328,7 +328,7 @@ namespace EasyPassword
                         // The record is always built with ID 0. Its real ID is set below,
                         // depending on whether it is an insert or an update, because QueryPar
                         // writes whatever ID it holds.
-                        var obj = new Personal(0, pcode)
+                        var imported = new Personal(0, pcode)
                         {
                             GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Personal, "") },
                             FirstName = row.Values[2].ToString(),
@@ -359,23 +359,23 @@ namespace EasyPassword
                         // The birthday field gets DateTime.Today as its default, so that value is
                         // read as "no date" and stored as null. A real birthday that falls on the
                         // import day is also stored empty.
-                        if (obj.Birthday == DateTime.Today)
-                            obj.Birthday = null;
+                        if (imported.Birthday == DateTime.Today)
+                            imported.Birthday = null;
 
                         // A person not found is the placeholder with ID 0. It is inserted with the
                         // next free ID, and the counter moves on only after a successful insert.
                         if (person.ID == 0)
                         {
-                            obj.ID = perID;
-                            InsertPartial(obj);
-                            personals.Add(obj);
+                            imported.ID = perID;
+                            InsertPartial(imported);
+                            personals.Add(imported);
                             perID++;
                             row.AddResult = AddDBResult.Insert;
                         }
                         else if (overwrite)
                         {
-                            obj.ID = person.ID;
-                            UpdatePartial(obj);
+                            imported.ID = person.ID;
+                            UpdatePartial(imported);
                             row.AddResult = AddDBResult.Update;
                         }
                         else

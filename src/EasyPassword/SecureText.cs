@@ -221,11 +221,11 @@ namespace EasyPassword
         {
             return DbHelper.ExistsRecord("DESC_Text", "Name", name.Trim(), "ID", id);
         }
-        static List<DBQueryField> GetParameters(SecureText c, bool e)
+        static List<DBQueryField> GetParameters(SecureText item, bool edit)
         {
             // EditTime is always stamped with the current time and User with the current user,
             // whatever the item holds; RegTime is not written here.
-            return new List<DBQueryField>() { new DBQueryField("ID", c.ID, DBDataType.Integer), new DBQueryField("Name", c.Name, DBDataType.String), new DBQueryField("Group", c.GroupInfo.ID, DBDataType.Integer), new DBQueryField("Content", Security2.Crypto2.Encode(c.Content, Key), DBDataType.String), new DBQueryField("Tag", c.Tag, DBDataType.String), new DBQueryField("Desc", c.Desc, DBDataType.String), new DBQueryField("EditTime", DateTime.Now, DBDataType.DateTime), new DBQueryField("User", User.CurrentUser.ID, DBDataType.Integer) };
+            return new List<DBQueryField>() { new DBQueryField("ID", item.ID, DBDataType.Integer), new DBQueryField("Name", item.Name, DBDataType.String), new DBQueryField("Group", item.GroupInfo.ID, DBDataType.Integer), new DBQueryField("Content", Security2.Crypto2.Encode(item.Content, Key), DBDataType.String), new DBQueryField("Tag", item.Tag, DBDataType.String), new DBQueryField("Desc", item.Desc, DBDataType.String), new DBQueryField("EditTime", DateTime.Now, DBDataType.DateTime), new DBQueryField("User", User.CurrentUser.ID, DBDataType.Integer) };
         }
         #endregion
         #region 统计
@@ -252,62 +252,62 @@ namespace EasyPassword
             form.Fields.Add(new ExcelField("描述", true, "", null, ExcelDataType.String, ""));
             new ExcelImportWizardForm(form).ShowDialog();
         }
-        static bool AddDB(List<ExcelRow> v, bool u)
+        static bool AddDB(List<ExcelRow> rows, bool update)
         {
             List<SecureText> textList = GetList();
             // New text IDs continue from the highest ID already loaded, e.g. existing IDs 3 and 7
             // give 8 for the first inserted row; an empty table starts at 1.
-            int id = textList.Count == 0 ? 1 : textList.Max(g => g.ID) + 1;
+            int nextId = textList.Count == 0 ? 1 : textList.Max(g => g.ID) + 1;
             List<Group> groupList = Group.GetList();
             // Group IDs are assigned the same way, separately from text IDs.
-            int gi = groupList.Count == 0 ? 1 : groupList.Max(g => g.ID) + 1;
+            int nextGroupId = groupList.Count == 0 ? 1 : groupList.Max(g => g.ID) + 1;
             // The connection is opened once for the whole import; the Partial methods are used
             // inside the loop.
             Utils.OpenConnection();
-            foreach (ExcelRow item in v.Where(t => t.IsValid))
+            foreach (ExcelRow item in rows.Where(t => t.IsValid))
             {
                 try
                 {
-                    string n = item.Values[0].ToString().Trim();
+                    string name = item.Values[0].ToString().Trim();
                     // Matching is by exact trimmed name across all groups, so a row updates an
                     // existing entry of that name even if its group differs.
-                    SecureText i = textList.Find(p => p.Name == n);
-                    if (i == null)
+                    SecureText existing = textList.Find(p => p.Name == name);
+                    if (existing == null)
                     {
-                        i = new SecureText(0, "");
+                        existing = new SecureText(0, "");
                     }
-                    string gn = item.Values[1].ToString().Trim();
-                    Group g = groupList.Find(p => p.Name == gn);
-                    if (g == null)
+                    string groupName = item.Values[1].ToString().Trim();
+                    Group group = groupList.Find(p => p.Name == groupName);
+                    if (group == null)
                     {
                         // A group name not yet known is created with the Text type and added to
                         // groupList, so later rows with the same group name reuse it instead of
                         // inserting it again.
-                        g = new Group(gi, gn) { TypeInfo = new InfoType((int)InfoTypes.Text, "") };
-                        Group.InsertPartial(g);
-                        groupList.Add(g);
-                        gi++;
+                        group = new Group(nextGroupId, groupName) { TypeInfo = new InfoType((int)InfoTypes.Text, "") };
+                        Group.InsertPartial(group);
+                        groupList.Add(group);
+                        nextGroupId++;
                     }
-                    else if (g.TypeInfo.ID != (int)InfoTypes.Text) { item.AddResult = AddDBResult.Fail; item.Desc = "已存在相同或相反的记录"; continue; }
+                    else if (group.TypeInfo.ID != (int)InfoTypes.Text) { item.AddResult = AddDBResult.Fail; item.Desc = "已存在相同或相反的记录"; continue; }
                     // The entry only carries the group ID; the Text type set here is not written,
                     // since GetParameters stores only GroupInfo.ID.
-                    SecureText a = new SecureText(0, n) { GroupInfo = new Group(g.ID, gn) { TypeInfo = new InfoType((int)InfoTypes.Text, "") }, Content = item.Values[2].ToString(), Desc = item.Values[3].ToString() };
-                    if (i.ID == 0)
+                    SecureText text = new SecureText(0, name) { GroupInfo = new Group(group.ID, groupName) { TypeInfo = new InfoType((int)InfoTypes.Text, "") }, Content = item.Values[2].ToString(), Desc = item.Values[3].ToString() };
+                    if (existing.ID == 0)
                     {
-                        a.ID = id;
-                        InsertPartial(a);
+                        text.ID = nextId;
+                        InsertPartial(text);
                         // Adding the new entry to textList makes a repeated name later in the same
                         // sheet an update or an ignore, not a second insert.
-                        textList.Add(a);
-                        id++;
+                        textList.Add(text);
+                        nextId++;
                         item.AddResult = AddDBResult.Insert;
                     }
-                    else if (u)
+                    else if (update)
                     {
                         // An update keeps the stored ID of the matching entry and replaces its
                         // name, group, content and description.
-                        a.ID = i.ID;
-                        UpdatePartial(a);
+                        text.ID = existing.ID;
+                        UpdatePartial(text);
                         item.AddResult = AddDBResult.Update;
                     }
                     else { item.AddResult = AddDBResult.Ignored; }

@@ -173,7 +173,7 @@ namespace EasyPassword.Management
 
         #endregion
 
-        private void frmTypeList_KeyDown(object sender, KeyEventArgs e)
+        private void CryptoListForm_KeyDown(object sender, KeyEventArgs e)
         {
             CheckKeyDown(e);
             // Shortcuts below need Ctrl; CheckKeyDown already saw every key first.
@@ -497,7 +497,7 @@ namespace EasyPassword.Management
             this.Margin = new Padding(4, 5, 4, 5);
             this.Name = "frmTypeList";
             this.Text = "密码类";
-            this.KeyDown += new KeyEventHandler(this.frmTypeList_KeyDown);
+            this.KeyDown += new KeyEventHandler(this.CryptoListForm_KeyDown);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize)(this.listView1)).EndInit();

@@ -117,7 +117,7 @@ namespace EasyPassword.Management
             // 
             // ValidatorExtender1
             // 
-            this.ValidatorExtender1.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.valForm_ValidateControl);
+            this.ValidatorExtender1.ValidatePro += new System.EventHandler<ValdaLor.Controls.ValidateProEventArgs>(this.ValidatorExtender1_ValidatePro);
             // 
             // TB_LastName
             // 

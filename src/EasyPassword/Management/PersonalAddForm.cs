@@ -103,7 +103,7 @@ namespace EasyPassword.Management
 
         /// <summary>
         /// Runs only after the validator passes; the field mapping below assumes the group combo
-        /// has a selected item, which the group rule in valForm_ValidateControl enforces.
+        /// has a selected item, which the group rule in ValidatorExtender1_ValidatePro enforces.
         /// </summary>
         private void BTN_OK_Click(object sender, System.EventArgs e)
         {
@@ -113,48 +113,48 @@ namespace EasyPassword.Management
             }
 
             // ID -1 marks a fresh object; on edit it is overwritten with _id before Update.
-            Personal pp = new Personal(-1, TB_Name.Text);
+            Personal person = new Personal(-1, TB_Name.Text);
 
             // Builds the group from _groups by combo index, so the combo items and _groups must
             // stay in the same order.
-            pp.GroupInfo = new Group(_groups[CBX_Group.SelectedIndex].ID, _groups[CBX_Group.SelectedIndex].Name);
-            pp.FirstName = TB_FirstName.Text;
-            pp.LastName = TB_LastName.Text;
-            pp.FatherName = TB_FatherName.Text;
-            pp.Sex = CBX_Sex.Text;
-            pp.NationalCode = TB_NationalCode.Text;
-            pp.ShSh = TB_ShSh.Text;
-            pp.Tel = TB_Tel.Text;
-            pp.Mobile = TB_Mobile.Text;
-            pp.Fax = TB_Fax.Text;
-            pp.Email = TB_Email.Text;
-            pp.Marital = CBX_Marital.Text;
-            pp.Birthday = EDT_Birthday.Value;
-            pp.Economic = TB_Economic.Text;
-            pp.BankName = TB_BankName.Text;
-            pp.BankNumber = TB_BankNumber.Text;
-            pp.BankCard = TB_BankCard.Text;
-            pp.BankShaba = TB_BankShaba.Text;
-            pp.Insurance = TB_Insurance.Text;
-            pp.LicenceNo = TB_LicenceNo.Text;
-            pp.Blood = CBX_Blood.Text;
-            pp.PostalCode = TB_PostalCode.Text;
-            pp.Address = TB_Address.Text;
-            pp.Desc = TB_Desc.Text;
+            person.GroupInfo = new Group(_groups[CBX_Group.SelectedIndex].ID, _groups[CBX_Group.SelectedIndex].Name);
+            person.FirstName = TB_FirstName.Text;
+            person.LastName = TB_LastName.Text;
+            person.FatherName = TB_FatherName.Text;
+            person.Sex = CBX_Sex.Text;
+            person.NationalCode = TB_NationalCode.Text;
+            person.ShSh = TB_ShSh.Text;
+            person.Tel = TB_Tel.Text;
+            person.Mobile = TB_Mobile.Text;
+            person.Fax = TB_Fax.Text;
+            person.Email = TB_Email.Text;
+            person.Marital = CBX_Marital.Text;
+            person.Birthday = EDT_Birthday.Value;
+            person.Economic = TB_Economic.Text;
+            person.BankName = TB_BankName.Text;
+            person.BankNumber = TB_BankNumber.Text;
+            person.BankCard = TB_BankCard.Text;
+            person.BankShaba = TB_BankShaba.Text;
+            person.Insurance = TB_Insurance.Text;
+            person.LicenceNo = TB_LicenceNo.Text;
+            person.Blood = CBX_Blood.Text;
+            person.PostalCode = TB_PostalCode.Text;
+            person.Address = TB_Address.Text;
+            person.Desc = TB_Desc.Text;
 
             if (_id == 0)
             {
-                this._idRes = Personal.Insert(pp);
+                this._idRes = Personal.Insert(person);
             }
             else
             {
                 // On edit the result ID is the existing _id; on insert it is whatever
                 // Personal.Insert returns, and the reminder's RefID takes this value.
-                this._idRes = (pp.ID = _id);
-                Personal.Update(pp);
+                this._idRes = (person.ID = _id);
+                Personal.Update(person);
                 // _name holds the name as loaded, so existing reminders are renamed from the old
                 // name to the new one; changing _name before this call would break the match.
-                Reminder.ChangeRefName(_id, this._name, pp.Name);
+                Reminder.ChangeRefName(_id, this._name, person.Name);
             }
             // Any existing reminder for this record is cleared on every save, so unticking the box
             // removes it and ticking it again never leaves two. For a new record _id is still 0
@@ -166,7 +166,7 @@ namespace EasyPassword.Management
                 // rejected.
                 if (EDT_Birthday.Value.HasValue)
                 {
-                    Reminder reminder = new Reminder(0, StringTable.StringLookup.Get(97376667 ^ 97074967) + pp.Name)
+                    Reminder reminder = new Reminder(0, StringTable.StringLookup.Get(97376667 ^ 97074967) + person.Name)
                     {
                         Date = Reminder.GetBirthDate(EDT_Birthday.Value.Value),
                         Number = 3,
@@ -193,7 +193,7 @@ namespace EasyPassword.Management
             }
         }
 
-        private void valForm_ValidateControl(object sender, ValdaLor.Controls.ValidateProEventArgs e)
+        private void ValidatorExtender1_ValidatePro(object sender, ValdaLor.Controls.ValidateProEventArgs e)
         {
             if (e.Control == TB_Name)
             {
