@@ -428,7 +428,8 @@ namespace EasyPassword
             excelData.Fields.Add(new ExcelField("شماره شبا", true));
             excelData.Fields.Add(new ExcelField("شماره بیمه", true));
             excelData.Fields.Add(new ExcelField("شماره پروانه", true));
-            var blood = new[] { "O+", "A+", "B+", "AB+", "O-", "A-", "B-", "AB-" };
+            var blood = new[] { BloodTypes.OPositive, BloodTypes.APositive, BloodTypes.BPositive, BloodTypes.ABPositive,
+                BloodTypes.ONegative, BloodTypes.ANegative, BloodTypes.BNegative, BloodTypes.ABNegative };
             excelData.Fields.Add(new ExcelField("گروه خونی", true, "", s =>
             {
                 // Blood group is compared in upper case, so "ab-" is stored as "AB-". Values
