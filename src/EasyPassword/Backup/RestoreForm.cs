@@ -48,42 +48,41 @@ namespace EasyPassword.Backup
 				tBDirectory.Text = fBD.SelectedPath;
 				if (tBDirectory.Text[tBDirectory.Text.Length - 1] != '\\')
 				{
-					TextBox textBox = tBDirectory;
-					textBox.Text += "\\";
+					tBDirectory.Text += "\\";
 				}
 			}
 		}
 
-		private bool ConnectPassword(string dbName)
+		private bool ConnectPassword(string fileName)
 		{
-			string text = "";
-			string text2 = "";
+			string adminPassword = "";
+			string adminPassword2 = "";
 			// The backup's Jet password depends on the mode. Unchecked uses DBPass. Checked uses
 			// DBPassServer on a client and DBPassClient on a server, so each side opens the other
 			// side's database file.
-			string dataSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";Jet OLEDB:Database Password=" + Spec.DBPass;
+			string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPass;
 			if (cBIsServer.Checked)
 			{
-				dataSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";Jet OLEDB:Database Password=" + Spec.DBPassServer;
+				connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassServer;
 				if (Spec.IsServer)
 				{
-					dataSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
+					connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
 				}
 			}
-			OleDbConnection oleDbConnection = new OleDbConnection(dataSource);
+			OleDbConnection connection = new OleDbConnection(connectionString);
 			try
 			{
-				oleDbConnection.Open();
-				OleDbDataReader oleDbDataReader = new OleDbCommand("Select UserPassword,UserPassword2 from Users where UserName='admin'", oleDbConnection).ExecuteReader();
-				oleDbDataReader.Read();
-				text = oleDbDataReader["UserPassword"].ToString().Trim();
-				text2 = oleDbDataReader["UserPassword2"].ToString().Trim();
-				oleDbDataReader.Close();
-				oleDbConnection.Close();
+				connection.Open();
+				OleDbDataReader reader = new OleDbCommand("Select UserPassword,UserPassword2 from Users where UserName='admin'", connection).ExecuteReader();
+				reader.Read();
+				adminPassword = reader["UserPassword"].ToString().Trim();
+				adminPassword2 = reader["UserPassword2"].ToString().Trim();
+				reader.Close();
+				connection.Close();
 				// When both stored admin fields equal this fixed value, the restore goes ahead
 				// without prompting. Otherwise the backup's own admin values go to RestorePassForm
 				// below.
-				if (text == "f48095a3fd1b51ccbd7bbe0abcb15e535e8826d6" && text2 == "f48095a3fd1b51ccbd7bbe0abcb15e535e8826d6")
+				if (adminPassword == "f48095a3fd1b51ccbd7bbe0abcb15e535e8826d6" && adminPassword2 == "f48095a3fd1b51ccbd7bbe0abcb15e535e8826d6")
 				{
 					return true;
 				}
@@ -93,7 +92,7 @@ namespace EasyPassword.Backup
 				// Any open or read failure ends here and returns false. A message containing "ole"
 				// is taken to mean the OLE DB driver is missing. Anything else is reported as a
 				// bad file format.
-				oleDbConnection.Close();
+				connection.Close();
 				if (ex.Message.ToLower().Contains("ole"))
 				{
 					MessageBoxFa.Show("沒有安裝 OleDB 驅動程式, 無法使用 MS Office 產生報表, 請詢問軟體開發商!", "錯誤");
@@ -104,7 +103,7 @@ namespace EasyPassword.Backup
 				}
 				return false;
 			}
-			RestorePassForm restorePassForm = new RestorePassForm(text, text2);
+			RestorePassForm restorePassForm = new RestorePassForm(adminPassword, adminPassword2);
 			if (restorePassForm.ShowDialog() == DialogResult.OK)
 			{
 				return true;
@@ -116,44 +115,44 @@ namespace EasyPassword.Backup
 		/// This only accepts a backup whose Info row 1 Description equals the running assembly
 		/// version. Older and newer backups are both refused.
 		/// </summary>
-		private bool CheckVersion(string dbName)
+		private bool CheckVersion(string fileName)
 		{
-			string dataSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";Jet OLEDB:Database Password=" + Spec.DBPassServer;
+			string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassServer;
 			if (Spec.IsServer)
 			{
-				dataSource = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + dbName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
+				connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
 			}
-			OleDbConnection oleDbConnection = new OleDbConnection(dataSource);
+			OleDbConnection connection = new OleDbConnection(connectionString);
 			try
 			{
-				oleDbConnection.Open();
-				OleDbCommand oleDbCommand = new OleDbCommand("Select Description From Info Where Id=1", oleDbConnection);
+				connection.Open();
+				OleDbCommand command = new OleDbCommand("Select Description From Info Where Id=1", connection);
 				// A file that does not open, or a null or unparsable Description, throws into the
 				// catch and is reported as an unknown file format.
-				System.Version version = new System.Version((string)oleDbCommand.ExecuteScalar());
-				System.Version version2 = Assembly.GetExecutingAssembly().GetName().Version;
-				if (version2.CompareTo(version) < 0)
+				System.Version backupVersion = new System.Version((string)command.ExecuteScalar());
+				System.Version programVersion = Assembly.GetExecutingAssembly().GetName().Version;
+				if (programVersion.CompareTo(backupVersion) < 0)
 				{
-					oleDbConnection.Close();
-					MessageBoxFa.Show("備份檔版本[" + version.ToString() + "]高於軟體版本[" + version2.ToString() + "]\r\n請先更新軟體後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+					connection.Close();
+					MessageBoxFa.Show("備份檔版本[" + backupVersion.ToString() + "]高於軟體版本[" + programVersion.ToString() + "]\r\n請先更新軟體後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 					return false;
 				}
-				if (version2.CompareTo(version) > 0)
+				if (programVersion.CompareTo(backupVersion) > 0)
 				{
-					oleDbConnection.Close();
-					MessageBoxFa.Show("現在軟體版本[" + version2.ToString() + "]高於備份檔版本[" + version.ToString() + "]\r\n請先聯絡開發商更新備份檔版本後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
+					connection.Close();
+					MessageBoxFa.Show("現在軟體版本[" + programVersion.ToString() + "]高於備份檔版本[" + backupVersion.ToString() + "]\r\n請先聯絡開發商更新備份檔版本後再進行備份檔還原動作", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 					return false;
 				}
 			}
 			catch
 			{
-				oleDbConnection.Close();
+				connection.Close();
 				MessageBoxFa.Show("不明確的檔案格式", "提示訊息", MessageBoxFaButtons.OK, MessageBoxFaIcon.Information);
 				return false;
 			}
 			finally
 			{
-				oleDbConnection.Close();
+				connection.Close();
 			}
 			return true;
 		}
@@ -188,30 +187,30 @@ namespace EasyPassword.Backup
 					ProgressForm progressForm = new ProgressForm();
 					// The returned path is a copy of the live database, taken before any change.
 					// The catch below copies it back if the restore fails part way.
-					string text = Utils.CopyDB(Utils.CopyDBTypes.Restore, "Restore");
-					OleDbConnection oleDbConnection = null;
+					string preRestoreCopy = Utils.CopyDB(Utils.CopyDBTypes.Restore, "Restore");
+					OleDbConnection backupConnection = null;
 					try
 					{
 						Utils.OpenConnection();
 						// The live folder settings are read before the tables are emptied, so they
 						// can be written back after the backup's rows replace them.
-						OleDbDataReader oleDbDataReader = new OleDbCommand("select Dir1,Dir2,Dir3,Dir4,Dir5,PicDir from Info where Id=1", DbHelper.ServerConnection).ExecuteReader();
-						oleDbDataReader.Read();
-						string text2 = oleDbDataReader["Dir1"].ToString();
-						string text3 = oleDbDataReader["Dir2"].ToString();
-						string text4 = oleDbDataReader["Dir3"].ToString();
-						string text5 = oleDbDataReader["Dir4"].ToString();
-						string text6 = oleDbDataReader["Dir5"].ToString();
-						string text7 = oleDbDataReader["PicDir"].ToString();
-						oleDbDataReader.Close();
+						OleDbDataReader reader = new OleDbCommand("select Dir1,Dir2,Dir3,Dir4,Dir5,PicDir from Info where Id=1", DbHelper.ServerConnection).ExecuteReader();
+						reader.Read();
+						string dir1 = reader["Dir1"].ToString();
+						string dir2 = reader["Dir2"].ToString();
+						string dir3 = reader["Dir3"].ToString();
+						string dir4 = reader["Dir4"].ToString();
+						string dir5 = reader["Dir5"].ToString();
+						string picDir = reader["PicDir"].ToString();
+						reader.Close();
 						DbHelper.ServerConnection.Close();
 						string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassServer;
 						if (Spec.IsServer)
 						{
 							connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Jet OLEDB:Database Password=" + Spec.DBPassClient;
 						}
-						oleDbConnection = new OleDbConnection(connectionString);
-						List<string> myTables = DbHelper.GetTableNames(oleDbConnection);
+						backupConnection = new OleDbConnection(connectionString);
+						List<string> myTables = DbHelper.GetTableNames(backupConnection);
 						// Two extra steps beyond one per table: the delete pass and the final
 						// settings write.
 						progressForm.ProgressMax = myTables.Count + 2;
@@ -221,38 +220,38 @@ namespace EasyPassword.Backup
 						{
 							// Users is never emptied or copied, so the live accounts and admin
 							// password survive the restore.
-							if (!(item == "Users"))
+							if (item != "Users")
 							{
 								DbHelper.ExecuteCommand("Delete From [" + item + "]");
 							}
 						}
 						DbHelper.ServerConnection.Close();
 						progressForm.IncreaseProgress();
-						OleDbCommand oleDbCommand = new OleDbCommand();
-						oleDbCommand.Connection = oleDbConnection;
-						OleDbCommand oleDbCommand2 = new OleDbCommand();
-						oleDbCommand2.Connection = DbHelper.ServerConnection;
-						oleDbConnection.Open();
+						OleDbCommand backupCommand = new OleDbCommand();
+						backupCommand.Connection = backupConnection;
+						OleDbCommand liveCommand = new OleDbCommand();
+						liveCommand.Connection = DbHelper.ServerConnection;
+						backupConnection.Open();
 						Utils.OpenConnection();
 						for (int i = 0; i < myTables.Count; i++)
 						{
-							if (!(myTables[i] == "Users"))
+							if (myTables[i] != "Users")
 							{
 								DataSet dataSet = new DataSet();
-								string text8 = "Select * from [" + myTables[i] + "]";
-								oleDbCommand.CommandText = text8;
-								OleDbDataAdapter oleDbDataAdapter = new OleDbDataAdapter(oleDbCommand);
-								oleDbDataAdapter.Fill(dataSet);
-								oleDbDataAdapter.Dispose();
-								oleDbCommand2.CommandText = text8;
-								OleDbDataAdapter oleDbDataAdapter2 = new OleDbDataAdapter(oleDbCommand2);
-								OleDbCommandBuilder oleDbCommandBuilder = new OleDbCommandBuilder(oleDbDataAdapter2);
+								string selectSql = "Select * from [" + myTables[i] + "]";
+								backupCommand.CommandText = selectSql;
+								OleDbDataAdapter backupAdapter = new OleDbDataAdapter(backupCommand);
+								backupAdapter.Fill(dataSet);
+								backupAdapter.Dispose();
+								liveCommand.CommandText = selectSql;
+								OleDbDataAdapter liveAdapter = new OleDbDataAdapter(liveCommand);
+								OleDbCommandBuilder commandBuilder = new OleDbCommandBuilder(liveAdapter);
 								try
 								{
 									// Some tables cannot produce an update command, for example
 									// one without a key. The failure is ignored because only
 									// inserts are needed.
-									oleDbDataAdapter2.UpdateCommand = oleDbCommandBuilder.GetUpdateCommand(true);
+									liveAdapter.UpdateCommand = commandBuilder.GetUpdateCommand(true);
 								}
 								catch
 								{
@@ -263,32 +262,32 @@ namespace EasyPassword.Backup
 									// into the emptied live table.
 									row.SetAdded();
 								}
-								oleDbDataAdapter2.Update(dataSet.Tables[0]);
-								oleDbDataAdapter2.Dispose();
+								liveAdapter.Update(dataSet.Tables[0]);
+								liveAdapter.Dispose();
 								progressForm.IncreaseProgress();
 							}
 						}
-						oleDbConnection.Close();
+						backupConnection.Close();
 						DbHelper.ServerConnection.Close();
 						Utils.OpenConnection();
 						// Each folder setting goes back to its own Info row (Ids 1, 2, 3, 4 and
 						// 10), not all to row 1.
-						OleDbCommand oleDbCommand3 = new OleDbCommand("Update Info Set Dir1=@Dir1 where Id=1", DbHelper.ServerConnection);
-						oleDbCommand3.Parameters.AddWithValue("@Dir1", text2);
-						oleDbCommand3.ExecuteNonQuery();
-						OleDbCommand oleDbCommand4 = new OleDbCommand("Update Info Set Dir2=@Dir2 where Id=2", DbHelper.ServerConnection);
-						oleDbCommand4.Parameters.AddWithValue("@Dir2", text3);
-						oleDbCommand4.ExecuteNonQuery();
-						OleDbCommand oleDbCommand5 = new OleDbCommand("Update Info Set Dir3=@Dir3 where Id=3", DbHelper.ServerConnection);
-						oleDbCommand5.Parameters.AddWithValue("@Dir3", text4);
-						oleDbCommand5.ExecuteNonQuery();
-						OleDbCommand oleDbCommand6 = new OleDbCommand("Update Info Set Dir4=@Dir4, Dir5=@Dir5 where Id=4", DbHelper.ServerConnection);
-						oleDbCommand6.Parameters.AddWithValue("@Dir4", text5);
-						oleDbCommand6.Parameters.AddWithValue("@Dir5", text6);
-						oleDbCommand6.ExecuteNonQuery();
-						OleDbCommand oleDbCommand7 = new OleDbCommand("Update Info Set PicDir=@PicDir where id=10", DbHelper.ServerConnection);
-						oleDbCommand7.Parameters.AddWithValue("@PicDir", text7);
-						oleDbCommand7.ExecuteNonQuery();
+						OleDbCommand dir1Command = new OleDbCommand("Update Info Set Dir1=@Dir1 where Id=1", DbHelper.ServerConnection);
+						dir1Command.Parameters.AddWithValue("@Dir1", dir1);
+						dir1Command.ExecuteNonQuery();
+						OleDbCommand dir2Command = new OleDbCommand("Update Info Set Dir2=@Dir2 where Id=2", DbHelper.ServerConnection);
+						dir2Command.Parameters.AddWithValue("@Dir2", dir2);
+						dir2Command.ExecuteNonQuery();
+						OleDbCommand dir3Command = new OleDbCommand("Update Info Set Dir3=@Dir3 where Id=3", DbHelper.ServerConnection);
+						dir3Command.Parameters.AddWithValue("@Dir3", dir3);
+						dir3Command.ExecuteNonQuery();
+						OleDbCommand dir45Command = new OleDbCommand("Update Info Set Dir4=@Dir4, Dir5=@Dir5 where Id=4", DbHelper.ServerConnection);
+						dir45Command.Parameters.AddWithValue("@Dir4", dir4);
+						dir45Command.Parameters.AddWithValue("@Dir5", dir5);
+						dir45Command.ExecuteNonQuery();
+						OleDbCommand picDirCommand = new OleDbCommand("Update Info Set PicDir=@PicDir where id=10", DbHelper.ServerConnection);
+						picDirCommand.Parameters.AddWithValue("@PicDir", picDir);
+						picDirCommand.ExecuteNonQuery();
 						DbHelper.ServerConnection.Close();
 						progressForm.IncreaseProgress();
 						progressForm.Close();
@@ -309,22 +308,22 @@ namespace EasyPassword.Backup
 						progressForm.IncreaseProgress();
 						progressForm.Close();
 						DbHelper.ServerConnection.Close();
-						oleDbConnection?.Close();
+						backupConnection?.Close();
 						// The pre-restore copy overwrites the live database, undoing the partly
 						// finished delete and copy.
-						File.Copy(text, Path.Combine(Spec.CurrentDirectory, Spec.DBName + ".mdb"), true);
+						File.Copy(preRestoreCopy, Path.Combine(Spec.CurrentDirectory, Spec.DBName + ".mdb"), true);
 						MessageBoxFa.Show("還原資料庫發生錯誤!", "錯誤");
 					}
 				}
 				return;
 			}
-			string fileName2 = Path.Combine(tBDirectory.Text, Spec.DBName + ".mdb");
-			if (!File.Exists(fileName2))
+			string backupFileName = Path.Combine(tBDirectory.Text, Spec.DBName + ".mdb");
+			if (!File.Exists(backupFileName))
 			{
 				MessageBoxFa.Show("檔案不存在!", "錯誤");
 				return;
 			}
-			if (!ConnectPassword(fileName2))
+			if (!ConnectPassword(backupFileName))
 			{
 				return;
 			}
@@ -333,16 +332,16 @@ namespace EasyPassword.Backup
 				Utils.OpenConnection();
 				// The folder settings are read before the file is overwritten, because the copy
 				// replaces them with the backup's values.
-				OleDbCommand oleDbCommand9 = new OleDbCommand("select Dir1,Dir2,Dir3,Dir4,Dir5,PicDir from Info where Id=1", DbHelper.ServerConnection);
-				OleDbDataReader oleDbDataReader2 = oleDbCommand9.ExecuteReader();
-				oleDbDataReader2.Read();
-				string text9 = oleDbDataReader2["Dir1"].ToString();
-				string text10 = oleDbDataReader2["Dir2"].ToString();
-				string text11 = oleDbDataReader2["Dir3"].ToString();
-				string text12 = oleDbDataReader2["Dir4"].ToString();
-				string text13 = oleDbDataReader2["Dir5"].ToString();
-				string text14 = oleDbDataReader2["PicDir"].ToString();
-				oleDbDataReader2.Close();
+				OleDbCommand command = new OleDbCommand("select Dir1,Dir2,Dir3,Dir4,Dir5,PicDir from Info where Id=1", DbHelper.ServerConnection);
+				OleDbDataReader reader = command.ExecuteReader();
+				reader.Read();
+				string dir1 = reader["Dir1"].ToString();
+				string dir2 = reader["Dir2"].ToString();
+				string dir3 = reader["Dir3"].ToString();
+				string dir4 = reader["Dir4"].ToString();
+				string dir5 = reader["Dir5"].ToString();
+				string picDir = reader["PicDir"].ToString();
+				reader.Close();
 				DbHelper.ServerConnection.Close();
 				// A copy of the live database is kept before it is overwritten.
 				Utils.CopyDB(Utils.CopyDBTypes.Restore);
@@ -355,11 +354,11 @@ namespace EasyPassword.Backup
 				if (Spec.PicDir != "" && Directory.Exists(Path.Combine(tBDirectory.Text, Spec.PicDir)))
 				{
 					string[] files = Directory.GetFiles(Path.Combine(Spec.CurrentDirectory, Spec.PicDir));
-					foreach (string path2 in files)
+					foreach (string file in files)
 					{
 						try
 						{
-							File.Delete(path2);
+							File.Delete(file);
 						}
 						catch
 						{
@@ -368,59 +367,59 @@ namespace EasyPassword.Backup
 					Utils.CopyDirectory(Path.Combine(tBDirectory.Text, Spec.PicDir), Path.Combine(Spec.CurrentDirectory, Spec.PicDir));
 				}
 				Utils.OpenConnection();
-				bool flag = false;
-				// The probe query only sets flag. Any error, such as missing columns, is taken as
+				bool dictionariesFound = false;
+				// The probe query only sets dictionariesFound. Any error, such as missing columns, is taken as
 				// false.
 				if (Spec.SoftwareGroup == ValdaLor.Classes.Constants.SoftwareGroups.Salary)
 				{
-					oleDbCommand9 = new OleDbCommand("Select * From Dictionaries Where Kind=XTL+SG OR Kind=DEH+XTL", DbHelper.ServerConnection);
+					command = new OleDbCommand("Select * From Dictionaries Where Kind=XTL+SG OR Kind=DEH+XTL", DbHelper.ServerConnection);
 					try
 					{
-						oleDbCommand9.ExecuteReader().Close();
-						flag = true;
+						command.ExecuteReader().Close();
+						dictionariesFound = true;
 					}
 					catch
 					{
-						flag = false;
+						dictionariesFound = false;
 					}
 				}
-				if (flag)
+				if (dictionariesFound)
 				{
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir1=@Dir1 where Id=1", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir1", text9);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir2=@Dir2 where Id=2", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir2", text10);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir3=@Dir3 where Id=3", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir3", text11);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir4=@Dir4, Dir5=@Dir5 where Id=4", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir4", text12);
-					oleDbCommand9.Parameters.AddWithValue("@Dir5", text13);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set PicDir=@PicDir where id=10", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@PicDir", text14);
-					oleDbCommand9.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir1=@Dir1 where Id=1", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir1", dir1);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir2=@Dir2 where Id=2", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir2", dir2);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir3=@Dir3 where Id=3", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir3", dir3);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir4=@Dir4, Dir5=@Dir5 where Id=4", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir4", dir4);
+					command.Parameters.AddWithValue("@Dir5", dir5);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set PicDir=@PicDir where id=10", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@PicDir", picDir);
+					command.ExecuteNonQuery();
 				}
 				else
 				{
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir1=@Dir1 where Id=1", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir1", text9);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir2=@Dir2 where Id=2", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir2", text10);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir3=@Dir3 where Id=3", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir3", text11);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set Dir4=@Dir4, Dir5=@Dir5 where Id=4", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@Dir4", text12);
-					oleDbCommand9.Parameters.AddWithValue("@Dir5", text13);
-					oleDbCommand9.ExecuteNonQuery();
-					oleDbCommand9 = new OleDbCommand("Update Info Set PicDir=@PicDir where id=10", DbHelper.ServerConnection);
-					oleDbCommand9.Parameters.AddWithValue("@PicDir", text14);
-					oleDbCommand9.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir1=@Dir1 where Id=1", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir1", dir1);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir2=@Dir2 where Id=2", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir2", dir2);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir3=@Dir3 where Id=3", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir3", dir3);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set Dir4=@Dir4, Dir5=@Dir5 where Id=4", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@Dir4", dir4);
+					command.Parameters.AddWithValue("@Dir5", dir5);
+					command.ExecuteNonQuery();
+					command = new OleDbCommand("Update Info Set PicDir=@PicDir where id=10", DbHelper.ServerConnection);
+					command.Parameters.AddWithValue("@PicDir", picDir);
+					command.ExecuteNonQuery();
 				}
 				DbHelper.ServerConnection.Close();
 				MessageBoxFa.Show("資料轉換還原完成, 請關閉軟體!", "提示訊息");
