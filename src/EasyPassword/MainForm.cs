@@ -92,13 +92,13 @@ namespace EasyPassword
         private ToolStripButton loginMenu;
         private ToolStripButton bankMenu;
         private ToolStripButton secureTextMenu;
-        private ToolStripButton cardMenu;
-        private ToolStripButton panelMenu;
+        private ToolStripButton cryptoMenu;
+        private ToolStripButton otherMenu;
         private ToolStripMenuItem secureTextContextMenu;
         private ToolStripMenuItem cryptoContextMenu;
         private ToolStripMenuItem otherContextMenu;
         private ToolStripMenuItem accountReportMenu;
-        private ToolStripButton toolStripButton6;
+        private ToolStripButton panelMenu;
         private ToolStripMenuItem panelContextMenu;
         private ToolStripMenuItem loginReportMenu;
         private ToolStripMenuItem secureTextReportMenu;
@@ -140,7 +140,7 @@ namespace EasyPassword
             Utils.OpenConnection();
             DisplayHoliday();
             DisplayToolStrip();
-            DisplayContextMenu();
+            ApplyMenuPermissions();
             bool hasReminder = Reminder.HasReminder();
             // These results are read now, while the connection is open, and acted on later, after
             // it has been closed and the activation dialog has run.
@@ -282,8 +282,8 @@ namespace EasyPassword
                 if (c is MdiClient)
                 {
                     mdiClient1 = (MdiClient)c;
-                    ((MdiClient)c).RightToLeft = RightToLeft.No;
-                    ((MdiClient)c).BackColor = Utils.DisplayData.BackgroundColor;
+                    c.RightToLeft = RightToLeft.No;
+                    c.BackColor = Utils.DisplayData.BackgroundColor;
                 }
             }
             try
@@ -352,7 +352,7 @@ namespace EasyPassword
         /// designer tags in the same form. Every drop-down item must be a ToolStripMenuItem, or the
         /// casts throw.
         /// </summary>
-        private void DisplayContextMenu()
+        private void ApplyMenuPermissions()
         {
             ToolStripMenuItem[] menu = new ToolStripMenuItem[menuStrip1.Items.Count - 6];
             for (int i = 0; i < menu.Length; i++)
@@ -425,16 +425,16 @@ namespace EasyPassword
                 for (int i = 0; i < menu.Length; i++)
                 {
                     ToolStripMenuItem item = (ToolStripMenuItem)menuStrip1.Items[i];
-                    bool k = false;
+                    bool hasEnabledItem = false;
                     for (int j = 0; j < item.DropDownItems.Count; j++)
                     {
                         ToolStripMenuItem tsmi = (ToolStripMenuItem)item.DropDownItems[j];
                         if (tsmi.Text != Label.WindowMenu && tsmi.Enabled == true)
                         {
-                            k = true;
+                            hasEnabledItem = true;
                         }
                     }
-                    if (k == false)
+                    if (hasEnabledItem == false)
                     {
                         item.Visible = false;
                     }
@@ -530,17 +530,17 @@ namespace EasyPassword
         /// </summary>
         private void MainFormSizeChanged(object sender, EventArgs e)
         {
-            int w = 0;
+            int menuWidth = 0;
             foreach (ToolStripItem item in menuStrip1.Items)
             {
-                w += item.Width;
+                menuWidth += item.Width;
             }
-            ToolStripLayoutStyle t = menuStrip1.LayoutStyle;
-            ToolStripLayoutStyle n = w >= this.ClientSize.Width ? menuStrip1.LayoutStyle = ToolStripLayoutStyle.Flow : menuStrip1.LayoutStyle = ToolStripLayoutStyle.StackWithOverflow;
+            ToolStripLayoutStyle oldStyle = menuStrip1.LayoutStyle;
+            ToolStripLayoutStyle newStyle = menuWidth >= this.ClientSize.Width ? menuStrip1.LayoutStyle = ToolStripLayoutStyle.Flow : menuStrip1.LayoutStyle = ToolStripLayoutStyle.StackWithOverflow;
             // On a style change, the last item is moved one place earlier.
-            if (t != n)
+            if (oldStyle != newStyle)
             {
-                menuStrip1.LayoutStyle = n;
+                menuStrip1.LayoutStyle = newStyle;
                 int i = menuStrip1.Items.Count - 1;
                 ToolStripItem item = menuStrip1.Items[i];
                 menuStrip1.Items.RemoveAt(i);
@@ -979,10 +979,10 @@ namespace EasyPassword
             this.loginMenu = new System.Windows.Forms.ToolStripButton();
             this.bankMenu = new System.Windows.Forms.ToolStripButton();
             this.secureTextMenu = new System.Windows.Forms.ToolStripButton();
-            this.cardMenu = new System.Windows.Forms.ToolStripButton();
+            this.cryptoMenu = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton5 = new System.Windows.Forms.ToolStripButton();
+            this.otherMenu = new System.Windows.Forms.ToolStripButton();
             this.panelMenu = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton6 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
             this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
@@ -1174,10 +1174,10 @@ namespace EasyPassword
             this.loginMenu,
             this.bankMenu,
             this.secureTextMenu,
-            this.cardMenu,
+            this.cryptoMenu,
             this.toolStripButton5,
+            this.otherMenu,
             this.panelMenu,
-            this.toolStripButton6,
             this.toolStripButton4,
             this.toolStripButton1});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
@@ -1222,17 +1222,17 @@ namespace EasyPassword
             this.secureTextMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.secureTextMenu.Click += new System.EventHandler(this.secureTextMenu2Click);
             // 
-            // cardMenu
+            // cryptoMenu
             // 
-            this.cardMenu.Image = global::EasyPassword.Properties.Resources.Coin_48;
-            this.cardMenu.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.cardMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.cardMenu.Name = "cardMenu";
-            this.cardMenu.Size = new System.Drawing.Size(63, 66);
-            this.cardMenu.Tag = "2,4";
-            this.cardMenu.Text = "رمز رمزنگاری";
-            this.cardMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.cardMenu.Click += new System.EventHandler(this.cryptoMenu2Click);
+            this.cryptoMenu.Image = global::EasyPassword.Properties.Resources.Coin_48;
+            this.cryptoMenu.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.cryptoMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.cryptoMenu.Name = "cryptoMenu";
+            this.cryptoMenu.Size = new System.Drawing.Size(63, 66);
+            this.cryptoMenu.Tag = "2,4";
+            this.cryptoMenu.Text = "رمز رمزنگاری";
+            this.cryptoMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.cryptoMenu.Click += new System.EventHandler(this.cryptoMenu2Click);
             // 
             // toolStripButton5
             // 
@@ -1246,29 +1246,29 @@ namespace EasyPassword
             this.toolStripButton5.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.toolStripButton5.Click += new System.EventHandler(this.personalMenu2Click);
             // 
+            // otherMenu
+            // 
+            this.otherMenu.Image = global::EasyPassword.Properties.Resources.Text_48;
+            this.otherMenu.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
+            this.otherMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.otherMenu.Name = "otherMenu";
+            this.otherMenu.Size = new System.Drawing.Size(76, 66);
+            this.otherMenu.Tag = "2,6";
+            this.otherMenu.Text = "سایر اطلاعات";
+            this.otherMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
+            this.otherMenu.Click += new System.EventHandler(this.otherMenu2Click);
+            // 
             // panelMenu
             // 
-            this.panelMenu.Image = global::EasyPassword.Properties.Resources.Text_48;
+            this.panelMenu.Image = global::EasyPassword.Properties.Resources.Panel_48;
             this.panelMenu.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
             this.panelMenu.ImageTransparentColor = System.Drawing.Color.Magenta;
             this.panelMenu.Name = "panelMenu";
-            this.panelMenu.Size = new System.Drawing.Size(76, 66);
-            this.panelMenu.Tag = "2,6";
-            this.panelMenu.Text = "سایر اطلاعات";
+            this.panelMenu.Size = new System.Drawing.Size(67, 66);
+            this.panelMenu.Tag = "2,7";
+            this.panelMenu.Text = "پنل ورود به سایت";
             this.panelMenu.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.panelMenu.Click += new System.EventHandler(this.otherMenu2Click);
-            // 
-            // toolStripButton6
-            // 
-            this.toolStripButton6.Image = global::EasyPassword.Properties.Resources.Panel_48;
-            this.toolStripButton6.ImageScaling = System.Windows.Forms.ToolStripItemImageScaling.None;
-            this.toolStripButton6.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.toolStripButton6.Name = "toolStripButton6";
-            this.toolStripButton6.Size = new System.Drawing.Size(67, 66);
-            this.toolStripButton6.Tag = "2,7";
-            this.toolStripButton6.Text = "پنل ورود به سایت";
-            this.toolStripButton6.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
-            this.toolStripButton6.Click += new System.EventHandler(this.panelMenu2Click);
+            this.panelMenu.Click += new System.EventHandler(this.panelMenu2Click);
             // 
             // toolStripButton4
             // 

@@ -12,7 +12,7 @@ namespace EasyPassword.Framework
 {
     /// <summary>
     /// Adds or edits a user (UserListForm). The ticked menu items are the ones hidden from the
-    /// user: their "menu,item" tags, which MainForm.DisplayContextMenu gives the main window's
+    /// user: their "menu,item" tags, which MainForm.ApplyMenuPermissions gives the main window's
     /// items, are saved as User.AccessList. UserListForm reloads on DialogResult.OK.
     /// </summary>
     public class UserAddForm : LocalForm
