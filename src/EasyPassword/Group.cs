@@ -159,12 +159,12 @@ namespace EasyPassword
             List<Group> list = new List<Group>();
 
             Utils.OpenConnection();
-            string where = @"select * from Groups";
-            where += infoTypeID.HasValue ? " where infotypeid=" + infoTypeID : "";
-            where += " order by " + safeSort(sort) + (asc ? "" : " desc");
+            string sql = @"select * from Groups";
+            sql += infoTypeID.HasValue ? " where infotypeid=" + infoTypeID : "";
+            sql += " order by " + safeSort(sort) + (asc ? "" : " desc");
             try
             {
-                OleDbDataReader reader = new OleDbCommand(where, DataAccess.DbHelper.ServerConnection).ExecuteReader();
+                OleDbDataReader reader = new OleDbCommand(sql, DataAccess.DbHelper.ServerConnection).ExecuteReader();
                 while (reader.Read())
                 {
                     list.Add(getItem(reader));

@@ -113,17 +113,17 @@ namespace EasyPassword
         {
             return GetList(sort, asc, null, null);
         }
-        public static List<Reminder> GetList(int perosnID)
+        public static List<Reminder> GetList(int personID)
         {
-            return GetList(null, null, perosnID);
+            return GetList(null, null, personID);
         }
         public static List<Reminder> GetList(string sort, bool asc, DateTime? from, DateTime? to)
         {
             return GetList(sort, asc, from, to, null);
         }
-        public static List<Reminder> GetList(DateTime? from, DateTime? to, int? perosnID)
+        public static List<Reminder> GetList(DateTime? from, DateTime? to, int? personID)
         {
-            return GetList("P_date", false, from, to, perosnID);
+            return GetList("P_date", false, from, to, personID);
         }
         public static List<Reminder> GetList(string sort, bool asc, DateTime? from, DateTime? to, int? personID)
         {
@@ -250,11 +250,11 @@ namespace EasyPassword
         }
         public static bool HasReminder()
         {
-            bool state = ComboBoxHelper.GetCloseDBWithoutSigning();
+            bool state = ComboBoxHelper.EnsureConnectionOpen();
             // Only reminders that are shown, not done, not deleted and whose date is already past
             // are counted.
             int count = (int)DbHelper.ExecuteScalarCommand("SELECT COUNT(*) FROM [Reminder] WHERE P_deleted=false AND p_show=true AND p_status=false AND p_date<now()");
-            ComboBoxHelper.SetCloseDBWithoutSigning(state);
+            ComboBoxHelper.RestoreConnectionState(state);
             return count > 0;
         }
         public static void ChangeStatus(int id)
@@ -409,9 +409,8 @@ namespace EasyPassword
         }
         public static int Find(DateTime date, int personID, string type)
         {
-            // The close-on-exit flag is saved and restored around the query; the connection is
-            // never opened or closed here, so it must already be open when Find is called.
-            bool state = ComboBoxHelper.GetCloseDBWithoutSigning();
+            // The connection is opened for the query when it is closed, and left as it was found.
+            bool state = ComboBoxHelper.EnsureConnectionOpen();
             OleDbCommand cmd = new OleDbCommand("SELECT * FROM [Reminder] WHERE p_date=? AND p_ref=? AND P_type=?", DbHelper.ServerConnection);
             cmd.Parameters.AddWithValue("p_date", date);
             cmd.Parameters.AddWithValue("p_ref", personID);
@@ -425,7 +424,7 @@ namespace EasyPassword
                 id = (int)reader["P_ID"];
             }
             reader.Close();
-            ComboBoxHelper.SetCloseDBWithoutSigning(state);
+            ComboBoxHelper.RestoreConnectionState(state);
             return id;
         }
         public static void ChangePersonName(int personID, string oldName, string newName)

@@ -262,7 +262,7 @@ namespace EasyPassword
         /// </summary>
         public static int Insert(Tell item)
         {
-            return DbHelper.NextIdForField(DefindField(item, false), "Tell");
+            return DbHelper.NextIdForField(DefineFields(item, false), "Tell");
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace EasyPassword
         /// </summary>
         public static void InsertPartial(Tell item)
         {
-            DbHelper.InsertRecord(DefindField(item, false), "Tell");
+            DbHelper.InsertRecord(DefineFields(item, false), "Tell");
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace EasyPassword
         /// </summary>
         public static int Update(Tell item)
         {
-            return DbHelper.UpdateRecordFields(DefindField(item, true), "Tell");
+            return DbHelper.UpdateRecordFields(DefineFields(item, true), "Tell");
         }
 
         /// <summary>
@@ -286,7 +286,7 @@ namespace EasyPassword
         /// </summary>
         public static void UpdatePartial(Tell item)
         {
-            DbHelper.UpdateRecordFieldsNoClose(DefindField(item, true), "Tell");
+            DbHelper.UpdateRecordFieldsNoClose(DefineFields(item, true), "Tell");
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace EasyPassword
         /// </summary>
         public static bool CheckDuplicate(int id, string name)
         {
-            // The name is trimmed to match how DefindField stores it; the ID is passed so the
+            // The name is trimmed to match how DefineFields stores it; the ID is passed so the
             // record being edited can be excluded from the check.
             return DbHelper.ExistsRecord("Tell", "Name", name.Trim(), "ID", id);
         }
@@ -347,7 +347,7 @@ namespace EasyPassword
         /// <summary>
         /// 定义字段
         /// </summary>
-        private static List<DBQueryField> DefindField(Tell item, bool defindedTime)
+        private static List<DBQueryField> DefineFields(Tell item, bool isUpdate)
         {
             // Every string property is trimmed here, so Name, Phone, Mobile, Fax, Group and Desc
             // must all be non-null before any insert or update. An insert stamps RegTime and an
@@ -361,7 +361,7 @@ namespace EasyPassword
                 new DBQueryField("Fax", item.Fax.Trim(), DBDataType.String),
                 new DBQueryField("Group", item.Group.Trim(), DBDataType.String),
                 new DBQueryField("Desc", item.Desc.Trim(), DBDataType.String),
-                new DBQueryField(defindedTime ? "EditTime" : "RegTime", DateTime.Now, DBDataType.DateTime),
+                new DBQueryField(isUpdate ? "EditTime" : "RegTime", DateTime.Now, DBDataType.DateTime),
                 new DBQueryField("UserID", User.CurrentUser.ID, DBDataType.Integer)
             };
         }
@@ -382,12 +382,12 @@ namespace EasyPassword
         {
             // The first row of the array is the header captions and the second row is the matched
             // field names; the note column has no default match. The field order here fixes the
-            // value positions that Action reads.
+            // value positions that ImportRows reads.
             ExcelImportWizardForm f = new ExcelImportWizardForm(new ExcelData(new string[,]
             {
                 { "组", "联系人", "固定电话", "移动电话", "传真", "备注" },
                 { "组", "联系人", "固定电话", "移动电话", "传真", "" }
-            }, Action)
+            }, ImportRows)
             {
                 Fields =
                 {
@@ -409,7 +409,7 @@ namespace EasyPassword
         /// failure on one row marks only that row as Fail and the loop continues; the method always
         /// returns true.
         /// </summary>
-        private static bool Action(List<ExcelRow> rows, bool overrideExist)
+        private static bool ImportRows(List<ExcelRow> rows, bool overrideExist)
         {
             Utils.OpenConnection();
             int id, newID = 0;
@@ -449,7 +449,7 @@ namespace EasyPassword
                             Desc = (string)rows[i].Values[5]
                         };
                         // An ID of 0 means no row with this name was found. The name is matched
-                        // trimmed, as DefindField stores it.
+                        // trimmed, as DefineFields stores it.
                         if (id == 0)
                         {
                             newID++;

@@ -133,15 +133,6 @@ namespace UiHelpers
             RestoreConnectionState(state);
         }
 
-        public static bool GetCloseDBWithoutSigning()
-        {
-            return EnsureConnectionOpen();
-        }
-
-        public static void SetCloseDBWithoutSigning(bool state)
-        {
-            RestoreConnectionState(state);
-        }
         #endregion
 
         #region Encrypt

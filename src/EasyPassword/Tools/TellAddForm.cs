@@ -66,7 +66,7 @@ namespace EasyPassword.Tools
                 return;
             }
 
-            // Tell.DefindField trims every field, so none may be null; a text box gives "".
+            // Tell.DefineFields trims every field, so none may be null; a text box gives "".
             Tell item = new Tell(_id, nameTextBox.Text)
             {
                 Group = groupComboBox.Text,

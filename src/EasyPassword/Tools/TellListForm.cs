@@ -69,8 +69,8 @@ namespace EasyPassword.Tools
             if (!btnDelete.Enabled) return;
 
             int id = ((Tell)listView1.SelectedObjects[0]).ID;
-            // The prompt shows only when CanDelete returns 0; any other value deletes nothing.
-            if (Tell.CanDelete(id) == 0 && MessageBoxFa.Show(@"确定要删除该联系方式信息吗？@", "操作提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
+            // The prompt shows only when CanDelete returns OK; any other value deletes nothing.
+            if (Tell.CanDelete(id) == TellDeleteState.OK && MessageBoxFa.Show(@"确定要删除该联系方式信息吗？@", "操作提示", MessageBoxFaButtons.YesNo, MessageBoxFaIcon.Information) == MBFDialogResult.Yes)
             {
                 Tell.Delete(id, false);
                 ValdaLor.Classes.Log.InsertDelete("تلفن و نشانی", ((Tell)listView1.SelectedObjects[0]).Name, id);
