@@ -12,7 +12,7 @@ namespace Reporting
     {
         /// <summary>
         /// Builds the whole document as one markup string: header, column titles, data rows,
-        /// optional staff line, optional note, signature lines, contact details, support staffLine.
+        /// optional staff line, optional note, signature lines, contact details, support footer.
         /// headers, rows and title must not be null, and markText must not be null because it is
         /// compared with "" and has Replace called on it.
         /// </summary>
@@ -50,7 +50,7 @@ namespace Reporting
             {
                 body.Append(StringLookup.ih4WVJWrA5(865243529 ^ 865233875));
                 // The column count comes from the first row, not the current one. Every row must
-                // be at least as long as rows[0], or row[i] throws. An empty rows never enters this
+                // be at least as long as rows[0], or row[i] throws. An empty rows list never enters this
                 // loop, so rows[0] is not touched then.
                 for (int i = 0; i < rows[0].Length; i++)
                 {
@@ -180,7 +180,7 @@ namespace Reporting
                 body.Append(StringLookup.ih4WVJWrA5(97376667 ^ 97413225) + contactText + StringLookup.ih4WVJWrA5(-1871467114 >> 4 ^ -116931593));
                 body.Append(StringLookup.ih4WVJWrA5(602295913 ^ 602322939));
             }
-            // The support staffLine uses the font area text that the header returned.
+            // The support footer uses the font area text that the header returned.
             body.Append(BuildSupportInfo(fontArea));
             body.Append(StringLookup.ih4WVJWrA5(1591458834 << 3 ^ -153273198));
 

@@ -49,7 +49,7 @@ namespace Reporting
             // values[0], values[1], values[2], values[3], values[5], values[6] and
             // values[7] are read with no Count check, so values must always hold at least
             // eight entries. labels must cover the same indices. An empty values[0] switches to a
-            // single-row layout that drops the label labels[0] and its value.
+            // single-row layout that drops labels[0] and its value.
             if (values[0] != "")
             {
                 stringBuilder.Append(

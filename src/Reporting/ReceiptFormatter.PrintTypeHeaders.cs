@@ -109,20 +109,20 @@ namespace Reporting {
             if (printType == ValdaLor.Code.PrintTypes.Thermal) {
                 stringBuilder.Append("<style>.a{width:" + displayData.Line + "px;border-color:#666;border-collapse:collapse;}");
                 stringBuilder.Append(".a tr td{border-width:1px;padding:5px;border-style:solid;}");
-                stringBuilder.Append(".b{margin:0px;}.c{titleWidth-align:center;}.d{static ;}");
+                stringBuilder.Append(".b{margin:0px;}.c{text-align:center;}.d{static ;}");
                 stringBuilder.Append("@page{margin:0px;size:80mm auto;}</style>");
-                stringBuilder.Append("<style type='titleWidth/css' media='print'>@page { margin: 0 0 0 0; size: 80mm auto; margin-top: 0mm; margin-bottom: 0mm; margin-left: 0mm; margin-right: 0mm;}</style>");
+                stringBuilder.Append("<style type='text/css' media='print'>@page { margin: 0 0 0 0; size: 80mm auto; margin-top: 0mm; margin-bottom: 0mm; margin-left: 0mm; margin-right: 0mm;}</style>");
             } else {
                 stringBuilder.Append("<style>.h{border-color:#666;background-color:" + displayData.BackColorEven + ";border-collapse:collapse;}");
                 stringBuilder.Append(".i{border-color:#666;background-color:" + displayData.BackColorOdd + ";border-collapse:collapse;}");
                 stringBuilder.Append(".j{width:" + displayData.Line + "px;border-color:#666;border-collapse:collapse;}");
                 stringBuilder.Append(".e{static;}");
                 stringBuilder.Append(".l{padding: 0px 2px 0px 2px;}");
-                stringBuilder.Append(".g{padding:0px 5px 0px 0px;titleWidth-align:left;vertical-align:middle;}");
-                stringBuilder.Append(".b{margin:0px;}.c{titleWidth-align:center;}");
+                stringBuilder.Append(".g{padding:0px 5px 0px 0px;text-align:left;vertical-align:middle;}");
+                stringBuilder.Append(".b{margin:0px;}.c{text-align:center;}");
                 stringBuilder.Append(".m{height:9mm;padding:0px 1px 0px 1px;background-color:" + displayData.BackColorHeader + ";border-bottom-width:0px;}");
                 stringBuilder.Append(".n{height:9mm;padding:0px 1px 0px 1px;background-color:" + displayData.BackColorHeader + ";border-width:0px;}");
-                stringBuilder.Append(".o{padding:0px 5px 0px 0px;titleWidth-align:center;vertical-align:middle;background-color:" + displayData.BackColorTitle + ";}");
+                stringBuilder.Append(".o{padding:0px 5px 0px 0px;text-align:center;vertical-align:middle;background-color:" + displayData.BackColorTitle + ";}");
                 stringBuilder.Append(".p{height:9mm;padding:0px 1px 0px 1px;background-color:" + displayData.BackColorTitle + ";border-color:#666666;border-bottom-width:0px;}");
                 stringBuilder.Append(".q{padding:0px 0px 0px 5px!important;}");
                 stringBuilder.Append(".r{height:9mm;padding:0px 0px 0px 5px;background-color:" + displayData.BackColorHeader + ";border-width:0px;border-color:#666666;}");
@@ -137,7 +137,7 @@ namespace Reporting {
                 stringBuilder.Append("<table class='a'>");
                 stringBuilder.Append("<tr><td class='c'>" + displayText + "</td></tr>");
             } else {
-                // The label titleWidth depends only on PrintDateColor, and value 1 selects the Gregorian
+                // The label text depends only on PrintDateColor, and value 1 selects the Gregorian
                 // label. The date and time values themselves are appended only when PrintDate is
                 // 2.
                 string dateLabel = "Print Date Farsi";
